@@ -1,0 +1,238 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using Kasse;
+
+public sealed class DataAccess2
+{
+	public static string SuccessMessage;
+
+	public static string ErrorMessage;
+
+	public DataAccess2()
+	{
+
+	}
+
+	public KDataTable LoadTable()
+	{
+		KDataTable KDataTable = default(KDataTable);
+		OleDbDataAdapter OleDbDataAdapter = default(OleDbDataAdapter);
+
+		try
+		{
+			string SQL = "SELECT * FROM qry_user order by Nachname";
+			KDataTable = new KDataTable();
+			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			OleDbDataAdapter.Fill(KDataTable);
+
+			return KDataTable;
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return null;
+		}
+	}
+
+	public void BindList(System.Windows.Forms.Control Control, bool Zweitleer_einfuegen)
+	{
+
+		OleDbDataAdapter SQLDA = default(OleDbDataAdapter);
+		DataTable Tabelle = default(DataTable);
+		try
+		{
+			string SQL = "SELECT * FROM qry_user order by Nachname";
+			SQLDA = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			Tabelle = new DataTable();
+			SQLDA.Fill(Tabelle);
+
+			if (Zweitleer_einfuegen == true)
+			{
+				System.Data.DataRow leerzeile = Tabelle.NewRow();
+				Tabelle.Rows.InsertAt(leerzeile, 0);
+			}
+
+			if (SQLDA != null)
+			{
+
+				if (Control is System.Windows.Forms.ListBox)
+				{
+					((System.Windows.Forms.ListBox)Control).ValueMember = "UserID";
+					((System.Windows.Forms.ListBox)Control).DisplayMember = "Bezeichnung";
+					((System.Windows.Forms.ListBox)Control).DataSource = Tabelle;
+				}
+				else if (Control is System.Windows.Forms.ComboBox)
+				{
+					((System.Windows.Forms.ComboBox)Control).ValueMember = "UserID";
+					((System.Windows.Forms.ComboBox)Control).DisplayMember = "Bezeichnung";
+					((System.Windows.Forms.ComboBox)Control).DataSource = Tabelle;
+				}
+			}
+
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public int QueryInt(string Kurzbezeich)
+	{
+		try
+		{
+			string SQL = "SELECT UserID FROM tbl_user WHERE Kurzbezeich = ?";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			return ValueParser.bfv(OleDbCommand.ExecuteScalar().ToString());
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return 0;
+		}
+	}
+
+	public string QueryString(int UserID)
+	{
+		try
+		{
+			string SQL = "SELECT Bezeichnung FROM tbl_user WHERE UserID = " + UserID + "";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			return OleDbCommand.ExecuteScalar().ToString();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return string.Empty;
+		}
+	}
+
+	public void InsertRecord(string Kurzbezeich, string Passwort, string AccessLevel)
+	{
+		try
+		{
+			string SQL = "INSERT INTO tbl_user (Kurzbezeich, Passwort, AccessLevel) VALUES (?, ?, ?)";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
+			OleDbCommand.ExecuteNonQuery();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public void UpdateRecord(int UserID, string Passwort, string AccessLevel, string Bezeichnung)
+	{
+		try
+		{
+			string SQL = "UPDATE tbl_user SET " + "Passwort = ?, AccessLevel = ?, Bezeichnung = ?" + " WHERE UserID = " + UserID + "";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", Bezeichnung ?? string.Empty);
+			OleDbCommand.ExecuteNonQuery();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public void DeleteRecord(int UserID)
+	{
+		try
+		{
+			string SQL = "DELETE FROM tbl_user WHERE UserID = " + UserID + "";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.ExecuteNonQuery();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public bool Exists(string Kurzbezeich)
+	{
+		try
+		{
+			string SQL = "SELECT UserID FROM tbl_user WHERE Kurzbezeich = ?";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return false;
+		}
+	}
+
+	public bool MatchesValue(string Kurzbezeich, string Passwort)
+	{
+		try
+		{
+			string SQL = "SELECT Passwort FROM tbl_user WHERE Kurzbezeich = ?";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+				string Gespeichert = OleDbCommand.ExecuteScalar().ToString();
+				if (Passwort.Equals(Gespeichert))
+				{
+					return true;
+				}
+				else
+				{
+					return false;
+				}
+			}
+			else
+			{
+				return false;
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return false;
+		}
+	}
+
+	public string GetValue(string Kurzbezeich)
+	{
+		try
+		{
+			string SQL = "SELECT AccessLevel FROM tbl_user WHERE Kurzbezeich = ?";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+
+				string AccessLevelEinzel = OleDbCommand.ExecuteScalar().ToString();
+				return AccessLevelEinzel;
+			}
+			else
+			{
+				return "0";
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return "0";
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Data.OleDb;
+
+internal sealed class IdGenerator : RecordBase
+{
+    public IdGenerator()
+    {
+    }
+
+    /// <summary>
+    /// Returns one more than the stored value from the query. If the query gives an empty result or
+    /// the second looked-up value, it starts at 5000. On an error it returns 1.
+    /// </summary>
+    public static int NextNumber()
+    {
+        try
+        {
+            string s = StringResolver.Lookup(-1358733509);
+            OleDbCommand cmd = new OleDbCommand(s, AppContext.GetInstance().GetConnection());
+            // The query is run up to three times. A document saved in between can change the
+            // result between the checks and the parse.
+            if ((cmd.ExecuteScalar().ToString() != string.Empty) &&
+                (cmd.ExecuteScalar().ToString() != StringResolver.Lookup(-1358737106)))
+            {
+                return int.Parse(cmd.ExecuteScalar().ToString()) + 1;
+            }
+            return 5000;
+        }
+        catch (Exception err)
+        {
+            ErrorLogger.Log(err);
+            return 1;
+        }
+    }
+}

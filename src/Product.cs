@@ -1,0 +1,559 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using Kasse;
+
+public sealed class Product
+{
+	private string code = string.Empty;
+	private string name = string.Empty;
+	private int stock;
+	private int minStock;
+	private int unit;
+	private int location;
+	private float costPrice;
+	private float salePrice;
+	private float discount;
+	private float taxRate;
+	private float weight;
+	private float margin;
+	private float total;
+	private float balance;
+
+	public Product()
+	{
+
+	}
+
+	public string Code()
+	{
+		return code;
+	}
+	public void Code(string Wert)
+	{
+		code = Wert;
+	}
+	public string Name()
+	{
+		return name;
+	}
+	public void Name(string Wert)
+	{
+		name = Wert;
+	}
+	public int Stock()
+	{
+		return stock;
+	}
+	public void Stock(int Wert)
+	{
+		stock = Wert;
+	}
+	public int MinStock()
+	{
+		return minStock;
+	}
+	public void MinStock(int Wert)
+	{
+		minStock = Wert;
+	}
+	public int Unit()
+	{
+		return unit;
+	}
+	public void Unit(int Wert)
+	{
+		unit = Wert;
+	}
+	public int Location()
+	{
+		return location;
+	}
+	public void Location(int Wert)
+	{
+		location = Wert;
+	}
+
+	public float CostPrice()
+	{
+		return costPrice;
+	}
+	public void CostPrice(float Wert)
+	{
+		costPrice = Wert;
+	}
+	public float SalePrice()
+	{
+		return salePrice;
+	}
+	public void SalePrice(float Wert)
+	{
+		salePrice = Wert;
+	}
+	public float Discount()
+	{
+		return discount;
+	}
+	public void Discount(float Wert)
+	{
+		discount = Wert;
+	}
+	public float TaxRate()
+	{
+		return taxRate;
+	}
+	public void TaxRate(float Wert)
+	{
+		taxRate = Wert;
+	}
+	public float Weight()
+	{
+		return weight;
+	}
+	public void Weight(float Wert)
+	{
+		weight = Wert;
+	}
+	public float Margin()
+	{
+		return margin;
+	}
+	public void Margin(float Wert)
+	{
+		margin = Wert;
+	}
+	public float Total()
+	{
+		return total;
+	}
+
+	public void Total(float Wert)
+	{
+		total = Wert;
+	}
+
+	public float Balance()
+	{
+		return balance;
+	}
+
+	public void Balance(float Wert)
+	{
+		balance = Wert;
+	}
+
+	// Liest Datenbank für Dropdownliste Warengruppen aus
+	public KDataTable LoadTable()
+	{
+		KDataTable KDataTable = default(KDataTable);
+		OleDbDataAdapter OleDbDataAdapter = default(OleDbDataAdapter);
+
+		try
+		{
+			// Query formulieren
+			string SQL = "SELECT * FROM tbl_warengrp order by Bezeichnung";
+			KDataTable = new KDataTable();
+			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			OleDbDataAdapter.Fill(KDataTable);
+
+			return KDataTable;
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return null;
+		}
+	}
+
+	// Speichert Artikel in Datenbank
+	public void SaveAll()
+	{
+
+		try
+		{
+			string SQL;
+			OleDbCommand OleDbCommand;
+			SQL = "INSERT INTO tbl_artikel (ArtCode, Bezeichnung, WarengrpID, BestBelegPreis, BPVoll,	VKPreis1, VKPreis2, VKPreis3, VKPreis4, Rabatt, Rabatt2, Rabatt3, Rabatt4, MwSt) VALUES (" + "?, " + "?, " + "'" + stock + "', " + "'" + minStock + "', " + "'" + unit + "', " + "'" + location + "', " + "'" + costPrice + "', " + "'" + salePrice + "', " + "'" + discount + "', " + "'" + taxRate + "', " + "'" + weight + "', " + "'" + margin + "', " + "'" + total + "', " + "'" + balance + "'" + ")";
+
+			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@ArtCode", code ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", name ?? string.Empty);
+			OleDbCommand.ExecuteNonQuery();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	// Aktualisiert Artikel in Datenbank
+	public void InsertRecord(int ArtikelID)
+	{
+
+		try
+		{
+			string SQL;
+			OleDbCommand OleDbCommand;
+			SQL = "UPDATE tbl_artikel SET " + "Bezeichnung = ?, " + "WarengrpID = " + stock + ", " + "BestBelegPreis = " + minStock + ", " + "BPVoll = " + unit + ", " + "VKPreis1 = " + location + ", " + "VKPreis2 = " + costPrice + ", " + "VKPreis3 = " + salePrice + ", " + "VKPreis4 = " + discount + ", " + "Rabatt = " + taxRate + ", " + "Rabatt2 = " + weight + ", " + "Rabatt3 = " + margin + ", " + "Rabatt4 = " + total + ", " + "MwSt = " + balance + " WHERE ArtikelID = " + ArtikelID + "";
+
+			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", name ?? string.Empty);
+			OleDbCommand.ExecuteNonQuery();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public void DeleteRecord(int ArtikelID)
+	{
+
+		try
+		{
+			string SQL;
+			OleDbCommand OleDbCommand;
+			SQL = "DELETE FROM tbl_artikel WHERE ArtikelID = " + ArtikelID + "";
+			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.ExecuteNonQuery();
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	// Liest Artikel aus der Datenbank ein
+	public void LoadRecord(int ArtikelID)
+	{
+		OleDbDataReader OleDbDataReader = null;
+
+		try
+		{
+			string SQL = "SELECT * FROM tbl_artikel WHERE ArtikelID = " + ArtikelID + "";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbDataReader = OleDbCommand.ExecuteReader();
+
+			if (OleDbDataReader != null)
+			{
+				if ((OleDbDataReader.Read()))
+				{
+					code = OleDbDataReader["ArtCode"].ToString();
+					name = OleDbDataReader["Bezeichnung"].ToString();
+					unit = ValueParser.bfv(OleDbDataReader["BPVoll"].ToString());
+					stock = ValueParser.bfv(OleDbDataReader["WarengrpID"].ToString());
+					minStock = ValueParser.bfv(OleDbDataReader["BestBelegPreis"].ToString());
+					location = ValueParser.bfv(OleDbDataReader["VKPreis1"].ToString());
+					costPrice = ValueParser.xl(OleDbDataReader["VKPreis2"].ToString());
+					salePrice = ValueParser.xl(OleDbDataReader["VKPreis3"].ToString());
+					discount = ValueParser.xl(OleDbDataReader["VKPreis4"].ToString());
+					taxRate = ValueParser.xl(OleDbDataReader["Rabatt"].ToString());
+					weight = ValueParser.xl(OleDbDataReader["Rabatt2"].ToString());
+					margin = ValueParser.xl(OleDbDataReader["Rabatt3"].ToString());
+					total = ValueParser.xl(OleDbDataReader["Rabatt4"].ToString());
+					balance = ValueParser.xl(OleDbDataReader["MwSt"].ToString());
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+		finally
+		{
+			if (OleDbDataReader != null)
+			{
+				OleDbDataReader.Close();
+			}
+		}
+	}
+
+	// Bucht Einspeisung nach Einstiegpreis, sollte vorher Produkt in Datenbank angelegt worden sein
+	public bool TransferToLedger(int ArtikelID)
+	{
+		LoadRecord(ArtikelID);
+
+		if (total > 0)
+		{
+			RecordEditor.GetInstance().ResetFields();
+
+			RecordEditor.GetInstance().SetItemName(code);
+			RecordEditor.GetInstance().SetNote(name);
+
+			RecordEditor.GetInstance().SetWeight(costPrice);
+			RecordEditor.GetInstance().SetWidth(salePrice);
+			RecordEditor.GetInstance().SetHeight(discount);
+			RecordEditor.GetInstance().SetUnitPrice(taxRate);
+			RecordEditor.GetInstance().SetDiscount(weight);
+			RecordEditor.GetInstance().SetRate(margin);
+
+			RecordEditor.GetInstance().SetGrade(unit);
+			RecordEditor.GetInstance().SetSequence(stock);
+			RecordEditor.GetInstance().SetPosition(minStock);
+			RecordEditor.GetInstance().SetKind(location);
+
+			if (RecordEditor.GetInstance().ItemExists(ArtikelID))
+			{
+				RecordEditor.GetInstance().SetAmount(RecordEditor.GetInstance().GetItemAmount(ArtikelID) + 1f);
+				RecordEditor.GetInstance().SetTotal(TaxRate() * RecordEditor.GetInstance().GetAmount());
+				RecordEditor.GetInstance().UpdateItemByNumber(ArtikelID);
+			}
+			else
+			{
+				RecordEditor.GetInstance().SetItemNumber(ArtikelID);
+				RecordEditor.GetInstance().SetAmount(1f);
+				RecordEditor.GetInstance().SetTotal(TaxRate());
+
+				RecordEditor.GetInstance().InsertItem(RecordEditor.GetInstance().GetItemTable().Rows.Count + 1);
+			}
+			return true;
+		}
+		return false;
+	}
+
+	public void AddStockQuantity(int ArtikelID, float Menge)
+	{
+
+		try
+		{
+			if (Exists(ArtikelID))
+			{
+				string SQL = "SELECT Bestellmenge FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
+				Alt = Alt + Menge;
+
+				if (Alt < 0)
+				{
+					Alt = 0;
+				}
+
+				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand.ExecuteNonQuery();
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public void RemoveStockQuantity(int ArtikelID, float Menge)
+	{
+		try
+		{
+			if (Exists(ArtikelID))
+			{
+				string SQL = "SELECT Bestellmenge FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
+				Alt = Alt - Menge;
+
+				if (Alt < 0)
+				{
+					Alt = 0;
+				}
+
+				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand.ExecuteNonQuery();
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public void AddStockValue(int ArtikelID, float Menge)
+	{
+		try
+		{
+			if (Exists(ArtikelID))
+			{
+				string SQL = "SELECT Bestand FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
+				Alt = Alt + Menge;
+
+				if (Alt < 0)
+				{
+					Alt = 0;
+				}
+
+				SQL = "UPDATE tbl_Artikel SET " + "Bestand = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand.ExecuteNonQuery();
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	public void RemoveStockValue(int ArtikelID, float Menge)
+	{
+		try
+		{
+			if (Exists(ArtikelID))
+			{
+				string SQL = "SELECT Bestand FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
+				Alt = Alt - Menge;
+
+				if (Alt < 0)
+				{
+					Alt = 0;
+				}
+
+				SQL = "UPDATE tbl_Artikel SET " + "Bestand = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand.ExecuteNonQuery();
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+	// Prüft ob der Artikelcode in der Datenbank bereits vergeben ist
+	public bool IsCodeAvailable(string ArtCode)
+	{
+		try
+		{
+			string SQL = "SELECT ArtikelID FROM tbl_artikel WHERE ArtCode = ?";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@ArtCode", ArtCode ?? string.Empty);
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+				return false;
+			}
+			else
+			{
+				return true;
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return false;
+		}
+	}
+
+	// Liest die ArtikelID mit angegebenen ArtCode und Warengruppe aus
+	public int LookupId(string ArtCode, string Warengruppe)
+	{
+		try
+		{
+			string SQL = "SELECT ArtikelID FROM tbl_artikel WHERE ArtCode = ?" + " AND WarengrpID = ?";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand.Parameters.AddWithValue("@ArtCode", ArtCode ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@WarengrpID", Warengruppe ?? string.Empty);
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+				int gefundeneID = ValueParser.bfv(OleDbCommand.ExecuteScalar().ToString());
+
+				if (gefundeneID < 3500)
+				{
+					gefundeneID = GetFloorPrice();
+				}
+
+				return gefundeneID;
+			}
+			else
+			{
+				return 0;
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return 0;
+		}
+	}
+
+	// Gibt die höchste Artikelnummer zurück, wenn die vorhandene Artikelnummer kleiner 3500 ist, dann fängt die Artikelnummer mit 3500 an
+	public int GetFloorPrice()
+	{
+		try
+		{
+			string SQL = "SELECT Max(ArtikelID) as Prozedur FROM tbl_artikel";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+				int NaechsteArtID = ValueParser.bfv(OleDbCommand.ExecuteScalar().ToString());
+				if (NaechsteArtID < 3500)
+				{
+					NaechsteArtID = 3500;
+				}
+				return NaechsteArtID;
+			}
+			else
+			{
+				return 0;
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return 0;
+		}
+	}
+
+	// Prüft ob der Artikel vorhanden ist
+	public bool Exists(int ArtikelID)
+	{
+		try
+		{
+			string SQL = "SELECT * FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			if (OleDbCommand.ExecuteScalar() != null)
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+			return false;
+		}
+	}
+
+	public void BindCombo(System.Windows.Forms.Control Control, int WarengrpID)
+	{
+
+		try
+		{
+			string SQL = "SELECT * FROM tbl_artikel WHERE WarengrpID = " + WarengrpID + " order by Bezeichnung";
+			OleDbDataAdapter SQLDA = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			DataTable Tabelle = new DataTable();
+			SQLDA.Fill(Tabelle);
+			System.Data.DataRow leerzeile = Tabelle.NewRow();
+			Tabelle.Rows.InsertAt(leerzeile, 0);
+
+			if (SQLDA != null)
+			{
+				if (Control is System.Windows.Forms.ComboBox)
+				{
+					((System.Windows.Forms.ComboBox)Control).DisplayMember = "Bezeichnung";
+					((System.Windows.Forms.ComboBox)Control).DataSource = Tabelle;
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			ErrorLogger.xj(ex);
+		}
+	}
+
+
+}

@@ -1,0 +1,12 @@
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+/// <summary>
+/// Sealed record type with no members of its own; all behaviour comes from RecordBase2.
+/// </summary>
+public sealed class StubRecordThree : RecordBase2
+{
+    public StubRecordThree()
+    {
+    }
+}
