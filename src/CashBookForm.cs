@@ -716,24 +716,24 @@ public sealed partial class CashBookForm : Form
 		{
 			// The first five columns have width 0, so they stay hidden. They still carry the type,
 			// reference and receipt values that edit, delete and print read from the current row.
-			dataGrid.BeginColumns("");
-			dataGrid.AddColumn(StringResolver.Lookup(-1358705742), "", 0);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358734822), "", 0);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358734432), "", 0);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358734443), "", 0);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358734460), "", 0);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358736527), StringResolver.Lookup(-1358702988), 95);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358736513), StringResolver.Lookup(-1358736501), 70);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358734502), StringResolver.Lookup(-1358701000), 50);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358740370), StringResolver.Lookup(-1358754701), 100);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358737780), StringResolver.Lookup(-1358754313), 100);
-			dataGrid.AddColumn(StringResolver.Lookup(-1358737767), StringResolver.Lookup(-1358754816), 100);
+			dataGrid.AddGridTableStyle("");
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358705742), "", 0);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358734822), "", 0);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358734432), "", 0);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358734443), "", 0);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358734460), "", 0);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736527), StringResolver.Lookup(-1358702988), 95);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736513), StringResolver.Lookup(-1358736501), 70);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358734502), StringResolver.Lookup(-1358701000), 50);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358740370), StringResolver.Lookup(-1358754701), 100);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737780), StringResolver.Lookup(-1358754313), 100);
+			dataGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737767), StringResolver.Lookup(-1358754816), 100);
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734377), StringResolver.Lookup(-1358736547), 65);
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734364), StringResolver.Lookup(-1358705722), 65);
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734418), StringResolver.Lookup(-1358736726), 65);
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734403), StringResolver.Lookup(-1358736701), 65);
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734391), StringResolver.Lookup(-1358736677), 65);
-			dataGrid.EndColumns();
+			dataGrid.ApplyTableStyle();
 			// Edit and delete stay available only when DataAccess2.SuccessMessage equals this
 			// value. Otherwise both buttons are hidden.
 			if (DataAccess2.SuccessMessage != StringResolver.Lookup(-1358736431))
@@ -772,7 +772,7 @@ public sealed partial class CashBookForm : Form
 	private void dataGrid_DoubleClick(object sender, EventArgs e)
 	{
 		// Opens the editor only when IsRowHit reports a row under the double-click.
-		if (dataGrid.IsRowHit())
+		if (dataGrid.IsRowClicked())
 		{
 			editButton_Click(null, null);
 		}
@@ -1333,7 +1333,7 @@ public sealed partial class CashBookForm : Form
 			float openingBalance = 0;
 			float incomeTotal = 0;
 			float result = 0;
-			DataRow[] rows = dataGrid.GetRows();
+			DataRow[] rows = dataGrid.GetFilteredRows();
 			// Totals and count cover the rows GetRows returns right after SetFilter. Amount cells
 			// go through ValueParser.ParseAmount and are summed as float.
 			foreach (DataRow row in rows)
@@ -1382,9 +1382,9 @@ public sealed partial class CashBookForm : Form
 		}
 		// The print table takes the column layout of the informationstand list whatever view is
 		// shown. Only the columns copied below are filled, and the rest stay empty.
-		Kasse.KDataTable table = (new CustomerChecker()).GetList(CategoryKind.informationstand).CopyStructure();
+		Kasse.KDataTable table = (new CustomerChecker()).GetList(CategoryKind.informationstand).CreateEmptyCopy();
 		DataRow newRow;
-		foreach (DataRow row in dataGrid.GetRows())
+		foreach (DataRow row in dataGrid.GetFilteredRows())
 		{
 			newRow = table.NewRow();
 			newRow[StringResolver.Lookup(-1358736513)] = row[StringResolver.Lookup(-1358736513)];

@@ -418,7 +418,7 @@ public sealed class CompanyProfile
     /// </summary>
     public void WriteProfileFile()
     {
-        FileStream fs = new FileStream(AppResources.LogoFile, FileMode.Create);
+        FileStream fs = new FileStream(AppResources.LogoPath, FileMode.Create);
         BinaryWriter bw = new BinaryWriter(fs);
         try
         {

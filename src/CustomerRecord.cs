@@ -155,7 +155,7 @@ public sealed class CustomerRecord
             Kasse.KDataTable adoKunden = new Kasse.KDataTable();
             // The connection comes from AppContext and is not closed here. Only the adapter is
             // released.
-            OleDbDataAdapter adapter = new OleDbDataAdapter(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbDataAdapter adapter = new OleDbDataAdapter(sSQL, AppContext.GetInstance().GetConnection());
             // Adapter gefüllt
             adapter.Fill(adoKunden);
             // Adapter freigeben
@@ -167,7 +167,7 @@ public sealed class CustomerRecord
         {
             // On any failure the error is logged and null is returned, so callers must check for
             // null before binding.
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
             return null;
         }
     }
@@ -202,20 +202,20 @@ public sealed class CustomerRecord
                                         "', '" + EscapeSql(neukundeBemerkung) +
                                         "');";
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoBefehl.ExecuteNonQuery();
 
             // The new number is read back as the highest Kundennummer. This runs as a separate
             // query, so a row added at the same moment by someone else could be returned instead.
-            OleDbCommand adoBefehl2 = new OleDbCommand("SELECT max(Kundennummer) AS max FROM T_Kunden;", AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl2 = new OleDbCommand("SELECT max(Kundennummer) AS max FROM T_Kunden;", AppContext.GetInstance().GetConnection());
             // ExecuteScalar returns DBNull on an empty table, and its ToString gives an empty
             // string, which ValueParser then converts.
-            return ValueParser.ToInt32(adoBefehl2.ExecuteScalar().ToString());
+            return ValueParser.ToInt(adoBefehl2.ExecuteScalar().ToString());
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
             // A result of 0 means the insert or the read-back failed. Callers cannot tell which of
             // the two it was.
             return 0;
@@ -249,13 +249,13 @@ public sealed class CustomerRecord
                             StringResolver.Lookup(-1358737886) + EscapeSql(neukundeBemerkung) +
                             "' WHERE Kundennummer = " + KundenNummer + ";";
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoBefehl.ExecuteNonQuery();
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -274,13 +274,13 @@ public sealed class CustomerRecord
             string sSQL = "UPDATE T_Kunden SET Zustand = 'deleted'" +
                         " WHERE Kundennummer = " + KundenNummer + ";";
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoBefehl.ExecuteNonQuery();
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -300,7 +300,7 @@ public sealed class CustomerRecord
             // They are not cleared.
             string sSQL = "SELECT * FROM T_Kunden WHERE Kundennummer = " + KundenNummer + ";";
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoReader = adoBefehl.ExecuteReader();
 
             if (adoReader != null)
@@ -328,7 +328,7 @@ public sealed class CustomerRecord
         catch (Exception ex)
         {
             // A failure partway through can leave some fields loaded and others unchanged.
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
         finally
         {

@@ -24,14 +24,14 @@ public sealed class DataAccess2
 		{
 			string SQL = "SELECT * FROM qry_user order by Nachname";
 			KDataTable = new KDataTable();
-			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
 			OleDbDataAdapter.Fill(KDataTable);
 
 			return KDataTable;
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return null;
 		}
 	}
@@ -44,7 +44,7 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "SELECT * FROM qry_user order by Nachname";
-			SQLDA = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			SQLDA = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
 			Tabelle = new DataTable();
 			SQLDA.Fill(Tabelle);
 
@@ -74,7 +74,7 @@ public sealed class DataAccess2
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -83,13 +83,13 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "SELECT UserID FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
-			return ValueParser.bfv(OleDbCommand.ExecuteScalar().ToString());
+			return ValueParser.ToInt(OleDbCommand.ExecuteScalar().ToString());
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return 0;
 		}
 	}
@@ -99,12 +99,12 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "SELECT Bezeichnung FROM tbl_user WHERE UserID = " + UserID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			return OleDbCommand.ExecuteScalar().ToString();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return string.Empty;
 		}
 	}
@@ -114,7 +114,7 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "INSERT INTO tbl_user (Kurzbezeich, Passwort, AccessLevel) VALUES (?, ?, ?)";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
@@ -122,7 +122,7 @@ public sealed class DataAccess2
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -131,7 +131,7 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "UPDATE tbl_user SET " + "Passwort = ?, AccessLevel = ?, Bezeichnung = ?" + " WHERE UserID = " + UserID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", Bezeichnung ?? string.Empty);
@@ -139,7 +139,7 @@ public sealed class DataAccess2
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -148,12 +148,12 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "DELETE FROM tbl_user WHERE UserID = " + UserID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -162,7 +162,7 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "SELECT UserID FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
@@ -175,7 +175,7 @@ public sealed class DataAccess2
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return false;
 		}
 	}
@@ -185,7 +185,7 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "SELECT Passwort FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
@@ -206,7 +206,7 @@ public sealed class DataAccess2
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return false;
 		}
 	}
@@ -216,7 +216,7 @@ public sealed class DataAccess2
 		try
 		{
 			string SQL = "SELECT AccessLevel FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
@@ -231,7 +231,7 @@ public sealed class DataAccess2
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return "0";
 		}
 	}

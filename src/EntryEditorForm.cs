@@ -6,15 +6,15 @@ public sealed partial class EntryEditorForm : Form
     /// <summary>
     /// Record id 0 is used when the dialog creates a new entry rather than editing one.
     /// </summary>
-    public EntryEditorForm(FormMode mode, Session.UserRole role) : this(0, mode, role) {}
-    public EntryEditorForm(int recordId, FormMode mode, Session.UserRole role)
+    public EntryEditorForm(FormMode mode, EntryDialog.UserRole role) : this(0, mode, role) {}
+    public EntryEditorForm(int recordId, FormMode mode, EntryDialog.UserRole role)
     {
         // Any failure while building the form is logged and not rethrown, so the caller still gets
         // a form instance.
         try
         {
             this.InitializeComponent();
-            base.Icon = new System.Drawing.Icon(AppResources.AppIcon);
+            base.Icon = new System.Drawing.Icon(AppResources.IconPath);
             this.recordId = recordId; this.mode = mode; this.role = role;
         } catch (Exception ex) {
             ErrorLogger.Log(ex);
@@ -266,7 +266,7 @@ public sealed partial class EntryEditorForm : Form
             // can be shown beside it.
             this.locationComboBox.Width = 130;
             new LookupLoader().FillLookup(this.unitComboBox, false);
-            new ComboToggler().FillCombo(this.groupComboBox, false);
+            new ComboToggler().BindListControl(this.groupComboBox, false);
             new LookupData().FillControl(this.locationComboBox, false);
             // In the new-entry modes every field starts at a default: the default tax rate for
             // both rates, and the first item of each list when the list has items.
@@ -333,7 +333,7 @@ public sealed partial class EntryEditorForm : Form
                     RecordEditor.GetInstance().SetAmount(ValueParser.ToFloat(this.quantityTextBox.Text));
                     // For the Normal and RezeptKorr roles, prices are stored rounded. For every
                     // other role they are stored as parsed.
-                    if (this.role == Session.UserRole.Normal || this.role == Session.UserRole.RezeptKorr)
+                    if (this.role == EntryDialog.UserRole.Normal || this.role == EntryDialog.UserRole.RezeptKorr)
                     {
                         RecordEditor.GetInstance().SetWeight(ValueParser.ToRoundedFloat(this.purchaseNetTextBox.Text));
                         RecordEditor.GetInstance().SetWidth(ValueParser.ToRoundedFloat(this.saleNetTextBox.Text));
@@ -366,7 +366,7 @@ public sealed partial class EntryEditorForm : Form
                     newProduct.Margin(ValueParser.ToFloat(this.saleRateComboBox.Text));
                     newProduct.Total(ValueParser.ToFloat(this.quantityTextBox.Text));
                     newProduct.Balance(ValueParser.ToFloat(this.extraTextBox.Text));
-                    if (this.role == Session.UserRole.Normal || this.role == Session.UserRole.RezeptKorr)
+                    if (this.role == EntryDialog.UserRole.Normal || this.role == EntryDialog.UserRole.RezeptKorr)
                     {
                         newProduct.CostPrice(ValueParser.ToRoundedFloat(purchaseNetTextBox.Text)); newProduct.SalePrice(ValueParser.ToRoundedFloat(saleNetTextBox.Text)); newProduct.Discount(ValueParser.ToRoundedFloat(purchaseGrossTextBox.Text)); newProduct.TaxRate(ValueParser.ToRoundedFloat(saleGrossTextBox.Text));
                     }
@@ -386,7 +386,7 @@ public sealed partial class EntryEditorForm : Form
                     RecordEditor.GetInstance().SetDiscount(ValueParser.ToFloat(this.purchaseRateComboBox.Text));
                     RecordEditor.GetInstance().SetRate(ValueParser.ToFloat(this.saleRateComboBox.Text));
                     RecordEditor.GetInstance().SetAmount(ValueParser.ToFloat(this.quantityTextBox.Text));
-                    if (this.role == Session.UserRole.Normal || this.role == Session.UserRole.RezeptKorr)
+                    if (this.role == EntryDialog.UserRole.Normal || this.role == EntryDialog.UserRole.RezeptKorr)
                     {
                         RecordEditor.GetInstance().SetWeight(ValueParser.ToRoundedFloat(this.purchaseNetTextBox.Text));
                         RecordEditor.GetInstance().SetWidth(ValueParser.ToRoundedFloat(this.saleNetTextBox.Text));
@@ -415,7 +415,7 @@ public sealed partial class EntryEditorForm : Form
                     product.Margin(ValueParser.ToFloat(this.saleRateComboBox.Text));
                     product.Total(ValueParser.ToFloat(this.quantityTextBox.Text));
                     product.Balance(ValueParser.ToFloat(this.extraTextBox.Text));
-                    if (this.role == Session.UserRole.Normal || this.role == Session.UserRole.RezeptKorr)
+                    if (this.role == EntryDialog.UserRole.Normal || this.role == EntryDialog.UserRole.RezeptKorr)
                     {
                         product.CostPrice(ValueParser.ToRoundedFloat(purchaseNetTextBox.Text)); product.SalePrice(ValueParser.ToRoundedFloat(saleNetTextBox.Text)); product.Discount(ValueParser.ToRoundedFloat(purchaseGrossTextBox.Text)); product.TaxRate(ValueParser.ToRoundedFloat(saleGrossTextBox.Text));
                     }
@@ -443,12 +443,12 @@ public sealed partial class EntryEditorForm : Form
     /// </summary>
     bool ValidateInput()
     {
-        if (!ValueParser.IsNumber(this.purchaseRateComboBox.Text) || !ValueParser.IsNumber(this.saleRateComboBox.Text) || !ValueParser.IsNumber(this.purchaseNetTextBox.Text) || !ValueParser.IsNumber(this.purchaseGrossTextBox.Text) || !ValueParser.IsNumber(this.saleGrossTextBox.Text) || !ValueParser.IsNumber(this.saleNetTextBox.Text))
+        if (!ValueParser.IsNumeric(this.purchaseRateComboBox.Text) || !ValueParser.IsNumeric(this.saleRateComboBox.Text) || !ValueParser.IsNumeric(this.purchaseNetTextBox.Text) || !ValueParser.IsNumeric(this.purchaseGrossTextBox.Text) || !ValueParser.IsNumeric(this.saleGrossTextBox.Text) || !ValueParser.IsNumeric(this.saleNetTextBox.Text))
         {
             MessageBox.Show(StringResolver.Lookup(-1358730477));
             return false;
         }
-        if (!ValueParser.IsNumber(this.quantityTextBox.Text))
+        if (!ValueParser.IsNumeric(this.quantityTextBox.Text))
         {
             MessageBox.Show(StringResolver.Lookup(-1358730455));
             return false;
@@ -528,8 +528,8 @@ public sealed partial class EntryEditorForm : Form
                 // The code is assigned after the group and subgroup. In edit modes SubgroupChanged
                 // leaves the code alone, so this value stays.
                 this.codeTextBox.Text = product.Code(); this.nameTextBox.Text = product.Name();
-                this.purchaseNetTextBox.Text = ValueParser.ToText(product.CostPrice()); this.saleNetTextBox.Text = ValueParser.ToText(product.SalePrice());
-                this.purchaseGrossTextBox.Text = ValueParser.ToText(product.Discount()); this.saleGrossTextBox.Text = ValueParser.ToText(product.TaxRate());
+                this.purchaseNetTextBox.Text = ValueParser.FormatAmount(product.CostPrice()); this.saleNetTextBox.Text = ValueParser.FormatAmount(product.SalePrice());
+                this.purchaseGrossTextBox.Text = ValueParser.FormatAmount(product.Discount()); this.saleGrossTextBox.Text = ValueParser.FormatAmount(product.TaxRate());
                 this.purchaseRateComboBox.Text = product.Weight().ToString(); this.saleRateComboBox.Text = product.Margin().ToString();
                 this.quantityTextBox.Text = product.Total().ToString(); this.extraTextBox.Text = product.Balance().ToString();
             } else {
@@ -537,14 +537,14 @@ public sealed partial class EntryEditorForm : Form
                 this.unitComboBox.SelectedValue = RecordEditor.GetInstance().GetGrade(); this.locationComboBox.SelectedValue = RecordEditor.GetInstance().GetKind();
                 this.groupComboBox.SelectedValue = RecordEditor.GetInstance().GetSequence(); this.subgroupComboBox.SelectedValue = RecordEditor.GetInstance().GetPosition();
                 this.codeTextBox.Text = RecordEditor.GetInstance().GetItemName(); this.nameTextBox.Text = RecordEditor.GetInstance().GetNote();
-                this.purchaseNetTextBox.Text = ValueParser.ToText(RecordEditor.GetInstance().GetWeight()); this.saleNetTextBox.Text= ValueParser.ToText(RecordEditor.GetInstance().GetWidth());
-                this.purchaseGrossTextBox.Text = ValueParser.ToText(RecordEditor.GetInstance().GetHeight()); this.saleGrossTextBox.Text = ValueParser.ToText(RecordEditor.GetInstance().GetUnitPrice());
+                this.purchaseNetTextBox.Text = ValueParser.FormatAmount(RecordEditor.GetInstance().GetWeight()); this.saleNetTextBox.Text= ValueParser.FormatAmount(RecordEditor.GetInstance().GetWidth());
+                this.purchaseGrossTextBox.Text = ValueParser.FormatAmount(RecordEditor.GetInstance().GetHeight()); this.saleGrossTextBox.Text = ValueParser.FormatAmount(RecordEditor.GetInstance().GetUnitPrice());
                 this.purchaseRateComboBox.Text = RecordEditor.GetInstance().GetDiscount().ToString(); this.saleRateComboBox.Text = RecordEditor.GetInstance().GetRate().ToString();
                 // For stock items the stored total is shown, while the purchase total is
                 // recomputed from the stored purchase gross and amount.
-                this.quantityTextBox.Text = RecordEditor.GetInstance().GetAmount().ToString(); this.saleTotalTextBox.Text = ValueParser.ToText(RecordEditor.GetInstance().GetTotal());
+                this.quantityTextBox.Text = RecordEditor.GetInstance().GetAmount().ToString(); this.saleTotalTextBox.Text = ValueParser.FormatAmount(RecordEditor.GetInstance().GetTotal());
                 float purchaseTotal = RecordEditor.GetInstance().GetHeight() * RecordEditor.GetInstance().GetAmount();
-                this.purchaseTotalTextBox.Text = ValueParser.ToText(purchaseTotal);
+                this.purchaseTotalTextBox.Text = ValueParser.FormatAmount(purchaseTotal);
             }
         } catch (Exception ex) {
             ErrorLogger.Log(ex);
@@ -559,7 +559,7 @@ public sealed partial class EntryEditorForm : Form
         float gross = ValueParser.GrossFromNet(ValueParser.ToFloat(this.purchaseNetTextBox.Text), ValueParser.ToFloat(this.purchaseRateComboBox.Text));
         this.purchaseGrossTextBox.Text = gross.ToString();
         float total = gross * ValueParser.ToFloat(this.quantityTextBox.Text);
-        this.purchaseTotalTextBox.Text = ValueParser.ToText(total);
+        this.purchaseTotalTextBox.Text = ValueParser.FormatAmount(total);
     }
     /// <summary>
     /// Net is derived from the typed gross, and gross is then recomputed from that net. The total
@@ -571,14 +571,14 @@ public sealed partial class EntryEditorForm : Form
         float gross = ValueParser.GrossFromNet(net, ValueParser.ToFloat(this.purchaseRateComboBox.Text));
         this.purchaseNetTextBox.Text = net.ToString();
         float total = gross * ValueParser.ToFloat(this.quantityTextBox.Text);
-        this.purchaseTotalTextBox.Text = ValueParser.ToText(total);
+        this.purchaseTotalTextBox.Text = ValueParser.FormatAmount(total);
     }
     void SaleNetKeyUp(object sender, KeyEventArgs e)
     {
         float gross = ValueParser.GrossFromNet(ValueParser.ToFloat(this.saleNetTextBox.Text), ValueParser.ToFloat(this.saleRateComboBox.Text));
         this.saleGrossTextBox.Text = gross.ToString();
         float total = gross * ValueParser.ToFloat(this.quantityTextBox.Text);
-        this.saleTotalTextBox.Text = ValueParser.ToText(total);
+        this.saleTotalTextBox.Text = ValueParser.FormatAmount(total);
     }
     /// <summary>
     /// This mirrors PurchaseGrossKeyUp for the sale side: net follows gross, and the total is gross
@@ -590,7 +590,7 @@ public sealed partial class EntryEditorForm : Form
         float gross = ValueParser.GrossFromNet(net, ValueParser.ToFloat(this.saleRateComboBox.Text));
         this.saleNetTextBox.Text = net.ToString();
         float total = gross * ValueParser.ToFloat(this.quantityTextBox.Text);
-        this.saleTotalTextBox.Text = ValueParser.ToText(total);
+        this.saleTotalTextBox.Text = ValueParser.FormatAmount(total);
     }
     /// <summary>
     /// A quantity change keeps both gross prices fixed and recomputes net and totals from them.
@@ -633,7 +633,7 @@ public sealed partial class EntryEditorForm : Form
                 this.subgroupComboBox.SelectedValue.ToString() + (lastId + 1);
         }
     }
-    FormMode mode = FormMode.Cj_Verkauf; int recordId = 0; Session.UserRole role = Session.UserRole.Normal;
+    FormMode mode = FormMode.Cj_Verkauf; int recordId = 0; EntryDialog.UserRole role = EntryDialog.UserRole.Normal;
     System.Windows.Forms.Label label1, label2, label3;
     System.Windows.Forms.Button cancelButton, saveButton;
     System.Windows.Forms.TextBox nameTextBox, codeTextBox;

@@ -30,11 +30,11 @@ public sealed partial class EntryForm : Form
         {
             InitializeComponent();
 
-            this.Icon = new System.Drawing.Icon(AppResources.ico_Icon);
+            this.Icon = new System.Drawing.Icon(AppResources.IconPath);
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
 

@@ -45,11 +45,11 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		try
 		{
 			InitializeComponent();
-			BackColor = AppResources.BackgroundColor;
-			DGLager.BackgroundColor = AppResources.BackgroundColor;
-			panel2.BackColor = AppResources.PanelColor;
+			BackColor = AppResources.FormBackColor;
+			DGLager.BackgroundColor = AppResources.FormBackColor;
+			panel2.BackColor = AppResources.PanelBackColor;
 			Text = aText;
-			Icon = new Icon(AppResources.IconFile);
+			Icon = new Icon(AppResources.IconPath);
 		}
 		catch (Exception e)
 		{
@@ -371,15 +371,15 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		{
 			
 			//Aussehen des Datagrids definieren
-			DGLager.BeginTableStyle("");
-			DGLager.AddTextColumn(StringResolver.Lookup(-1358736538),"",0);
-			DGLager.AddTextColumn(StringResolver.Lookup(-1358740667),"",0);
-			DGLager.AddTextColumn(StringResolver.Lookup(-1358740652),StringResolver.Lookup(-1358740638),80);
-			DGLager.AddTextColumn(StringResolver.Lookup(-1358736800),StringResolver.Lookup(-1358736782),110);
-			DGLager.AddTextColumn("MwSt",StringResolver.Lookup(-1358736701),50);
-			DGLager.AddTextColumn(StringResolver.Lookup(-1358736764),StringResolver.Lookup(-1358736749),50);
-			DGLager.AddNumberColumn(StringResolver.Lookup(-1358740951),StringResolver.Lookup(-1358700951),70);
-			DGLager.AddNumberColumn("Summe",StringResolver.Lookup(-1358700933),70);
+			DGLager.AddGridTableStyle("");
+			DGLager.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736538),"",0);
+			DGLager.AddTextBoxColumnStyle(StringResolver.Lookup(-1358740667),"",0);
+			DGLager.AddTextBoxColumnStyle(StringResolver.Lookup(-1358740652),StringResolver.Lookup(-1358740638),80);
+			DGLager.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736800),StringResolver.Lookup(-1358736782),110);
+			DGLager.AddTextBoxColumnStyle("MwSt",StringResolver.Lookup(-1358736701),50);
+			DGLager.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736764),StringResolver.Lookup(-1358736749),50);
+			DGLager.AddAmountColumn(StringResolver.Lookup(-1358740951),StringResolver.Lookup(-1358700951),70);
+			DGLager.AddAmountColumn("Summe",StringResolver.Lookup(-1358700933),70);
 			DGLager.ApplyTableStyle();
 			
 			
@@ -459,14 +459,14 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			if (RecordEditor.GetInstance().GetItemTable().Rows.Count > 0)
 			{
-				DataRow[] aDRow = DGLager.GetRows();
+				DataRow[] aDRow = DGLager.GetFilteredRows();
 				foreach(DataRow aDRArtikel_ in aDRow)
 				{
 					//Netto Summieren
-					Gesamtnetto = Gesamtnetto + ValueParser.ParseFloat( aDRArtikel_["Summe"].ToString() );
+					Gesamtnetto = Gesamtnetto + ValueParser.ToFloat( aDRArtikel_["Summe"].ToString() );
 					
 					//Steuern Summieren
-					Gesamtsteuer = Gesamtsteuer + ( ValueParser.ParseFloat(aDRArtikel_["MwSt"].ToString()) / 100 * ValueParser.ParseFloat(aDRArtikel_["Summe"].ToString()) );
+					Gesamtsteuer = Gesamtsteuer + ( ValueParser.ToFloat(aDRArtikel_["MwSt"].ToString()) / 100 * ValueParser.ToFloat(aDRArtikel_["Summe"].ToString()) );
 					
 				}
 				// Gross is net plus the summed tax, e.g. Summe 10.00 at MwSt 19 gives tax 1.90 and
@@ -488,7 +488,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	
 	private void button3Click(object sender, EventArgs e)
 	{
-		SettingsForm aEinstellungen = new SettingsForm();
+		MainForm2 aEinstellungen = new MainForm2();
 		aEinstellungen.ShowDialog();
 	}
 	
@@ -496,7 +496,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	{
 		//Artikel neu
 		
-		EntryEditorForm aArtikelNeu = new EntryEditorForm(EntryEditorForm.FormMode.Neu, EntryDialog.UserRole.Artikel);
+		EntryEditorForm aArtikelNeu = new EntryEditorForm(EntryEditorForm.FormMode.Cj_Verkauf, EntryDialog.UserRole.Artikel);
 		aArtikelNeu.ShowDialog();
 	}
 	
@@ -521,7 +521,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			if ( MessageBox.Show(aName.ToString() + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
-				RecordEditor.GetInstance().DeleteItem(ValueParser.ParseInt(aNr));
+				RecordEditor.GetInstance().DeleteItem(ValueParser.ToInt(aNr));
 				// Totals are recomputed directly after the delete.
 				DGLager_RowChanged(sender,e);
 			}
@@ -602,7 +602,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 				// A row without an article number opens no dialog.
 				if (Artnr != "")
 				{
-					EntryEditorForm aArtikelVorhanden = new EntryEditorForm(ValueParser.ParseInt(Artnr), EntryEditorForm.FormMode.OEffnenDurchListe, EntryDialog.UserRole.Artikel);
+					EntryEditorForm aArtikelVorhanden = new EntryEditorForm(ValueParser.ToInt(Artnr), EntryEditorForm.FormMode.Aenderung_Lager, EntryDialog.UserRole.Artikel);
 					aArtikelVorhanden.ShowDialog();
 				}
 			}
@@ -691,7 +691,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 				
 				// The slot number 1 to 3 is appended to the key, so the key text must match the
 				// slot names in the report.
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739797) + aI.ToString(), ValueParser.FormatAmount( ValueParser.ParseFloat(aMwSt.Value.ToString())) + StringResolver.Lookup(-1358736439) +  aFPD.GetAccountNumber());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739797) + aI.ToString(), ValueParser.FormatAmount( ValueParser.ToFloat(aMwSt.Value.ToString())) + StringResolver.Lookup(-1358736439) +  aFPD.GetAccountNumber());
 				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739786) + aI.ToString(), StringResolver.Lookup(-1358739774) + aMwSt.Key + StringResolver.Lookup(-1358739750));
 				
 				aI = aI + 1;
@@ -741,17 +741,17 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		foreach (DataRow dr in RecordEditor.GetInstance().GetItemTable().Rows)
 		{
 			string aMwSt = dr["MwSt"].ToString();
-			float aWert = ValueParser.ParseFloat(dr[StringResolver.Lookup(-1358740951)].ToString()) * ValueParser.ParseFloat(dr[StringResolver.Lookup(-1358736764)].ToString());
+			float aWert = ValueParser.ToFloat(dr[StringResolver.Lookup(-1358740951)].ToString()) * ValueParser.ToFloat(dr[StringResolver.Lookup(-1358736764)].ToString());
 			
 			if (aA.ContainsKey(aMwSt) )
 			{
 				// The running value is stored as an object, so it is read back through its string
 				// form before adding.
-				aA[aMwSt]= ValueParser.ParseFloat(aA[aMwSt].ToString()) + (ValueParser.ParseFloat(aMwSt) / 100 * aWert);
+				aA[aMwSt]= ValueParser.ToFloat(aA[aMwSt].ToString()) + (ValueParser.ToFloat(aMwSt) / 100 * aWert);
 			}
 			else
 			{
-				aA.Add(aMwSt, (ValueParser.ParseFloat(aMwSt) / 100 * aWert));
+				aA.Add(aMwSt, (ValueParser.ToFloat(aMwSt) / 100 * aWert));
 			}
 		}
 		return aA;

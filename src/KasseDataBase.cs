@@ -88,7 +88,7 @@ internal sealed class SequenceCounter : RecordBase
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return 1;
         }
     }
@@ -110,7 +110,7 @@ internal sealed class SequenceCounter : RecordBase
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return 1;
         }
     }

@@ -38,7 +38,7 @@ public sealed class LookupData
             string sSQL = StringResolver.Lookup(-1358728809);
 
             // In einem Adapter wird der SQL-String gefüllt
-            OleDbDataAdapter adapter = new OleDbDataAdapter(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbDataAdapter adapter = new OleDbDataAdapter(sSQL, AppContext.GetInstance().GetConnection());
 
             // Tabelle wird erstellt
             DataTable EinfuegeTabelle = new DataTable();
@@ -72,7 +72,7 @@ public sealed class LookupData
         }
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -89,13 +89,13 @@ public sealed class LookupData
             // exception is caught and 0 is returned.
             string sSQL = "SELECT Nr FROM T_Kategorie WHERE Bezeichnung = '" + EscapeSql(Bezeichnung) + "';";
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
-            return ValueParser.ToInt32(adoBefehl.ExecuteScalar().ToString());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
+            return ValueParser.ToInt(adoBefehl.ExecuteScalar().ToString());
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
             return 0;
         }
     }
@@ -112,14 +112,14 @@ public sealed class LookupData
             // An unknown ID fails the same way and gives an empty string. An empty string is
             // therefore also returned for any query error.
             string sSQL = "SELECT Bezeichnung FROM T_Kategorie WHERE Nr = " + ID + ";";
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
 
             return adoBefehl.ExecuteScalar().ToString();
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
             return String.Empty;
         }
     }
@@ -135,13 +135,13 @@ public sealed class LookupData
         {
             string sSQL = StringResolver.Lookup(-1358729176) + EscapeSql(Bezeichnung) + StringResolver.Lookup(-1358738165);
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoBefehl.ExecuteNonQuery();
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -161,13 +161,13 @@ public sealed class LookupData
                           StringResolver.Lookup(-1358738101) + ID +
                           StringResolver.Lookup(-1358735820);
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoBefehl.ExecuteNonQuery();
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -182,13 +182,13 @@ public sealed class LookupData
         {
             string sSQL = StringResolver.Lookup(-1358729073) + EscapeSql(Eintrag) + StringResolver.Lookup(-1358735097);
  
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             adoBefehl.ExecuteNonQuery();        
         }
 
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -203,7 +203,7 @@ public sealed class LookupData
         {
             string sSQL = StringResolver.Lookup(-1358729025) + EscapeSql(ID) + StringResolver.Lookup(-1358736024);
 
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             // ExecuteScalar returns null only when there are no rows. A matching row whose value
             // is DBNull still counts as found.
             if (adoBefehl.ExecuteScalar() != null)
@@ -213,7 +213,7 @@ public sealed class LookupData
         }
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
             return false;
         }
     }
@@ -225,7 +225,7 @@ public sealed class LookupData
         {
             bool vorhanden = false;
             string sSQL = StringResolver.Lookup(-1358728967) + EscapeSql(ID) + StringResolver.Lookup(-1358736024);
-            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+            OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
 
             if (adoBefehl.ExecuteScalar() != null)
                 vorhanden = true;
@@ -235,7 +235,7 @@ public sealed class LookupData
                 // The same closing text is reused, so both queries must end the quoted value the
                 // same way.
                 sSQL = StringResolver.Lookup(-1358728341) + EscapeSql(ID) + StringResolver.Lookup(-1358736024);
-                OleDbCommand adoBefehl2 = new OleDbCommand(sSQL, AppContext.GetInstance().adoVerbindungsAufbauen());
+                OleDbCommand adoBefehl2 = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
 
                 if (adoBefehl2.ExecuteScalar() != null)
                     vorhanden = true;
@@ -245,7 +245,7 @@ public sealed class LookupData
         }
         catch (Exception ex)
         {
-            ErrorLogger.ZustandNachricht(ex);
+            ErrorLogger.Log(ex);
             return true;
         }
     }

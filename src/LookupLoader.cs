@@ -50,7 +50,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -70,11 +70,11 @@ public sealed class LookupLoader
             System.Data.OleDb.OleDbCommand Befehl =
             new System.Data.OleDb.OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 
-            return ValueParser.IntCheck(Befehl.ExecuteScalar().ToString());
+            return ValueParser.ToInt(Befehl.ExecuteScalar().ToString());
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return 0;
         }
     }
@@ -97,7 +97,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return string.Empty;
         }
     }
@@ -118,7 +118,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
 
@@ -136,7 +136,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
 
@@ -152,7 +152,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion Write
@@ -171,7 +171,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return false;
         }
     }
@@ -207,7 +207,7 @@ public sealed class LookupLoader
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return true;
         }
     }

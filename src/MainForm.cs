@@ -6,6 +6,7 @@ using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.ComponentModel;
+using Microsoft.Reporting.WinForms;
 
 public sealed partial class MainForm : Form
 {
@@ -57,14 +58,14 @@ public sealed partial class MainForm : Form
             // Windows Form-Designer-Unterstützung ist erforderlich.
             InitializeComponent();
 
-            this.BackColor = AppResources.c_Form;
-            dgvA.BackgroundColor = AppResources.c_Form;
-            pnlGruppe.BackColor = AppResources.c_Bereich;
-            this.Icon = new System.Drawing.Icon(AppResources.ico_Icon);
+            this.BackColor = AppResources.FormBackColor;
+            dgvA.BackgroundColor = AppResources.FormBackColor;
+            pnlGruppe.BackColor = AppResources.PanelBackColor;
+            this.Icon = new System.Drawing.Icon(AppResources.IconPath);
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
 

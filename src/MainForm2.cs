@@ -650,22 +650,22 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 		try {
 			// Record columns are, in order: id, detail, name (250 wide) and extra (90 wide).
 			// EditRecordButton_Click reads all four by name.
-			this.recordsGrid.BeginColumns("");
-			this.recordsGrid.AddColumn(StringResolver.Lookup(-1358736538),"",0);
-			this.recordsGrid.AddColumn(StringResolver.Lookup(-1358706841),"",0);
-			this.recordsGrid.AddColumn(StringResolver.Lookup(-1358732673),StringResolver.Lookup(-1358754313),250);
-			this.recordsGrid.AddColumn(StringResolver.Lookup(-1358706829),StringResolver.Lookup(-1358706817),90);
-			this.recordsGrid.EndColumns();
+			this.recordsGrid.AddGridTableStyle("");
+			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736538),"",0);
+			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358706841),"",0);
+			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358732673),StringResolver.Lookup(-1358754313),250);
+			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358706829),StringResolver.Lookup(-1358706817),90);
+			this.recordsGrid.ApplyTableStyle();
 			this.recordsGrid.DataSource = new DataAccess2().LoadTable();
-			this.pagesGrid.BeginColumns("");
-			this.pagesGrid.AddColumn(StringResolver.Lookup(-1358736538),"",0);
-			this.pagesGrid.AddColumn(StringResolver.Lookup(-1358736800),StringResolver.Lookup(-1358736782),300);
-			this.pagesGrid.EndColumns();
+			this.pagesGrid.AddGridTableStyle("");
+			this.pagesGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736538),"",0);
+			this.pagesGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736800),StringResolver.Lookup(-1358736782),300);
+			this.pagesGrid.ApplyTableStyle();
 			this.pagesGrid.DataSource = new PageRepository().LoadTable();
-			this.queriesGrid.BeginColumns("");
-			this.queriesGrid.AddColumn(StringResolver.Lookup(-1358736538),"",0);
-			this.queriesGrid.AddColumn(StringResolver.Lookup(-1358732720),StringResolver.Lookup(-1358706805),300);
-			this.queriesGrid.EndColumns();
+			this.queriesGrid.AddGridTableStyle("");
+			this.queriesGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736538),"",0);
+			this.queriesGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358732720),StringResolver.Lookup(-1358706805),300);
+			this.queriesGrid.ApplyTableStyle();
 			this.queriesGrid.DataSource = new DatabaseQueries().LoadTable();
 			CompanyProfile profile = new CompanyProfile();
 			profile.LoadProfile();

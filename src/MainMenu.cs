@@ -355,7 +355,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         {
             // Any exception here, including the missing-DLL one below, is logged and ends the
             // process with exit code 0, so the menu never opens.
-            if (AppContext.vw().bfq())
+            if (AppContext.GetInstance().DatabaseExists())
             {
                 CompanyProfile loginDialog = new CompanyProfile();
                 loginDialog.LoadProfile();
@@ -377,16 +377,16 @@ public sealed class MainMenu : System.Windows.Forms.Form
                     System.Threading.Thread.CurrentThread.CurrentCulture = CI;
                     System.Threading.Thread.CurrentThread.CurrentUICulture = CI;
                 }
-                AppResources.aid = loginDialog.GetContactName();
-                AppResources.aif = loginDialog.GetFooter();
-                AppResources.aig = loginDialog.GetNotes();
+                AppResources.ContactName = loginDialog.GetContactName();
+                AppResources.Footer = loginDialog.GetFooter();
+                AppResources.Notes = loginDialog.GetNotes();
 
                 // The stored slogan is kept only when it equals aij; any other value is replaced
                 // by aih.
-                if (loginDialog.GetSlogan() == AppResources.aij)
-                    AppResources.aie = loginDialog.GetSlogan();
+                if (loginDialog.GetSlogan() == AppResources.ModeCustom)
+                    AppResources.CurrentMode = loginDialog.GetSlogan();
                 else
-                    AppResources.aie = AppResources.aih;
+                    AppResources.CurrentMode = AppResources.ModeStandard;
 
                 this.Text = "Kasse";
                 userLabel.Text = "Kasse";
@@ -394,19 +394,19 @@ public sealed class MainMenu : System.Windows.Forms.Form
                 // The start dialog is modal and runs inside the constructor, so it closes before
                 // Application.Run shows the menu. The icon is set only after it closes.
                 runTheCashUp.ShowDialog();
-                this.Icon = new System.Drawing.Icon(AppResources.aiq);
+                this.Icon = new System.Drawing.Icon(AppResources.IconPath);
 
-                if (ClosingCheck.acs)
+                if (ClosingCheck.DebugMode)
                     this.Text = this.Text + " [Debug Mode V1.5.0148-003]";
             }
             else
             {
-                throw new System.Exception("Missing DLL File:\n" + AppResources.aic);
+                throw new System.Exception("Missing DLL File:\n" + AppResources.LogPath);
             }
         }
         catch (System.Exception ex)
         {
-            ErrorLogger.xj(ex);
+            ErrorLogger.Log(ex);
             System.Environment.Exit(0);
         }
     }
@@ -414,30 +414,30 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void PrepareFiles()
     {
         // let's check if the initial directory exists, if not lets create it...
-        if (!System.IO.Directory.Exists(AppResources.ahy))
+        if (!System.IO.Directory.Exists(AppResources.DataFolder))
         {
-            System.IO.Directory.CreateDirectory(AppResources.ahy);
+            System.IO.Directory.CreateDirectory(AppResources.DataFolder);
         }
 
         // let's check if the initial program file exists, if not lets copy it...
-        if (!System.IO.File.Exists(AppResources.aia))
+        if (!System.IO.File.Exists(AppResources.ConfigPath))
         {
             // Each step runs only when its target is missing, so existing files are never
             // overwritten. File.Copy throws if the source is missing, and nothing here catches it,
             // so the error leaves the constructor.
-            System.IO.File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Kasse.exe.config", AppResources.aia);
+            System.IO.File.Copy(AppDomain.CurrentDomain.BaseDirectory + "Kasse.exe.config", AppResources.ConfigPath);
         }
 
-        if (!System.IO.File.Exists(AppResources.ahz))
+        if (!System.IO.File.Exists(AppResources.SettingsPath))
         {
-            SettingsWriter iniFile = new SettingsWriter(AppResources.ahz);
+            SettingsWriter iniFile = new SettingsWriter(AppResources.SettingsPath);
             // The LogText entry is written only when the settings file is first created.
-            iniFile.xs("Development", "LogText", AppResources.aic);
+            iniFile.WriteValue("Development", "LogText", AppResources.LogPath);
         }
 
-        if (!System.IO.File.Exists(AppResources.aib))
+        if (!System.IO.File.Exists(AppResources.DatabasePath))
         {
-            System.IO.File.Copy(AppResources.aip, AppResources.aib);
+            System.IO.File.Copy(AppResources.TemplatePath, AppResources.DatabasePath);
         }
     }
 
@@ -503,7 +503,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listCategories = new EntryDialog(categoriesButton.Text);
-        listCategories.nt(EntryDialog.UserRole.Categories);
+        listCategories.SetRole(EntryDialog.UserRole.Privat);
         listCategories.ShowDialog();
     }
 
@@ -511,7 +511,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listCustGroups = new EntryDialog(eanButton.Text);
-        listCustGroups.nt(EntryDialog.UserRole.CustomerGroups);
+        listCustGroups.SetRole(EntryDialog.UserRole.Rezept);
         listCustGroups.ShowDialog();
     }
 
@@ -519,7 +519,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listColors = new EntryDialog(listColorsButton.Text);
-        listColors.nt(EntryDialog.UserRole.Colors);
+        listColors.SetRole(EntryDialog.UserRole.Zuzahlung);
         listColors.ShowDialog();
     }
 
@@ -527,7 +527,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listDepartments = new EntryDialog(listDepartmentsButton.Text);
-        listDepartments.nt(EntryDialog.UserRole.Departments);
+        listDepartments.SetRole(EntryDialog.UserRole.EigenAnteil);
         listDepartments.ShowDialog();
     }
 
@@ -535,7 +535,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listDepGroup1 = new EntryDialog(depGroup1Button.Text);
-        listDepGroup1.nt(EntryDialog.UserRole.DepartmentGroup1);
+        listDepGroup1.SetRole(EntryDialog.UserRole.Vk);
         listDepGroup1.ShowDialog();
     }
 
@@ -543,7 +543,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listDepGroup2 = new EntryDialog(depGroup2Button.Text);
-        listDepGroup2.nt(EntryDialog.UserRole.DepartmentGroup2);
+        listDepGroup2.SetRole(EntryDialog.UserRole.Kv);
         listDepGroup2.ShowDialog();
     }
 
@@ -551,7 +551,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listSalesRep = new EntryDialog(salesRepButton.Text);
-        listSalesRep.nt(EntryDialog.UserRole.SalesReps);
+        listSalesRep.SetRole(EntryDialog.UserRole.Bg);
         listSalesRep.ShowDialog();
     }
 
@@ -559,7 +559,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     {
         this.Hide();
         EntryDialog listSizes = new EntryDialog(sizesButton.Text);
-        listSizes.nt(EntryDialog.UserRole.Sizes);
+        listSizes.SetRole(EntryDialog.UserRole.Sozialamt);
         listSizes.ShowDialog();
     }
     private void AllOrders_Click(object sender, EventArgs e)
@@ -591,7 +591,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void CustGroup1_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm groupListCus = new CashBookForm(CashBookForm.StartView.list_cust_group_1, custGroup1Button.Text);
+        CashBookForm groupListCus = new CashBookForm(CashBookForm.StartView.informationen, custGroup1Button.Text);
         groupListCus.Width = 950;
         groupListCus.Height = 600;
         groupListCus.ShowDialog();
@@ -600,7 +600,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void CustGroup2_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.list_cust_group_2, custGroup2Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.EinnahmenKurz, custGroup2Button.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -609,7 +609,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void CustGroup3_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.list_cust_group_3, custGroup3Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kontrolleingabe, custGroup3Button.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -618,7 +618,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void CustGroup4_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.list_cust_group_4, custGroup4Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.abschlussliste, custGroup4Button.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -627,7 +627,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Inputs_Click(object sender, EventArgs e) // inputs
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.list_inputs, inputsButton.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.EinnahmenLang, inputsButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -636,7 +636,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Outputs_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.list_outputs, outputsButton.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kostenuebersicht, outputsButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -645,7 +645,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void CustGroup5_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.list_cust_group_5, custGroup5Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kontrolleachtung, custGroup5Button.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -654,7 +654,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void DamageReport_Click(object sender, EventArgs e)
     {
         this.Hide();
-        ReportForm damagelist = new ReportForm();
+        EntryForm damagelist = new EntryForm();
         damagelist.Width = 950;
         damagelist.Height = 600;
         damagelist.ShowDialog();

@@ -200,7 +200,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     private void groupListBox_SelectedIndexChanged(object sender, System.EventArgs e)
     {
         // SelectedValue must be set here; with no group selected, ToString throws on null.
-        new DataAccess().BindListControl(itemListBox, ValueParser.ToInt32(groupListBox.SelectedValue.ToString()), false);
+        new DataAccess().BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
         if (itemListBox.Items.Count > 0)
         {
             itemListBox.SelectedIndex = 0;
@@ -212,16 +212,16 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         dialog.ShowDialog();
         // An empty result is taken to mean the dialog was cancelled or left blank, so nothing is
         // saved.
-        if (dialog.GetValue() != string.Empty)
+        if (dialog.GetText() != string.Empty)
         {
             ComboToggler toggler = new ComboToggler();
             // Group names stay unique: a duplicate shows a message and nothing is added.
-            if (toggler.Exists(dialog.GetValue()))
+            if (toggler.Exists(dialog.GetText()))
             {
                 MessageBox.Show(StringResolver.Lookup(-1358705127), StringResolver.Lookup(-1358753982));
                 return;
             }
-            toggler.AddRecord(dialog.GetValue());
+            toggler.AddRecord(dialog.GetText());
             // Rebinding reloads the list from the store so the new group appears.
             toggler.BindListControl(groupListBox, false);
         }
@@ -242,7 +242,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
             if (MessageBox.Show(groupListBox.Text + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // The delete goes by id, while the usage check above went by name.
-                toggler.DeleteById(ValueParser.ToInt32(groupListBox.SelectedValue.ToString()));
+                toggler.DeleteById(ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
                 toggler.BindListControl(groupListBox, false);
             }
         }
@@ -250,14 +250,14 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     private void editGroupButton_Click(object sender, System.EventArgs e)
     {
         InputDialog dialog = new InputDialog();
-        dialog.SetValue(groupListBox.Text);
+        dialog.SetText(groupListBox.Text);
         dialog.ShowDialog();
-        if (dialog.GetValue() != string.Empty)
+        if (dialog.GetText() != string.Empty)
         {
             ComboToggler toggler = new ComboToggler();
             // The id is looked up by the old name, before the rename is saved.
             int groupId = toggler.LookupId(groupListBox.Text);
-            toggler.SaveRecord(groupId, dialog.GetValue());
+            toggler.SaveRecord(groupId, dialog.GetText());
             toggler.BindListControl(groupListBox, false);
         }
     }
@@ -265,32 +265,32 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     {
         InputDialog dialog = new InputDialog();
         dialog.ShowDialog();
-        if (dialog.GetValue() != string.Empty)
+        if (dialog.GetText() != string.Empty)
         {
             DataAccess dataAccess = new DataAccess();
             // Entry names only need to be unique within the selected group, so the group id is
             // part of the check.
-            if (dataAccess.Exists(dialog.GetValue(), ValueParser.ToInt32(groupListBox.SelectedValue.ToString())))
+            if (dataAccess.Exists(dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString())))
             {
                 MessageBox.Show(StringResolver.Lookup(-1358705068), StringResolver.Lookup(-1358753982));
                 return;
             }
-            dataAccess.SaveSetting(dialog.GetValue(), ValueParser.ToInt32(groupListBox.SelectedValue.ToString()));
+            dataAccess.SaveSetting(dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
             // Only the entry list is rebound; the group selection stays where it was.
-            dataAccess.BindListControl(itemListBox, ValueParser.ToInt32(groupListBox.SelectedValue.ToString()), false);
+            dataAccess.BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
         }
     }
     private void editItemButton_Click(object sender, System.EventArgs e)
     {
         InputDialog dialog = new InputDialog();
-        dialog.SetValue(itemListBox.Text);
+        dialog.SetText(itemListBox.Text);
         dialog.ShowDialog();
-        if (dialog.GetValue() != string.Empty)
+        if (dialog.GetText() != string.Empty)
         {
             DataAccess dataAccess = new DataAccess();
             // The entry keeps its id and stays in the current group; only its text changes.
-            dataAccess.SaveRecord(ValueParser.ToInt32(itemListBox.SelectedValue.ToString()), dialog.GetValue(), ValueParser.ToInt32(groupListBox.SelectedValue.ToString()));
-            dataAccess.BindListControl(itemListBox, ValueParser.ToInt32(groupListBox.SelectedValue.ToString()), false);
+            dataAccess.SaveRecord(ValueParser.ToInt(itemListBox.SelectedValue.ToString()), dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
+            dataAccess.BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
         }
     }
     private void deleteItemButton_Click(object sender, System.EventArgs e)
@@ -299,15 +299,15 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         {
             DataAccess dataAccess = new DataAccess();
             // An entry still in use is refused before the user is asked to confirm.
-            if (dataAccess.ReferenceExists(ValueParser.ToInt32(itemListBox.SelectedValue.ToString())))
+            if (dataAccess.ReferenceExists(ValueParser.ToInt(itemListBox.SelectedValue.ToString())))
             {
                 MessageBox.Show(StringResolver.Lookup(-1358705095), StringResolver.Lookup(-1358736935));
                 return;
             }
             if (MessageBox.Show(itemListBox.Text + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                dataAccess.DeleteById(ValueParser.ToInt32(itemListBox.SelectedValue.ToString()));
-                dataAccess.BindListControl(itemListBox, ValueParser.ToInt32(groupListBox.SelectedValue.ToString()), false);
+                dataAccess.DeleteById(ValueParser.ToInt(itemListBox.SelectedValue.ToString()));
+                dataAccess.BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
             }
         }
     }

@@ -154,14 +154,14 @@ public sealed class Product
 			// Query formulieren
 			string SQL = "SELECT * FROM tbl_warengrp order by Bezeichnung";
 			KDataTable = new KDataTable();
-			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
 			OleDbDataAdapter.Fill(KDataTable);
 
 			return KDataTable;
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return null;
 		}
 	}
@@ -176,14 +176,14 @@ public sealed class Product
 			OleDbCommand OleDbCommand;
 			SQL = "INSERT INTO tbl_artikel (ArtCode, Bezeichnung, WarengrpID, BestBelegPreis, BPVoll,	VKPreis1, VKPreis2, VKPreis3, VKPreis4, Rabatt, Rabatt2, Rabatt3, Rabatt4, MwSt) VALUES (" + "?, " + "?, " + "'" + stock + "', " + "'" + minStock + "', " + "'" + unit + "', " + "'" + location + "', " + "'" + costPrice + "', " + "'" + salePrice + "', " + "'" + discount + "', " + "'" + taxRate + "', " + "'" + weight + "', " + "'" + margin + "', " + "'" + total + "', " + "'" + balance + "'" + ")";
 
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@ArtCode", code ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", name ?? string.Empty);
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -197,13 +197,13 @@ public sealed class Product
 			OleDbCommand OleDbCommand;
 			SQL = "UPDATE tbl_artikel SET " + "Bezeichnung = ?, " + "WarengrpID = " + stock + ", " + "BestBelegPreis = " + minStock + ", " + "BPVoll = " + unit + ", " + "VKPreis1 = " + location + ", " + "VKPreis2 = " + costPrice + ", " + "VKPreis3 = " + salePrice + ", " + "VKPreis4 = " + discount + ", " + "Rabatt = " + taxRate + ", " + "Rabatt2 = " + weight + ", " + "Rabatt3 = " + margin + ", " + "Rabatt4 = " + total + ", " + "MwSt = " + balance + " WHERE ArtikelID = " + ArtikelID + "";
 
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", name ?? string.Empty);
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -215,12 +215,12 @@ public sealed class Product
 			string SQL;
 			OleDbCommand OleDbCommand;
 			SQL = "DELETE FROM tbl_artikel WHERE ArtikelID = " + ArtikelID + "";
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -232,7 +232,7 @@ public sealed class Product
 		try
 		{
 			string SQL = "SELECT * FROM tbl_artikel WHERE ArtikelID = " + ArtikelID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbDataReader = OleDbCommand.ExecuteReader();
 
 			if (OleDbDataReader != null)
@@ -241,24 +241,24 @@ public sealed class Product
 				{
 					code = OleDbDataReader["ArtCode"].ToString();
 					name = OleDbDataReader["Bezeichnung"].ToString();
-					unit = ValueParser.bfv(OleDbDataReader["BPVoll"].ToString());
-					stock = ValueParser.bfv(OleDbDataReader["WarengrpID"].ToString());
-					minStock = ValueParser.bfv(OleDbDataReader["BestBelegPreis"].ToString());
-					location = ValueParser.bfv(OleDbDataReader["VKPreis1"].ToString());
-					costPrice = ValueParser.xl(OleDbDataReader["VKPreis2"].ToString());
-					salePrice = ValueParser.xl(OleDbDataReader["VKPreis3"].ToString());
-					discount = ValueParser.xl(OleDbDataReader["VKPreis4"].ToString());
-					taxRate = ValueParser.xl(OleDbDataReader["Rabatt"].ToString());
-					weight = ValueParser.xl(OleDbDataReader["Rabatt2"].ToString());
-					margin = ValueParser.xl(OleDbDataReader["Rabatt3"].ToString());
-					total = ValueParser.xl(OleDbDataReader["Rabatt4"].ToString());
-					balance = ValueParser.xl(OleDbDataReader["MwSt"].ToString());
+					unit = ValueParser.ToInt(OleDbDataReader["BPVoll"].ToString());
+					stock = ValueParser.ToInt(OleDbDataReader["WarengrpID"].ToString());
+					minStock = ValueParser.ToInt(OleDbDataReader["BestBelegPreis"].ToString());
+					location = ValueParser.ToInt(OleDbDataReader["VKPreis1"].ToString());
+					costPrice = ValueParser.ToFloat(OleDbDataReader["VKPreis2"].ToString());
+					salePrice = ValueParser.ToFloat(OleDbDataReader["VKPreis3"].ToString());
+					discount = ValueParser.ToFloat(OleDbDataReader["VKPreis4"].ToString());
+					taxRate = ValueParser.ToFloat(OleDbDataReader["Rabatt"].ToString());
+					weight = ValueParser.ToFloat(OleDbDataReader["Rabatt2"].ToString());
+					margin = ValueParser.ToFloat(OleDbDataReader["Rabatt3"].ToString());
+					total = ValueParser.ToFloat(OleDbDataReader["Rabatt4"].ToString());
+					balance = ValueParser.ToFloat(OleDbDataReader["MwSt"].ToString());
 				}
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 		finally
 		{
@@ -320,7 +320,7 @@ public sealed class Product
 			if (Exists(ArtikelID))
 			{
 				string SQL = "SELECT Bestellmenge FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
 				Alt = Alt + Menge;
 
@@ -330,13 +330,13 @@ public sealed class Product
 				}
 
 				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -347,7 +347,7 @@ public sealed class Product
 			if (Exists(ArtikelID))
 			{
 				string SQL = "SELECT Bestellmenge FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
 				Alt = Alt - Menge;
 
@@ -357,13 +357,13 @@ public sealed class Product
 				}
 
 				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -374,7 +374,7 @@ public sealed class Product
 			if (Exists(ArtikelID))
 			{
 				string SQL = "SELECT Bestand FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
 				Alt = Alt + Menge;
 
@@ -384,13 +384,13 @@ public sealed class Product
 				}
 
 				SQL = "UPDATE tbl_Artikel SET " + "Bestand = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -401,7 +401,7 @@ public sealed class Product
 			if (Exists(ArtikelID))
 			{
 				string SQL = "SELECT Bestand FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				float Alt = float.Parse(OleDbCommand.ExecuteScalar().ToString());
 				Alt = Alt - Menge;
 
@@ -411,13 +411,13 @@ public sealed class Product
 				}
 
 				SQL = "UPDATE tbl_Artikel SET " + "Bestand = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
-				OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -427,7 +427,7 @@ public sealed class Product
 		try
 		{
 			string SQL = "SELECT ArtikelID FROM tbl_artikel WHERE ArtCode = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@ArtCode", ArtCode ?? string.Empty);
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
@@ -440,7 +440,7 @@ public sealed class Product
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return false;
 		}
 	}
@@ -451,12 +451,12 @@ public sealed class Product
 		try
 		{
 			string SQL = "SELECT ArtikelID FROM tbl_artikel WHERE ArtCode = ?" + " AND WarengrpID = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@ArtCode", ArtCode ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@WarengrpID", Warengruppe ?? string.Empty);
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
-				int gefundeneID = ValueParser.bfv(OleDbCommand.ExecuteScalar().ToString());
+				int gefundeneID = ValueParser.ToInt(OleDbCommand.ExecuteScalar().ToString());
 
 				if (gefundeneID < 3500)
 				{
@@ -472,7 +472,7 @@ public sealed class Product
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return 0;
 		}
 	}
@@ -483,10 +483,10 @@ public sealed class Product
 		try
 		{
 			string SQL = "SELECT Max(ArtikelID) as Prozedur FROM tbl_artikel";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
-				int NaechsteArtID = ValueParser.bfv(OleDbCommand.ExecuteScalar().ToString());
+				int NaechsteArtID = ValueParser.ToInt(OleDbCommand.ExecuteScalar().ToString());
 				if (NaechsteArtID < 3500)
 				{
 					NaechsteArtID = 3500;
@@ -500,7 +500,7 @@ public sealed class Product
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return 0;
 		}
 	}
@@ -511,7 +511,7 @@ public sealed class Product
 		try
 		{
 			string SQL = "SELECT * FROM tbl_Artikel WHERE ArtikelID = " + ArtikelID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
 				return true;
@@ -523,7 +523,7 @@ public sealed class Product
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return false;
 		}
 	}
@@ -534,7 +534,7 @@ public sealed class Product
 		try
 		{
 			string SQL = "SELECT * FROM tbl_artikel WHERE WarengrpID = " + WarengrpID + " order by Bezeichnung";
-			OleDbDataAdapter SQLDA = new OleDbDataAdapter(SQL, AppContext.vw().bfr());
+			OleDbDataAdapter SQLDA = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
 			DataTable Tabelle = new DataTable();
 			SQLDA.Fill(Tabelle);
 			System.Data.DataRow leerzeile = Tabelle.NewRow();
@@ -551,7 +551,7 @@ public sealed class Product
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 

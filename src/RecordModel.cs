@@ -91,7 +91,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return null;
         }
     }
@@ -118,7 +118,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return null;
         }
     }
@@ -152,7 +152,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -185,7 +185,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion
@@ -205,31 +205,31 @@ public sealed class RecordModel
                 while (reader.Read())
                 {
                     RecordEditor.GetInstance().ResetFields();
-                    RecordEditor.GetInstance().SetItemNumber(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358740682)].ToString()));
-                    RecordEditor.GetInstance().SetGrade(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358725723)].ToString()));
-                    RecordEditor.GetInstance().SetKind(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358725705)].ToString()));
-                    RecordEditor.GetInstance().SetSequence(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358725689)].ToString()));
-                    RecordEditor.GetInstance().SetPosition(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358725676)].ToString()));
-                    RecordEditor.GetInstance().SetUnitPrice(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358740603)].ToString()));
-                    RecordEditor.GetInstance().SetWidth(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358740951)].ToString()));
-                    RecordEditor.GetInstance().SetHeight(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358725657)].ToString()));
-                    RecordEditor.GetInstance().SetWeight(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358725644)].ToString()));
-                    RecordEditor.GetInstance().SetDiscount(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358726142)].ToString()));
-                    RecordEditor.GetInstance().SetRate(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358740618)].ToString()));
-                    RecordEditor.GetInstance().SetAmount(ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358736764)].ToString()));
+                    RecordEditor.GetInstance().SetItemNumber(ValueParser.ToInt(reader[StringResolver.Lookup(-1358740682)].ToString()));
+                    RecordEditor.GetInstance().SetGrade(ValueParser.ToInt(reader[StringResolver.Lookup(-1358725723)].ToString()));
+                    RecordEditor.GetInstance().SetKind(ValueParser.ToInt(reader[StringResolver.Lookup(-1358725705)].ToString()));
+                    RecordEditor.GetInstance().SetSequence(ValueParser.ToInt(reader[StringResolver.Lookup(-1358725689)].ToString()));
+                    RecordEditor.GetInstance().SetPosition(ValueParser.ToInt(reader[StringResolver.Lookup(-1358725676)].ToString()));
+                    RecordEditor.GetInstance().SetUnitPrice(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358740603)].ToString()));
+                    RecordEditor.GetInstance().SetWidth(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358740951)].ToString()));
+                    RecordEditor.GetInstance().SetHeight(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358725657)].ToString()));
+                    RecordEditor.GetInstance().SetWeight(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358725644)].ToString()));
+                    RecordEditor.GetInstance().SetDiscount(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358726142)].ToString()));
+                    RecordEditor.GetInstance().SetRate(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358740618)].ToString()));
+                    RecordEditor.GetInstance().SetAmount(ValueParser.ToFloat(reader[StringResolver.Lookup(-1358736764)].ToString()));
                     RecordEditor.GetInstance().SetTotal(
-                        ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358740603)].ToString()) *
-                        ValueParser.FloatCheck(reader[StringResolver.Lookup(-1358736764)].ToString()));
+                        ValueParser.ToFloat(reader[StringResolver.Lookup(-1358740603)].ToString()) *
+                        ValueParser.ToFloat(reader[StringResolver.Lookup(-1358736764)].ToString()));
                     RecordEditor.GetInstance().SetNote(reader[StringResolver.Lookup(-1358736800)].ToString());
                     RecordEditor.GetInstance().SetItemName(reader[StringResolver.Lookup(-1358740652)].ToString());
-                    RecordEditor.GetInstance().SetCategory(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358740667)].ToString()));
-                    RecordEditor.GetInstance().InsertItem(ValueParser.IntCheck(reader[StringResolver.Lookup(-1358736538)].ToString()));
+                    RecordEditor.GetInstance().SetCategory(ValueParser.ToInt(reader[StringResolver.Lookup(-1358740667)].ToString()));
+                    RecordEditor.GetInstance().InsertItem(ValueParser.ToInt(reader[StringResolver.Lookup(-1358736538)].ToString()));
                 }
             }
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
         finally
         {
@@ -255,7 +255,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
 
@@ -270,7 +270,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
 
@@ -288,7 +288,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return false;
         }
     }
@@ -307,7 +307,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return false;
         }
     }
@@ -322,11 +322,11 @@ public sealed class RecordModel
 
             OleDbCommand command = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 
-            return ValueParser.IntCheck(command.ExecuteScalar().ToString());
+            return ValueParser.ToInt(command.ExecuteScalar().ToString());
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return 0;
         }
     }
@@ -341,11 +341,11 @@ public sealed class RecordModel
 
             OleDbCommand command = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 
-            return ValueParser.FloatCheck(command.ExecuteScalar().ToString());
+            return ValueParser.ToFloat(command.ExecuteScalar().ToString());
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
             return 0f;
         }
     }
@@ -373,7 +373,7 @@ public sealed class RecordModel
         }
         catch (Exception ex)
         {
-            ErrorLogger.Msg(ex);
+            ErrorLogger.Log(ex);
         }
     }
     #endregion

@@ -88,14 +88,14 @@ public sealed class Sale
 			// Query formulieren
 			string SQLQry = "SELECT * FROM qry_depart";
 			KDataTable = new KDataTable();
-			OleDbDataAdapter = new OleDbDataAdapter(SQLQry, AppContext.vw().bfr());
+			OleDbDataAdapter = new OleDbDataAdapter(SQLQry, AppContext.GetInstance().GetConnection());
 			OleDbDataAdapter.Fill(KDataTable);
 
 			return KDataTable;
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return null;
 		}
 	}
@@ -110,21 +110,21 @@ public sealed class Sale
 			if ((kind == 2))
 			{
 				//Decimal korrigieren falls vorhanden
-				amount = ValueParser.xm(amount.ToString());
+				amount = ValueParser.ToRoundedFloat(amount.ToString());
 			}
 			string SQL;
 			OleDbCommand OleDbCommand;
 			SQL = "INSERT INTO tbl_depart (" + "Datum" + "," + "Bezeichnung" + ", " + "MengeLiefer" + ", " + "ArtikelID" + ", " + "Funds" + ", " + "CurTrans" + " " + ") VALUES (" + "?," + "?," + "?," + "'" + id + "'," + "'" + amount + "'," + "" + kind + "" + ")";
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Datum", date ?? string.Empty);
-			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", remarks ?? string.Empty);
-			OleDbCommand.Parameters.AddWithValue("@MengeLiefer", reference ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", reference ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@MengeLiefer", remarks ?? string.Empty);
 
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -137,14 +137,14 @@ public sealed class Sale
 			if ((kind == 2))
 			{
 				//Decimal korrigieren falls vorhanden
-				amount = ValueParser.xm(amount.ToString());
+				amount = ValueParser.ToRoundedFloat(amount.ToString());
 			}
 
 			string SQL;
 			OleDbCommand OleDbCommand;
 			SQL = "UPDATE tbl_depart SET " + "Bezeichnung = ?, " + "MengeLiefer = ?, " + "Datum = ?, " + "Funds = '" + amount + "', " + "ArtikelID = '" + id + "', " + "CurTrans = '" + kind + "'" + " WHERE DepartID = " + DepartID + "";
 
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", reference ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@MengeLiefer", remarks ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@Datum", date ?? string.Empty);
@@ -152,7 +152,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -164,14 +164,14 @@ public sealed class Sale
 			if ((kind == 2))
 			{
 				//Decimal korrigieren falls vorhanden
-				amount = ValueParser.xm(amount.ToString());
+				amount = ValueParser.ToRoundedFloat(amount.ToString());
 			}
 
 			string SQL;
 			OleDbCommand OleDbCommand;
 			SQL = "UPDATE tbl_depart SET " + "Bezeichnung = ?, " + "MengeLiefer = ?, " + "Datum = ?, " + "Funds = '" + amount + "', " + "ArtikelID = '" + id + "', " + "CurTrans = '" + kind + "'" + " WHERE DepartID = " + DepartID + "";
 
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", reference ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@MengeLiefer", remarks ?? string.Empty);
 			OleDbCommand.Parameters.AddWithValue("@Datum", date ?? string.Empty);
@@ -179,7 +179,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -190,12 +190,12 @@ public sealed class Sale
 			string SQL;
 			OleDbCommand OleDbCommand;
 			SQL = "DELETE FROM tbl_depart WHERE DepartID = " + DepartID + "";
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -206,12 +206,12 @@ public sealed class Sale
 			string SQL;
 			OleDbCommand OleDbCommand;
 			SQL = "DELETE FROM tbl_depart WHERE ArtikelID = " + ArtikelID + "";
-			OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 
@@ -221,7 +221,7 @@ public sealed class Sale
 		try
 		{
 			string SQL = "SELECT DepartID FROM tbl_depart WHERE DepartID = " + DepartID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			if (OleDbCommand.ExecuteScalar() != null)
 			{
 				return true;
@@ -233,7 +233,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return false;
 		}
 	}
@@ -243,7 +243,7 @@ public sealed class Sale
 		try
 		{
 			string SQL = "SELECT CurTrans FROM tbl_depart WHERE DepartID = " + DepartID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			if ((OleDbCommand.ExecuteScalar() != null) && OleDbCommand.ExecuteScalar().ToString() == (1.ToString()))
 			{
 				return true;
@@ -255,7 +255,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 			return false;
 		}
 	}
@@ -267,7 +267,7 @@ public sealed class Sale
 		try
 		{
 			string SQL = "SELECT * FROM tbl_depart WHERE DepartID = " + DepartID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbDataReader = OleDbCommand.ExecuteReader();
 
 			if (OleDbDataReader != null)
@@ -277,8 +277,8 @@ public sealed class Sale
 					date = OleDbDataReader["Datum"].ToString();
 					reference = OleDbDataReader["Bezeichnung"].ToString();
 					remarks = OleDbDataReader["MengeLiefer"].ToString();
-					id = ValueParser.bfv(OleDbDataReader["ArtikelID"].ToString());
-					amount = ValueParser.xl(OleDbDataReader["Funds"].ToString());
+					id = ValueParser.ToInt(OleDbDataReader["ArtikelID"].ToString());
+					amount = ValueParser.ToFloat(OleDbDataReader["Funds"].ToString());
 
 					if ((OleDbDataReader["CurTrans"].ToString() == 2.ToString()))
 					{
@@ -293,7 +293,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 		finally
 		{
@@ -310,7 +310,7 @@ public sealed class Sale
 		try
 		{
 			string SQL = "SELECT * FROM tbl_depart WHERE DepartID = " + DepartID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.vw().bfr());
+			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbDataReader = OleDbCommand.ExecuteReader();
 
 			if (OleDbDataReader != null)
@@ -320,8 +320,8 @@ public sealed class Sale
 					date = OleDbDataReader["Datum"].ToString();
 					reference = OleDbDataReader["Bezeichnung"].ToString();
 					remarks = OleDbDataReader["MengeLiefer"].ToString();
-					id = ValueParser.bfv(OleDbDataReader["ArtikelID"].ToString());
-					amount = ValueParser.xl(OleDbDataReader["Funds"].ToString());
+					id = ValueParser.ToInt(OleDbDataReader["ArtikelID"].ToString());
+					amount = ValueParser.ToFloat(OleDbDataReader["Funds"].ToString());
 
 					if ((OleDbDataReader["CurTrans"].ToString() == 2.ToString()))
 					{
@@ -337,7 +337,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 		finally
 		{
@@ -355,30 +355,30 @@ public sealed class Sale
 		{
 			//Daten für die Artikelbewegung bereitstellen
 			CustomerChecker artikelbewegung_drink = new CustomerChecker();
-			artikelbewegung_drink.rw(0);
-			artikelbewegung_drink.rt(date);
-			artikelbewegung_drink.ru(System.DateTime.Now.ToShortTimeString());
-			artikelbewegung_drink.ru(0f);
-			artikelbewegung_drink.rt(1);
+			artikelbewegung_drink.SetCustomerNumber(0);
+			artikelbewegung_drink.SetDate(date);
+			artikelbewegung_drink.SetTime(System.DateTime.Now.ToShortTimeString());
+			artikelbewegung_drink.SetDiscount(0f);
+			artikelbewegung_drink.SetStatus(1);
 
 			// Unterscheidung zwischen Preis in Mengeneinheit (+) / Betrag (-)
 			if ((bNeg == true))
 			{
-				artikelbewegung_drink.rt(amount);
-				artikelbewegung_drink.rv(amount);
-				artikelbewegung_drink.rv(1);
-				artikelbewegung_drink.rx("Direktbetrag");
+				artikelbewegung_drink.SetNetTotal(amount);
+				artikelbewegung_drink.SetGrossTotal(amount);
+				artikelbewegung_drink.SetType(1);
+				artikelbewegung_drink.SetComment("Direktbetrag");
 			}
 			else
 			{
-				artikelbewegung_drink.rt(ValueParser.xm(amount.ToString()));
-				artikelbewegung_drink.rv(ValueParser.xm(amount.ToString()));
-				artikelbewegung_drink.rv(2);
-				artikelbewegung_drink.rx("Direktbetrag");
+				artikelbewegung_drink.SetNetTotal(ValueParser.ToRoundedFloat(amount.ToString()));
+				artikelbewegung_drink.SetGrossTotal(ValueParser.ToRoundedFloat(amount.ToString()));
+				artikelbewegung_drink.SetType(2);
+				artikelbewegung_drink.SetComment("Direktbetrag");
 			}
 
 			// Speichern des Departs, Rückgabe der DepartID
-			int iDepartID = artikelbewegung_drink.bew();
+			int iDepartID = artikelbewegung_drink.Save();
 
 			id = iDepartID;
 
@@ -396,7 +396,7 @@ public sealed class Sale
 		}
 		catch (Exception ex)
 		{
-			ErrorLogger.xj(ex);
+			ErrorLogger.Log(ex);
 		}
 	}
 }

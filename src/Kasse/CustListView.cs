@@ -39,11 +39,11 @@ namespace Kasse
                 InitializeComponent();
                 // Colours and the icon are applied after InitializeComponent and override the
                 // designer values. A failure here is only logged, and the form still opens.
-                this.BackColor = AppResources.BackgroundColor;					// Hintergrund
-                DataGridView.BackgroundColor = AppResources.BackgroundColor;	// Hintregrund des Datagrid
-                Panel1.BackColor = AppResources.PanelColor;				// Farbe des Panels
+                this.BackColor = AppResources.FormBackColor;					// Hintergrund
+                DataGridView.BackgroundColor = AppResources.FormBackColor;	// Hintregrund des Datagrid
+                Panel1.BackColor = AppResources.PanelBackColor;				// Farbe des Panels
                 // Icon holen
-                this.Icon = new System.Drawing.Icon(AppResources.AppIcon);
+                this.Icon = new System.Drawing.Icon(AppResources.IconPath);
             }
             catch (Exception Ex)
             {
@@ -565,7 +565,7 @@ namespace Kasse
                 DataGridView.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737687), StringResolver.Lookup(-1358754799), 100);
                 DataGridView.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737677), StringResolver.Lookup(-1358754789), 100);
                 // The format column is added after all text columns.
-                DataGridView.AddFormatColumn();
+                DataGridView.ApplyTableStyle();
                 // DataSet
                 DataGridView.DataSource = new CustomerRecord().LoadTable();
                 // Filter anwenden und Treffer zählen
@@ -731,7 +731,7 @@ namespace Kasse
             // The report receives the count label's current text. If the filter failed, that is
             // the fallback text rather than a number.
             ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358754609), Text2.Text);
-            ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358754595), StringResolver.Lookup(-1358754584), _KDataTable);
+            ReportBuilder.GetInstance().SetDataSource(StringResolver.Lookup(-1358754595), StringResolver.Lookup(-1358754584), _KDataTable);
             // The report builder is a shared instance. The parameters set above are applied to it
             // just before the dialog opens.
             ReportBuilder.GetInstance().ShowDialog();
@@ -788,7 +788,7 @@ namespace Kasse
 		private void DataGridView_DoubleClick(object sender, System.EventArgs e)
 		{
             // Testen, ob es Daten in der Tabelle gibt
-            if (DataGridView.HasRows()) EditCust_Click(null, null);
+            if (DataGridView.HasCurrentRow()) EditCust_Click(null, null);
         }
 
 		/// </summary>

@@ -75,11 +75,11 @@ namespace Kasse
 				// form is still created.
 				InitializeComponent();
 
-				base.Icon = new System.Drawing.Icon(AppResources.MAIN_ICON);
+				base.Icon = new System.Drawing.Icon(AppResources.IconPath);
 			}
 			catch(Exception ex)
 			{
-				ErrorLogger.SQL_EXCEPTION(ex);
+				ErrorLogger.Log(ex);
 			}
 		}
 
@@ -399,7 +399,7 @@ namespace Kasse
 			}
 			catch(Exception ex)
 			{
-				ErrorLogger.SQL_EXCEPTION(ex);
+				ErrorLogger.Log(ex);
 			}
 		}
 
@@ -496,7 +496,7 @@ namespace Kasse
 			}
 			catch(Exception ex)
 			{
-				ErrorLogger.SQL_EXCEPTION(ex);
+				ErrorLogger.Log(ex);
 			}
 		}
 

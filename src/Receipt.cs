@@ -1,0 +1,25 @@
+using System;
+using System.Data.OleDb;
+
+/// <summary>
+/// A receipt in tbl_buchung, known by the number that CustomerChecker.Save gave it.
+/// </summary>
+public sealed class Receipt
+{
+    /// <summary>
+    /// Marks the receipt of that number cancelled (status 0); the row stays.
+    /// </summary>
+    public void Cancel(string receiptNumber)
+    {
+        try
+        {
+            OleDbCommand command = new OleDbCommand("UPDATE tbl_buchung SET Status = 0 WHERE BuchungID = ?", AppContext.GetInstance().GetConnection());
+            command.Parameters.AddWithValue("@BuchungID", ValueParser.ToInt(receiptNumber));
+            command.ExecuteNonQuery();
+        }
+        catch (Exception ex)
+        {
+            ErrorLogger.Log(ex);
+        }
+    }
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using Xunit;
+
+/// <summary>
+/// The cash book's headers and lists (CustomerChecker), groups, pages and the database layer.
+/// </summary>
+public class DataTests : TestSupport
+{
+    private static int Header(string date, int customer = 0, string comment = "")
+    {
+        CustomerChecker header = new CustomerChecker();
+        header.SetDate(date);
+        header.SetCustomerNumber(customer);
+        header.SetComment(comment);
+        header.SetStatus(1);
+        return header.Save();
+    }
+
+    private static void Entry(string date, EntryDialog.UserRole type, float amount, string text)
+    {
+        Sale sale = new Sale();
+        sale.Date(date);
+        sale.Amount(amount);
+        sale.Remarks(text);
+        sale.Reference(((int)type).ToString());
+        sale.Register(true);
+    }
+
+    [Fact]
+    public void SaveNumbersHeadersInOrderAndKnowsCustomersWithReceipts()
+    {
+        int first = Header("01.12.2026", customer: 7);
+        int second = Header("02.12.2026");
+        Assert.Equal(first + 1, second);
+        Assert.True(new CustomerChecker().HasInvoices(7));
+        Assert.False(new CustomerChecker().HasInvoices(8));
+        new CustomerChecker().DeleteEntry(first);
+        Assert.False(new CustomerChecker().HasInvoices(7));
+    }
+
+    [Fact]
+    public void ListsHoldTheEntriesOfTheirTypesByDateWithAmounts()
+    {
+        Entry("03.01.2027", EntryDialog.UserRole.Vk, 12.5f, "später");
+        Entry("20.12.2026", EntryDialog.UserRole.Kv, 2f, "früher");
+        Entry("21.12.2026", EntryDialog.UserRole.Privat, 5f, "privat");
+
+        DataTable costs = new CustomerChecker().GetList(CategoryKind.kostenuebersicht);
+        Assert.Equal(new[] { "früher", "später" }, costs.Rows.Cast<DataRow>().Select(r => r["Text"].ToString()));
+        Assert.Equal(new[] { 2.0, 12.5 }, costs.Rows.Cast<DataRow>().Select(r => (double)r["Betrag"]));
+        Assert.Equal("5", new CustomerChecker().GetList(CategoryKind.kostenuebersicht_vk).Rows[0]["Art"]);
+        Assert.Equal(3, new CustomerChecker().GetList(CategoryKind.informationstand).Rows.Count);
+        Assert.Equal(0, new CustomerChecker().GetList(CategoryKind.kontrolleachtung).Rows.Count);
+    }
+
+    [Fact]
+    public void OpeningBalanceSumsTheEntriesBeforeToday()
+    {
+        Entry(DateTime.Today.AddDays(-40).ToShortDateString(), EntryDialog.UserRole.Rezept, 10.25f, "");
+        Entry(DateTime.Today.AddDays(-1).ToShortDateString(), EntryDialog.UserRole.Bg, 1.5f, "");
+        Entry(DateTime.Today.ToShortDateString(), EntryDialog.UserRole.Bg, 100f, "");
+        Assert.Equal("11,75", new CustomerChecker().GetOpeningBalance());
+    }
+
+    [Fact]
+    public void ClosingForTodayClosesTheRegisterAndCancelMarksTheReceipt()
+    {
+        Assert.False(new ClosingCheck().IsClosed());
+        Header(DateTime.Now.AddDays(-1).ToShortDateString(), comment: "Abschluss");
+        Assert.False(new ClosingCheck().IsClosed());
+        int receipt = Header(DateTime.Now.ToShortDateString(), comment: "Abschluss");
+        Assert.True(new ClosingCheck().IsClosed());
+
+        new Receipt().Cancel(receipt.ToString());
+        Assert.Equal(0L, Scalar("SELECT Status FROM tbl_buchung WHERE BuchungID = " + receipt));
+        Assert.Equal(1L, Scalar("SELECT Status FROM tbl_buchung WHERE BuchungID = " + (receipt - 1)));
+    }
+
+    [Fact]
+    public void GroupsAreAddedRenamedAndDeletedAndKnowTheirItems()
+    {
+        ComboToggler groups = new ComboToggler();
+        groups.AddRecord("Bandagen");
+        groups.AddRecord("Schuhe");
+        int id = groups.LookupId("Bandagen");
+        Assert.True(groups.Exists("Bandagen"));
+        Assert.Equal(0, groups.LookupId("Strümpfe"));
+
+        groups.SaveRecord(id, "Strümpfe");
+        Assert.False(groups.Exists("Bandagen"));
+        Assert.Equal(id, groups.LookupId("Strümpfe"));
+
+        Product item = new Product();
+        item.Code("1");
+        item.Stock(id);
+        item.SaveAll();
+        Assert.True(groups.ReferenceExists("Strümpfe"));
+        Assert.False(groups.ReferenceExists("Schuhe"));
+
+        System.Windows.Forms.ListBox list = new System.Windows.Forms.ListBox();
+        groups.BindListControl(list, true);
+        Assert.Equal(new[] { "", "Schuhe", "Strümpfe" }, ((DataTable)list.DataSource).Rows.Cast<DataRow>().Select(r => r["Bezeichnung"].ToString()));
+
+        groups.DeleteById(groups.LookupId("Schuhe"));
+        Assert.False(groups.Exists("Schuhe"));
+    }
+
+    [Fact]
+    public void PagesAreInsertedRenamedAndDeleted()
+    {
+        PageRepository pages = new PageRepository();
+        pages.Insert("Rückseite");
+        pages.Insert("Aushang");
+        Assert.Equal(new object[] { "Aushang", "Rückseite" }, pages.GetNames().ToArray());
+
+        DataRow first = pages.LoadTable().Rows[0];
+        pages.Update(Convert.ToInt32(first["SeiteID"]), "Angebot");
+        pages.Delete(pages.LoadTable().Rows[1]["SeiteID"].ToString());
+        Assert.Equal(new object[] { "Angebot" }, pages.GetNames().ToArray());
+    }
+
+    [Fact]
+    public void UsersAreFoundByShortNameWithTheirPasswordAndLevel()
+    {
+        DataAccess2 users = new DataAccess2();
+        users.InsertRecord("kasse1", "geheim", "Groups");
+        Assert.True(users.Exists("kasse1"));
+        Assert.False(users.Exists("kasse2"));
+        Assert.True(users.MatchesValue("kasse1", "geheim"));
+        Assert.False(users.MatchesValue("kasse1", "Geheim"));
+        Assert.False(users.MatchesValue("niemand", ""));
+        Assert.Equal("Groups", users.GetValue("kasse1"));
+        Assert.Equal("0", users.GetValue("niemand"));
+        Assert.Equal(users.QueryInt("kasse1"), (int)(long)Scalar("SELECT UserID FROM tbl_user WHERE Kurzbezeich = 'kasse1'"));
+        // Listed under the short name, since it was added without a name.
+        Assert.Contains("kasse1", users.LoadTable().Rows.Cast<DataRow>().Select(r => r["Bezeichnung"].ToString()));
+    }
+
+    [Fact]
+    public void HiddenSqlFailsQuietlyWithItsFallback()
+    {
+        Assert.Equal(0, new DataAccess().LookupId("x"));
+        Assert.Equal(string.Empty, new DataAccess().LookupName(1));
+        Assert.Equal(1, SequenceCounter.NextReceiptNumber());
+        Assert.Contains("SqliteException", System.IO.File.ReadAllText(AppResources.LogPath));
+    }
+}
