@@ -76,11 +76,16 @@ public abstract class TestSupport
     /// </summary>
     protected static void WhenShown<T>(Action<T> step) where T : Form
     {
+        WhenShown<T>(f => true, step);
+    }
+
+    protected static void WhenShown<T>(Func<T, bool> fits, Action<T> step) where T : Form
+    {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 50;
         timer.Tick += (s, e) =>
         {
-            T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+            T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && fits(f));
             if (form != null)
             {
                 timer.Stop();
@@ -114,6 +119,28 @@ public abstract class TestSupport
         timer.Start();
         action();
         return text;
+    }
+
+    /// <summary>
+    /// Starts the program as Main does, up to the shown menu, logging in through the login dialog.
+    /// The menu is never closed: closing it ends the process.
+    /// </summary>
+    protected static MainMenu Start(string user, string password)
+    {
+        MainMenu menu = null;
+        Ui(() =>
+        {
+            WhenShown<StartupDialog>(login =>
+            {
+                ComboBox users = Control<ComboBox>(login, "userComboBox");
+                users.SelectedIndex = users.FindStringExact(user);
+                Control<TextBox>(login, "passwordTextBox").Text = password;
+                Control<Button>(login, "loginButton").PerformClick();
+            });
+            menu = new MainMenu();
+            menu.Show();
+        });
+        return menu;
     }
 
     protected static T Control<T>(Control parent, string name) where T : Control

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// Every menu button opens its window, and closing the window brings the menu back.
+/// </summary>
+public class WindowTests : TestSupport
+{
+    [Fact]
+    public void EveryMenuButtonOpensItsWindowAndClosingItBringsTheMenuBack()
+    {
+        Dictionary<string, string> windows = new Dictionary<string, string>
+        {
+            { "TheCashUp", "InvoiceForm" }, { "listAllCust", "CustListView" }, { "list_sales_rep", "MainForm" },
+            { "All_Records_order", "MainForm2" }, { "bu_Damagereport", "EntryForm" },
+            { "CustGrp1Button", "CashBookForm" }, { "CustGrp2Button", "CashBookForm" }, { "CustGrp3Button", "CashBookForm" },
+            { "CustGrp4Button", "CashBookForm" }, { "CustGrp5Button", "CashBookForm" }, { "eingänge", "CashBookForm" },
+            { "ausg√§nge", "CashBookForm" },
+            { "menu_gassi", "EntryDialog" }, { "button_EAN", "EntryDialog" }, { "listAllColors", "EntryDialog" },
+            { "listAllDepartments", "EntryDialog" }, { "bu_Dep_Grp_1", "EntryDialog" }, { "bu_Dep_Grp_2", "EntryDialog" },
+            { "bc_1", "EntryDialog" }, { "bc_5", "EntryDialog" }
+        };
+        MainMenu menu = Start("admin", "admin");
+        foreach (KeyValuePair<string, string> button in windows)
+        {
+            string opened = null;
+            bool menuHidden = false;
+            bool customerOpened = false;
+            Ui(() =>
+            {
+                WhenShown<Form>(f => !(f is MainMenu), window =>
+                {
+                    opened = window.GetType().Name;
+                    menuHidden = !menu.Visible;
+                    if (window is Kasse.CustListView)
+                    {
+                        // Its "Neu" button (named Delete) opens the customer window.
+                        WhenShown<Kasse.CustView>(customer => { customerOpened = true; customer.Close(); });
+                        Control<Button>(window, "Delete").PerformClick();
+                    }
+                    window.Close();
+                });
+                Control<Button>(menu, button.Key).PerformClick();
+            });
+            Assert.Equal(button.Value, opened);
+            Assert.True(menuHidden, button.Key);
+            Assert.True(menu.Visible, button.Key);
+            Assert.Equal(opened == "CustListView", customerOpened);
+        }
+    }
+
+    [Fact]
+    public void TheCustomerWindowRefusesAnEmptySurnameAndShowsForenamesForPersons()
+    {
+        Ui(() =>
+        {
+            Kasse.CustView customer = new Kasse.CustView();
+            customer.ActState = Kasse.CustView.State.New;
+            customer.Show();
+            ComboBox title = Control<ComboBox>(customer, "cboTitle");
+            Assert.False(Control<TextBox>(customer, "txtForename").Visible);
+            title.SelectedIndex = 2;
+            Assert.True(Control<TextBox>(customer, "txtForename").Visible);
+            Control<TextBox>(customer, "txtForename").Text = "Anna";
+
+            string message = MessageOf(() => Control<Button>(customer, "butOK").PerformClick());
+
+            Assert.Equal("Nachname nicht gefüllt", message);
+            Assert.True(customer.Visible);
+            Assert.Equal("Anna", Control<TextBox>(customer, "txtForename").Text);
+            title.SelectedIndex = 0;
+            Assert.False(Control<TextBox>(customer, "txtForename").Visible);
+            customer.Close();
+        });
+    }
+}
