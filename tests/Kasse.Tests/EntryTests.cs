@@ -47,6 +47,7 @@ public class EntryTests : TestSupport
     [InlineData("14.12.2026", "zehn", "Bitte einen Betrag eingeben.")]
     public void AWrongDateOrAmountIsRefusedAndNothingStored(string date, string amount, string refusal)
     {
+        Start("admin", "admin");
         string message = null;
         bool stayed = false;
         Ui(() =>
@@ -77,6 +78,7 @@ public class EntryTests : TestSupport
         sale.Reference("2");
         sale.Register(true);
         DataRow entry = Listed(CategoryKind.kontrolleingabe).Single();
+        Start("admin", "admin");
 
         string[] shown = null;
         Ui(() =>

@@ -51,6 +51,28 @@ public class WindowTests : TestSupport
     }
 
     [Fact]
+    public void TheCashUpRefusesAnInvalidDate()
+    {
+        MainMenu menu = Start("admin", "admin");
+        string message = null;
+        bool stayed = false;
+        Ui(() =>
+        {
+            WhenShown<InvoiceForm>(sale =>
+            {
+                Control<TextBox>(sale, "txtDatum").Text = "32.12.2026";
+                message = MessageOf(() => Control<Button>(sale, "button6").PerformClick());
+                stayed = sale.Visible;
+                sale.Close();
+            });
+            Control<Button>(menu, "TheCashUp").PerformClick();
+        });
+        Assert.Equal(StringResolver.Lookup(-1358736256), message);
+        Assert.True(stayed);
+        Assert.True(menu.Visible);
+    }
+
+    [Fact]
     public void TheCustomerWindowRefusesAnEmptySurnameAndShowsForenamesForPersons()
     {
         Ui(() =>
