@@ -34,6 +34,19 @@ public sealed class AppContext
         return connection;
     }
 
+    /// <summary>
+    /// A command on the connection, with the values bound to its "?" placeholders in order.
+    /// </summary>
+    public OleDbCommand CreateCommand(string sql, params object[] values)
+    {
+        OleDbCommand command = new OleDbCommand(sql, GetConnection());
+        foreach (object value in values)
+        {
+            command.Parameters.AddWithValue("?", value);
+        }
+        return command;
+    }
+
     public bool DatabaseExists()
     {
         return File.Exists(AppResources.DatabasePath);

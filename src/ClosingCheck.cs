@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 
 /// <summary>
 /// Tells whether the register is closed for today: a closing is a tbl_buchung row with the
@@ -19,10 +18,8 @@ public sealed class ClosingCheck
     {
         try
         {
-            OleDbCommand command = new OleDbCommand("SELECT BuchungID FROM tbl_buchung WHERE Bemerkung = ? AND Datum = ?", AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@Bemerkung", "Abschluss");
-            command.Parameters.AddWithValue("@Datum", DateTime.Now.ToShortDateString());
-            return command.ExecuteScalar() != null;
+            return AppContext.GetInstance().CreateCommand(
+                "SELECT BuchungID FROM tbl_buchung WHERE Bemerkung = ? AND Datum = ?", "Abschluss", DateTime.Now.ToShortDateString()).ExecuteScalar() != null;
         }
         catch (Exception ex)
         {

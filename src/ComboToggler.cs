@@ -50,9 +50,7 @@ public sealed class ComboToggler
     {
         try
         {
-            OleDbCommand command = new OleDbCommand("SELECT WarengrpID FROM tbl_warengrp WHERE Bezeichnung = ?", AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@Bezeichnung", name);
-            object id = command.ExecuteScalar();
+            object id = AppContext.GetInstance().CreateCommand("SELECT WarengrpID FROM tbl_warengrp WHERE Bezeichnung = ?", name).ExecuteScalar();
             return id == null ? 0 : ValueParser.ToInt(id.ToString());
         }
         catch (Exception ex)
@@ -85,11 +83,9 @@ public sealed class ComboToggler
     {
         try
         {
-            OleDbCommand command = new OleDbCommand(
+            return AppContext.GetInstance().CreateCommand(
                 "SELECT a.ArtikelID FROM tbl_artikel a INNER JOIN tbl_warengrp w ON a.WarengrpID = w.WarengrpID WHERE w.Bezeichnung = ?",
-                AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@Bezeichnung", name);
-            return command.ExecuteScalar() != null;
+                name).ExecuteScalar() != null;
         }
         catch (Exception ex)
         {
@@ -102,12 +98,7 @@ public sealed class ComboToggler
     {
         try
         {
-            OleDbCommand command = new OleDbCommand(sql, AppContext.GetInstance().GetConnection());
-            foreach (object value in values)
-            {
-                command.Parameters.AddWithValue("?", value);
-            }
-            command.ExecuteNonQuery();
+            AppContext.GetInstance().CreateCommand(sql, values).ExecuteNonQuery();
         }
         catch (Exception ex)
         {

@@ -93,25 +93,11 @@ public sealed class CustomerChecker
     {
         try
         {
-            OleDbCommand insert = new OleDbCommand(
+            AppContext.GetInstance().CreateCommand(
                 "INSERT INTO tbl_buchung (Datum, Zeit, Bemerkung, KundenNr, Zahlart, KassenID, Rabatt, Bezahlt, Netto, Steuer, Brutto, Status, Typ) " +
-                "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", AppContext.GetInstance().GetConnection());
-            insert.Parameters.AddWithValue("@Datum", date);
-            insert.Parameters.AddWithValue("@Zeit", time);
-            insert.Parameters.AddWithValue("@Bemerkung", comment);
-            insert.Parameters.AddWithValue("@KundenNr", customerNumber);
-            insert.Parameters.AddWithValue("@Zahlart", paymentMethod);
-            insert.Parameters.AddWithValue("@KassenID", registerId);
-            insert.Parameters.AddWithValue("@Rabatt", discount);
-            insert.Parameters.AddWithValue("@Bezahlt", paidAmount);
-            insert.Parameters.AddWithValue("@Netto", netTotal);
-            insert.Parameters.AddWithValue("@Steuer", taxTotal);
-            insert.Parameters.AddWithValue("@Brutto", grossTotal);
-            insert.Parameters.AddWithValue("@Status", status);
-            insert.Parameters.AddWithValue("@Typ", type);
-            insert.ExecuteNonQuery();
-
-            OleDbCommand max = new OleDbCommand("SELECT max(BuchungID) FROM tbl_buchung", AppContext.GetInstance().GetConnection());
+                "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                date, time, comment, customerNumber, paymentMethod, registerId, discount, paidAmount, netTotal, taxTotal, grossTotal, status, type).ExecuteNonQuery();
+            OleDbCommand max = AppContext.GetInstance().CreateCommand("SELECT max(BuchungID) FROM tbl_buchung");
             int number = ValueParser.ToInt(max.ExecuteScalar().ToString());
             receiptNumber = number.ToString();
             return number;
@@ -131,9 +117,7 @@ public sealed class CustomerChecker
     {
         try
         {
-            OleDbCommand command = new OleDbCommand("SELECT BuchungID FROM tbl_buchung WHERE KundenNr = ?", AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@KundenNr", customerNumber);
-            return command.ExecuteScalar() != null;
+            return AppContext.GetInstance().CreateCommand("SELECT BuchungID FROM tbl_buchung WHERE KundenNr = ?", customerNumber).ExecuteScalar() != null;
         }
         catch (Exception ex)
         {
@@ -146,9 +130,7 @@ public sealed class CustomerChecker
     {
         try
         {
-            OleDbCommand command = new OleDbCommand("DELETE FROM tbl_buchung WHERE BuchungID = ?", AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@BuchungID", id);
-            command.ExecuteNonQuery();
+            AppContext.GetInstance().CreateCommand("DELETE FROM tbl_buchung WHERE BuchungID = ?", id).ExecuteNonQuery();
         }
         catch (Exception ex)
         {
@@ -195,14 +177,11 @@ public sealed class CustomerChecker
             {
                 where = " WHERE d.Bezeichnung IN (" + string.Join(", ", Array.ConvertAll(types, t => "?")) + ")";
             }
-            OleDbCommand command = new OleDbCommand(
+            OleDbCommand command = AppContext.GetInstance().CreateCommand(
                 "SELECT b.BuchungID, d.DepartID, d.Bezeichnung AS Art, d.Datum, b.Zeit, d.MengeLiefer AS Text, " + Amount + " AS Betrag, b.Status " +
                 "FROM tbl_buchung b INNER JOIN tbl_depart d ON d.ArtikelID = b.BuchungID" + where +
-                " ORDER BY " + SortableDate + ", b.Zeit, d.DepartID", AppContext.GetInstance().GetConnection());
-            foreach (EntryDialog.UserRole type in types)
-            {
-                command.Parameters.AddWithValue("@Art", ((int)type).ToString());
-            }
+                " ORDER BY " + SortableDate + ", b.Zeit, d.DepartID",
+                Array.ConvertAll(types, t => (object)((int)t).ToString()));
             Kasse.KDataTable table = new Kasse.KDataTable();
             new OleDbDataAdapter(command).Fill(table);
             return table;
@@ -221,9 +200,8 @@ public sealed class CustomerChecker
     {
         try
         {
-            OleDbCommand command = new OleDbCommand(
-                "SELECT total(" + Amount + ") FROM tbl_depart d WHERE " + SortableDate + " < ?", AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@Heute", DateTime.Today.ToString("yyyyMMdd"));
+            OleDbCommand command = AppContext.GetInstance().CreateCommand(
+                "SELECT total(" + Amount + ") FROM tbl_depart d WHERE " + SortableDate + " < ?", DateTime.Today.ToString("yyyyMMdd"));
             return ValueParser.FormatAmount(Convert.ToSingle(command.ExecuteScalar()));
         }
         catch (Exception ex)

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// opened from the cash book (SetId, SetReference = its tbl_depart row) is loaded and written back
 /// through Sale.LoadById and Sale.UpdateRecord.
 /// </summary>
-public sealed class EntryDialog : Form
+public sealed class EntryDialog : DialogForm
 {
     /// <summary>
     /// The eight entry types (their numbers are stored with the entry), and the roles of the item
@@ -40,51 +40,28 @@ public sealed class EntryDialog : Form
     private readonly TextBox dateTextBox = new TextBox();
     private readonly TextBox amountTextBox = new TextBox();
     private readonly TextBox textTextBox = new TextBox();
-    private readonly Button saveButton = new Button();
-    private readonly Button cancelButton = new Button();
     private UserRole role = UserRole.Privat;
     private EntryField? field;
     private int id;
     private int reference;
 
-    public EntryDialog(string caption)
+    public EntryDialog(string caption) : base(caption)
     {
-        AddRow("Datum", dateTextBox, 12);
-        AddRow("Betrag", amountTextBox, 40);
-        AddRow("Text", textTextBox, 68);
+        Button saveButton = new Button();
+        saveButton.Name = "saveButton";
+        saveButton.Click += new EventHandler(SaveButton_Click);
         dateTextBox.Name = "dateTextBox";
         amountTextBox.Name = "amountTextBox";
         textTextBox.Name = "textTextBox";
+        AddRow("Datum", dateTextBox);
+        AddRow("Betrag", amountTextBox);
+        AddRow("Text", textTextBox);
+        AddButtons(saveButton, "Speichern", "Abbrechen");
         dateTextBox.Text = DateTime.Now.ToShortDateString();
-        saveButton.SetBounds(116, 104, 75, 24);
-        saveButton.Text = "Speichern";
-        saveButton.Name = "saveButton";
-        saveButton.Click += new EventHandler(SaveButton_Click);
-        cancelButton.SetBounds(197, 104, 75, 24);
-        cancelButton.Text = "Abbrechen";
-        cancelButton.DialogResult = DialogResult.Cancel;
-        Controls.AddRange(new Control[] { saveButton, cancelButton });
-        AcceptButton = saveButton;
-        CancelButton = cancelButton;
-        ClientSize = new System.Drawing.Size(284, 140);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        MinimizeBox = false;
         StartPosition = FormStartPosition.CenterScreen;
         BackColor = AppResources.FormBackColor;
-        Text = caption;
         Load += new EventHandler(EntryDialog_Load);
         Closed += new EventHandler(EntryDialog_Closed);
-    }
-
-    private void AddRow(string caption, Control input, int top)
-    {
-        Label label = new Label();
-        label.Text = caption;
-        label.SetBounds(12, top + 3, 80, 16);
-        input.SetBounds(100, top, 172, 20);
-        Controls.Add(label);
-        Controls.Add(input);
     }
 
     public void SetRole(UserRole role)

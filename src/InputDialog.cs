@@ -1,33 +1,18 @@
-using System;
 using System.Windows.Forms;
 
 /// <summary>
 /// Asks for one text. GetText gives "" when the dialog was cancelled.
 /// </summary>
-public sealed class InputDialog : Form
+public sealed class InputDialog : DialogForm
 {
     private readonly TextBox textBox = new TextBox();
-    private readonly Button okButton = new Button();
-    private readonly Button cancelButton = new Button();
 
-    public InputDialog()
+    public InputDialog() : base("Eingabe")
     {
-        textBox.SetBounds(12, 12, 260, 20);
-        okButton.SetBounds(116, 44, 75, 24);
-        okButton.Text = "OK";
+        Button okButton = new Button();
         okButton.DialogResult = DialogResult.OK;
-        cancelButton.SetBounds(197, 44, 75, 24);
-        cancelButton.Text = "Abbrechen";
-        cancelButton.DialogResult = DialogResult.Cancel;
-        Controls.AddRange(new Control[] { textBox, okButton, cancelButton });
-        AcceptButton = okButton;
-        CancelButton = cancelButton;
-        ClientSize = new System.Drawing.Size(284, 80);
-        FormBorderStyle = FormBorderStyle.FixedDialog;
-        MaximizeBox = false;
-        MinimizeBox = false;
-        StartPosition = FormStartPosition.CenterParent;
-        Text = "Eingabe";
+        AddRow("Text", textBox);
+        AddButtons(okButton, "OK", "Abbrechen");
     }
 
     public string GetText()

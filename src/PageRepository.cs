@@ -58,12 +58,7 @@ public sealed class PageRepository
     {
         try
         {
-            OleDbCommand command = new OleDbCommand(sql, AppContext.GetInstance().GetConnection());
-            foreach (object value in values)
-            {
-                command.Parameters.AddWithValue("?", value);
-            }
-            command.ExecuteNonQuery();
+            AppContext.GetInstance().CreateCommand(sql, values).ExecuteNonQuery();
         }
         catch (Exception ex)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 
 /// <summary>
 /// A receipt in tbl_buchung, known by the number that CustomerChecker.Save gave it.
@@ -13,9 +12,7 @@ public sealed class Receipt
     {
         try
         {
-            OleDbCommand command = new OleDbCommand("UPDATE tbl_buchung SET Status = 0 WHERE BuchungID = ?", AppContext.GetInstance().GetConnection());
-            command.Parameters.AddWithValue("@BuchungID", ValueParser.ToInt(receiptNumber));
-            command.ExecuteNonQuery();
+            AppContext.GetInstance().CreateCommand("UPDATE tbl_buchung SET Status = 0 WHERE BuchungID = ?", ValueParser.ToInt(receiptNumber)).ExecuteNonQuery();
         }
         catch (Exception ex)
         {

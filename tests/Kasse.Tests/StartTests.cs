@@ -56,6 +56,21 @@ public class StartTests : TestSupport
         Assert.Empty(Hidden(menu));
     }
 
+    [Fact]
+    public void TheStartUsesTheDatabasePathSavedInTheSettingsAndKeepsTheFile()
+    {
+        string elsewhere = Path.Combine(Folder, "anderswo.db");
+        Directory.CreateDirectory(AppResources.DataFolder);
+        // The settings window saves a chosen database so.
+        new SettingsWriter(AppResources.SettingsPath).WriteValue(StringResolver.Lookup(-1358729887), StringResolver.Lookup(-1358729874), elsewhere);
+
+        Start("admin", "admin");
+
+        Assert.True(File.Exists(elsewhere));
+        Assert.False(File.Exists(Path.Combine(AppResources.DataFolder, "Kasse.db")));
+        Assert.DoesNotContain("LogText", File.ReadAllText(AppResources.SettingsPath));
+    }
+
     [Theory]
     [InlineData("", "button_EAN list_sales_rep All_Records_order listAllDepartments listAllColors CustGrp2Button CustGrp4Button CustGrp1Button CustGrp3Button")]
     [InlineData("Groups", "list_sales_rep All_Records_order")]
