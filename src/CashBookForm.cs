@@ -771,7 +771,7 @@ public sealed partial class CashBookForm : Form
 	}
 	private void dataGrid_DoubleClick(object sender, EventArgs e)
 	{
-		// Opens the editor only when IsRowHit reports a row under the double-click.
+		// Opens the editor only when IsRowClicked reports a row under the double-click.
 		if (dataGrid.IsRowClicked())
 		{
 			editButton_Click(null, null);
@@ -1334,7 +1334,7 @@ public sealed partial class CashBookForm : Form
 			float incomeTotal = 0;
 			float result = 0;
 			DataRow[] rows = dataGrid.GetFilteredRows();
-			// Totals and count cover the rows GetRows returns right after SetFilter. Amount cells
+			// Totals and count cover the rows GetFilteredRows returns right after SetFilter. Amount cells
 			// go through ValueParser.ParseAmount and are summed as float.
 			foreach (DataRow row in rows)
 			{

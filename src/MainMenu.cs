@@ -381,8 +381,8 @@ public sealed class MainMenu : System.Windows.Forms.Form
                 AppResources.Footer = loginDialog.GetFooter();
                 AppResources.Notes = loginDialog.GetNotes();
 
-                // The stored slogan is kept only when it equals aij; any other value is replaced
-                // by aih.
+                // The stored slogan is kept only when it equals ModeCustom; any other value is replaced
+                // by ModeStandard.
                 if (loginDialog.GetSlogan() == AppResources.ModeCustom)
                     AppResources.CurrentMode = loginDialog.GetSlogan();
                 else
