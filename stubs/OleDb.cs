@@ -8,7 +8,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbConnection : IDisposable
+    public sealed class OleDbConnection
     {
         internal readonly SqliteConnection Inner;
 
@@ -39,11 +39,6 @@ namespace System.Data.OleDb
         {
             Inner.Close();
         }
-
-        public void Dispose()
-        {
-            Inner.Dispose();
-        }
     }
 
     public sealed class OleDbParameterCollection
@@ -59,7 +54,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbCommand : IDisposable
+    public sealed class OleDbCommand
     {
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
@@ -118,13 +113,9 @@ namespace System.Data.OleDb
         {
             return new OleDbDataReader(Build().ExecuteReader());
         }
-
-        public void Dispose()
-        {
-        }
     }
 
-    public sealed class OleDbDataReader : IDisposable
+    public sealed class OleDbDataReader
     {
         private readonly SqliteDataReader inner;
 
@@ -147,14 +138,9 @@ namespace System.Data.OleDb
         {
             inner.Close();
         }
-
-        public void Dispose()
-        {
-            inner.Dispose();
-        }
     }
 
-    public sealed class OleDbDataAdapter : IDisposable
+    public sealed class OleDbDataAdapter
     {
         internal readonly SqliteDataAdapter Inner;
 

@@ -40,7 +40,23 @@ namespace Microsoft.Reporting.WinForms
         private readonly List<ReportDataSource> dataSources = new List<ReportDataSource>();
         private readonly List<ReportParameter> parameters = new List<ReportParameter>();
 
-        public string ReportEmbeddedResource { get; set; }
+        private string reportEmbeddedResource;
+
+        /// <summary>
+        /// Another report drops the parameters of the one before.
+        /// </summary>
+        public string ReportEmbeddedResource
+        {
+            get { return reportEmbeddedResource; }
+            set
+            {
+                if (value != reportEmbeddedResource)
+                {
+                    parameters.Clear();
+                }
+                reportEmbeddedResource = value;
+            }
+        }
 
         public IList<ReportDataSource> DataSources
         {
@@ -71,6 +87,10 @@ namespace Microsoft.Reporting.WinForms
             {
                 text.AppendLine();
                 text.AppendLine(source.Name);
+                if (source.Value == null)
+                {
+                    continue;
+                }
                 List<string> cells = new List<string>();
                 foreach (DataColumn column in source.Value.Columns)
                 {

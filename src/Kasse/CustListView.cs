@@ -564,7 +564,7 @@ namespace Kasse
                 DataGridView.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737767), StringResolver.Lookup(-1358754816), 155);
                 DataGridView.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737687), StringResolver.Lookup(-1358754799), 100);
                 DataGridView.AddTextBoxColumnStyle(StringResolver.Lookup(-1358737677), StringResolver.Lookup(-1358754789), 100);
-                // The format column is added after all text columns.
+                // The table style with all the columns above is put on the grid last.
                 DataGridView.ApplyTableStyle();
                 // DataSet
                 DataGridView.DataSource = new CustomerRecord().LoadTable();
