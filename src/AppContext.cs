@@ -1,3 +1,4 @@
+using System;
 using System.Data.OleDb;
 using System.IO;
 
@@ -45,6 +46,21 @@ public sealed class AppContext
             command.Parameters.AddWithValue("?", value);
         }
         return command;
+    }
+
+    /// <summary>
+    /// Runs an edit through CreateCommand; an error is logged and goes no further.
+    /// </summary>
+    public void Execute(string sql, params object[] values)
+    {
+        try
+        {
+            CreateCommand(sql, values).ExecuteNonQuery();
+        }
+        catch (Exception ex)
+        {
+            ErrorLogger.Log(ex);
+        }
     }
 
     public bool DatabaseExists()

@@ -62,17 +62,17 @@ public sealed class ComboToggler
 
     public void AddRecord(string name)
     {
-        Execute("INSERT INTO tbl_warengrp (Bezeichnung) VALUES (?)", name);
+        AppContext.GetInstance().Execute("INSERT INTO tbl_warengrp (Bezeichnung) VALUES (?)", name);
     }
 
     public void SaveRecord(int id, string name)
     {
-        Execute("UPDATE tbl_warengrp SET Bezeichnung = ? WHERE WarengrpID = ?", name, id);
+        AppContext.GetInstance().Execute("UPDATE tbl_warengrp SET Bezeichnung = ? WHERE WarengrpID = ?", name, id);
     }
 
     public void DeleteById(int id)
     {
-        Execute("DELETE FROM tbl_warengrp WHERE WarengrpID = ?", id);
+        AppContext.GetInstance().Execute("DELETE FROM tbl_warengrp WHERE WarengrpID = ?", id);
     }
 
     /// <summary>
@@ -91,18 +91,6 @@ public sealed class ComboToggler
         {
             ErrorLogger.Log(ex);
             return true;
-        }
-    }
-
-    private static void Execute(string sql, params object[] values)
-    {
-        try
-        {
-            AppContext.GetInstance().CreateCommand(sql, values).ExecuteNonQuery();
-        }
-        catch (Exception ex)
-        {
-            ErrorLogger.Log(ex);
         }
     }
 }

@@ -128,14 +128,7 @@ public sealed class CustomerChecker
 
     public void DeleteEntry(int id)
     {
-        try
-        {
-            AppContext.GetInstance().CreateCommand("DELETE FROM tbl_buchung WHERE BuchungID = ?", id).ExecuteNonQuery();
-        }
-        catch (Exception ex)
-        {
-            ErrorLogger.Log(ex);
-        }
+        AppContext.GetInstance().Execute("DELETE FROM tbl_buchung WHERE BuchungID = ?", id);
     }
 
     /// <summary>

@@ -38,12 +38,12 @@ public sealed class PageRepository
 
     public void Insert(string name)
     {
-        Execute("INSERT INTO tbl_seiten (Bezeichnung) VALUES (?)", name);
+        AppContext.GetInstance().Execute("INSERT INTO tbl_seiten (Bezeichnung) VALUES (?)", name);
     }
 
     public void Update(int id, string name)
     {
-        Execute("UPDATE tbl_seiten SET Bezeichnung = ? WHERE SeiteID = ?", name, id);
+        AppContext.GetInstance().Execute("UPDATE tbl_seiten SET Bezeichnung = ? WHERE SeiteID = ?", name, id);
     }
 
     /// <summary>
@@ -51,18 +51,6 @@ public sealed class PageRepository
     /// </summary>
     public void Delete(string id)
     {
-        Execute("DELETE FROM tbl_seiten WHERE SeiteID = ?", ValueParser.ToInt(id));
-    }
-
-    private static void Execute(string sql, params object[] values)
-    {
-        try
-        {
-            AppContext.GetInstance().CreateCommand(sql, values).ExecuteNonQuery();
-        }
-        catch (Exception ex)
-        {
-            ErrorLogger.Log(ex);
-        }
+        AppContext.GetInstance().Execute("DELETE FROM tbl_seiten WHERE SeiteID = ?", ValueParser.ToInt(id));
     }
 }

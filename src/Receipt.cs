@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// A receipt in tbl_buchung, known by the number that CustomerChecker.Save gave it.
 /// </summary>
@@ -10,13 +8,6 @@ public sealed class Receipt
     /// </summary>
     public void Cancel(string receiptNumber)
     {
-        try
-        {
-            AppContext.GetInstance().CreateCommand("UPDATE tbl_buchung SET Status = 0 WHERE BuchungID = ?", ValueParser.ToInt(receiptNumber)).ExecuteNonQuery();
-        }
-        catch (Exception ex)
-        {
-            ErrorLogger.Log(ex);
-        }
+        AppContext.GetInstance().Execute("UPDATE tbl_buchung SET Status = 0 WHERE BuchungID = ?", ValueParser.ToInt(receiptNumber));
     }
 }
