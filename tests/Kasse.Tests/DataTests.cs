@@ -19,16 +19,6 @@ public class DataTests : TestSupport
         return header.Save();
     }
 
-    private static void Entry(string date, EntryDialog.UserRole type, float amount, string text)
-    {
-        Sale sale = new Sale();
-        sale.Date(date);
-        sale.Amount(amount);
-        sale.Remarks(text);
-        sale.Reference(((int)type).ToString());
-        sale.Register(true);
-    }
-
     [Fact]
     public void SaveNumbersHeadersInOrderAndKnowsCustomersWithReceipts()
     {

@@ -71,12 +71,7 @@ public class EntryTests : TestSupport
     [Fact]
     public void AnEntryOpenedFromTheCashBookShowsItsValuesAndIsSavedBack()
     {
-        Sale sale = new Sale();
-        sale.Date("01.12.2026");
-        sale.Amount(7.5f);
-        sale.Remarks("alt");
-        sale.Reference("2");
-        sale.Register(true);
+        Entry("01.12.2026", EntryDialog.UserRole.Rezept, 7.5f, "alt");
         DataRow entry = Listed(CategoryKind.kontrolleingabe).Single();
         Start("admin", "admin");
 

@@ -143,6 +143,19 @@ public abstract class TestSupport
         return menu;
     }
 
+    /// <summary>
+    /// Books a cash-book entry of the type as EntryDialog does.
+    /// </summary>
+    protected static void Entry(string date, EntryDialog.UserRole type, float amount, string text)
+    {
+        Sale sale = new Sale();
+        sale.Date(date);
+        sale.Amount(amount);
+        sale.Remarks(text);
+        sale.Reference(((int)type).ToString());
+        sale.Register(true);
+    }
+
     protected static T Control<T>(Control parent, string name) where T : Control
     {
         return (T)parent.Controls.Find(name, true).Single();
