@@ -352,8 +352,7 @@ public sealed class CompanyProfile
     }
 
     /// <summary>
-    /// Leaves all fields unchanged if the table is empty. If the flag column is DBNull, the cast
-    /// throws and the fields read after it, including the logo, are not loaded.
+    /// Leaves all fields unchanged if the table is empty. An empty flag column reads as false.
     /// </summary>
     public void LoadProfile()
     {
@@ -389,7 +388,7 @@ public sealed class CompanyProfile
             this.taxNumber = dr[StringResolver.Lookup(-1358737754)].ToString();
             this.bankName = dr[StringResolver.Lookup(-1358734476)].ToString();
             this.accountNumber = dr[StringResolver.Lookup(-1358725558)].ToString();
-            this.isDefault = (bool)dr[StringResolver.Lookup(-1358725528)];
+            this.isDefault = dr[StringResolver.Lookup(-1358725528)] != DBNull.Value && (bool)dr[StringResolver.Lookup(-1358725528)];
             this.currency = dr[StringResolver.Lookup(-1358725544)].ToString();
             this.contactName = dr[StringResolver.Lookup(-1358725512)].ToString();
             this.contactTitle = dr[StringResolver.Lookup(-1358739534)].ToString();

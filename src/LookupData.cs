@@ -126,10 +126,10 @@ public sealed class LookupData
     #endregion
 
     // -------------------------------------------
-    // Löschen eines Eintrags über die Bezeichnung
+    // Anlegen eines Eintrags mit der Bezeichnung
     // -------------------------------------------
     #region
-    public void DeleteByName(string Bezeichnung)
+    public void InsertName(string Bezeichnung)
     {
         try
         {

@@ -63,7 +63,7 @@ public sealed class LookupLoader
         try
         {
             //SQL-String zusammenbauen
-            string sqlString = StringResolver.Lookup(-1358728117) + Artikelname +
+            string sqlString = StringResolver.Lookup(-1358728117) + ValueParser.CheckString(Artikelname) +
                                StringResolver.Lookup(-1358736024);
 
             // Új sql command
@@ -106,11 +106,11 @@ public sealed class LookupLoader
     #endregion Get
 
     #region Write
-    public void DeleteByName(string name)
+    public void InsertName(string name)
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358728018) + name +
+            string sqlString = StringResolver.Lookup(-1358728018) + ValueParser.CheckString(name) +
                                StringResolver.Lookup(-1358738165);
 
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
@@ -127,7 +127,7 @@ public sealed class LookupLoader
         try
         {
             string sqlString = StringResolver.Lookup(-1358727963) +
-                               StringResolver.Lookup(-1358727423) + name +
+                               StringResolver.Lookup(-1358727423) + ValueParser.CheckString(name) +
                                StringResolver.Lookup(-1358738101) + id +
                                StringResolver.Lookup(-1358735820);
 
@@ -144,7 +144,7 @@ public sealed class LookupLoader
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358727403) + code +
+            string sqlString = StringResolver.Lookup(-1358727403) + ValueParser.CheckString(code) +
                                StringResolver.Lookup(-1358735097);
 
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
@@ -162,7 +162,7 @@ public sealed class LookupLoader
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358727355) + name +
+            string sqlString = StringResolver.Lookup(-1358727355) + ValueParser.CheckString(name) +
                                StringResolver.Lookup(-1358736024);
 
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
@@ -182,7 +182,7 @@ public sealed class LookupLoader
         {
             bool found = false;
 
-            string sqlString = StringResolver.Lookup(-1358727297) + name +
+            string sqlString = StringResolver.Lookup(-1358727297) + ValueParser.CheckString(name) +
                                StringResolver.Lookup(-1358736024);
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 
@@ -193,7 +193,7 @@ public sealed class LookupLoader
 
             if (!found)
             {
-                sqlString = StringResolver.Lookup(-1358727181) + name +
+                sqlString = StringResolver.Lookup(-1358727181) + ValueParser.CheckString(name) +
                             StringResolver.Lookup(-1358736024);
                 OleDbCommand second = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 

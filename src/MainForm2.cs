@@ -917,7 +917,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 				MessageBox.Show(StringResolver.Lookup(-1358707027),StringResolver.Lookup(-1358753982));
 				return ;
 			}
-			loader.DeleteByName(dialog.GetText());
+			loader.InsertName(dialog.GetText());
 			loader.FillLookup(this.lookupListBox,false);
 		}
 	}
@@ -1035,7 +1035,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 				MessageBox.Show(StringResolver.Lookup(-1358706376),StringResolver.Lookup(-1358753982));
 				return ;
 			}
-			lookup.DeleteByName(dialog.GetText());
+			lookup.InsertName(dialog.GetText());
 			lookup.FillControl(this.lookupDataListBox,false);
 		}
 	}
@@ -1195,12 +1195,12 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 	}
 
 	private void QueriesGrid_DoubleClick(object sender , System.EventArgs e) {
-		if(this.recordsGrid.IsRowClicked())
+		if(this.queriesGrid.IsRowClicked())
 			this.EditQueryButton_Click(null , null);
 	}
 
 	private void PagesGrid_DoubleClick(object sender , System.EventArgs e) {
-		if(this.recordsGrid.IsRowClicked())
+		if(this.pagesGrid.IsRowClicked())
 			this.EditPageButton_Click(null , null);
 	}
 }

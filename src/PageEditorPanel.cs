@@ -199,8 +199,8 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     }
     private void groupListBox_SelectedIndexChanged(object sender, System.EventArgs e)
     {
-        // SelectedValue must be set here; with no group selected, ToString throws on null.
-        new DataAccess().BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
+        // With no group selected (the last one deleted), the entry list is bound to group 0.
+        new DataAccess().BindListControl(itemListBox, ValueParser.ToInt(Convert.ToString(groupListBox.SelectedValue)), false);
         if (itemListBox.Items.Count > 0)
         {
             itemListBox.SelectedIndex = 0;
@@ -255,6 +255,12 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         if (dialog.GetText() != string.Empty)
         {
             ComboToggler toggler = new ComboToggler();
+            // Group names stay unique: a rename to another group's name is refused like a new one.
+            if (dialog.GetText() != groupListBox.Text && toggler.Exists(dialog.GetText()))
+            {
+                MessageBox.Show(StringResolver.Lookup(-1358705127), StringResolver.Lookup(-1358753982));
+                return;
+            }
             // The id is looked up by the old name, before the rename is saved.
             int groupId = toggler.LookupId(groupListBox.Text);
             toggler.SaveRecord(groupId, dialog.GetText());
@@ -263,6 +269,8 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     }
     private void newItemButton_Click(object sender, System.EventArgs e)
     {
+        // A new entry needs the group it belongs to.
+        if (groupListBox.SelectedValue == null) return;
         InputDialog dialog = new InputDialog();
         dialog.ShowDialog();
         if (dialog.GetText() != string.Empty)
@@ -282,6 +290,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     }
     private void editItemButton_Click(object sender, System.EventArgs e)
     {
+        if (itemListBox.SelectedValue == null) return;
         InputDialog dialog = new InputDialog();
         dialog.SetText(itemListBox.Text);
         dialog.ShowDialog();

@@ -72,14 +72,15 @@ public abstract class TestSupport
 
     /// <summary>
     /// Runs the steps one after another, each on the first visible open form that the step's type
-    /// fits, while the caller's modal windows run. Call before the ShowDialog that opens them.
+    /// fits, while the caller's modal windows run. Call before the ShowDialog that opens them;
+    /// disposing the timer drops a step whose form never came.
     /// </summary>
-    protected static void WhenShown<T>(Action<T> step) where T : Form
+    protected static System.Windows.Forms.Timer WhenShown<T>(Action<T> step) where T : Form
     {
-        WhenShown<T>(f => true, step);
+        return WhenShown<T>(f => true, step);
     }
 
-    protected static void WhenShown<T>(Func<T, bool> fits, Action<T> step) where T : Form
+    protected static System.Windows.Forms.Timer WhenShown<T>(Func<T, bool> fits, Action<T> step) where T : Form
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 50;
@@ -94,6 +95,7 @@ public abstract class TestSupport
             }
         };
         timer.Start();
+        return timer;
     }
 
     /// <summary>

@@ -3,7 +3,8 @@ using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// Every menu button opens its window, and closing the window brings the menu back.
+/// Every menu button opens its window, and closing the window brings the menu back; the rules
+/// that the windows' inputs follow.
 /// </summary>
 public class WindowTests : TestSupport
 {
@@ -70,6 +71,42 @@ public class WindowTests : TestSupport
         Assert.Equal(StringResolver.Lookup(-1358736256), message);
         Assert.True(stayed);
         Assert.True(menu.Visible);
+    }
+
+    [Fact]
+    public void TheGroupPanelKeepsGroupNamesUniqueAndNeedsASelectionForEntries()
+    {
+        ComboToggler groups = new ComboToggler();
+        groups.AddRecord("Bandagen");
+        groups.AddRecord("Schuhe");
+        Ui(() =>
+        {
+            Form settings = new Form();
+            PageEditorPanel panel = new PageEditorPanel();
+            settings.Controls.Add(panel);
+            settings.Show();
+            Assert.Equal("Bandagen", Control<ListBox>(panel, StringResolver.Lookup(-1358704652)).Text);
+
+            // The group has no entries, so there is none to edit.
+            Timer entry = WhenShown<InputDialog>(d => { d.SetText("x"); d.AcceptButton.PerformClick(); });
+            Control<Button>(panel, StringResolver.Lookup(-1358704830)).PerformClick();
+            entry.Dispose();
+
+            WhenShown<InputDialog>(d => { d.SetText("Schuhe"); d.AcceptButton.PerformClick(); });
+            string refusal = MessageOf(() => Control<Button>(panel, StringResolver.Lookup(-1358704728)).PerformClick());
+            Assert.Equal(StringResolver.Lookup(-1358705127), refusal);
+
+            // Deleting the last group leaves none selected, and no entry can be added.
+            groups.DeleteById(groups.LookupId("Schuhe"));
+            WhenShown<Form>(f => f.GetType().Name.Contains("MessageBox"), box => box.DialogResult = DialogResult.Yes);
+            Control<Button>(panel, StringResolver.Lookup(-1358704688)).PerformClick();
+            Assert.Empty(Control<ListBox>(panel, StringResolver.Lookup(-1358704652)).Items);
+            entry = WhenShown<InputDialog>(d => { d.SetText("x"); d.AcceptButton.PerformClick(); });
+            Control<Button>(panel, StringResolver.Lookup(-1358704768)).PerformClick();
+            entry.Dispose();
+            settings.Close();
+        });
+        Assert.False(groups.Exists("Bandagen"));
     }
 
     [Fact]
