@@ -188,7 +188,7 @@ public sealed partial class EntryEditorForm : Form
                                                   resources.GetString(StringResolver.Lookup(-1358702492)),
                                                   resources.GetString(StringResolver.Lookup(-1358702465))});
         this.purchaseRateComboBox.Name = StringResolver.Lookup(-1358702584);
-        this.purchaseRateComboBox.SelectedIndexChanged += new System.EventHandler(this.RateChanged);
+        this.purchaseRateComboBox.TextChanged += new System.EventHandler(this.RateChanged);
         // label13
         resources.ApplyResources(this.label13, StringResolver.Lookup(-1358741243));
         this.label13.Name = StringResolver.Lookup(-1358741243);

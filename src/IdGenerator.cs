@@ -9,7 +9,7 @@ internal sealed class IdGenerator : RecordBase
 
     /// <summary>
     /// Returns one more than the stored value from the query. If the query gives an empty result or
-    /// the second looked-up value, it starts at 5000. On an error it returns 1.
+    /// the second looked-up value, it starts at 5000. An error is logged and reaches the caller.
     /// </summary>
     public static int NextNumber()
     {
@@ -29,7 +29,7 @@ internal sealed class IdGenerator : RecordBase
         catch (Exception err)
         {
             ErrorLogger.Log(err);
-            return 1;
+            throw;
         }
     }
 }

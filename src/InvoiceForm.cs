@@ -430,10 +430,13 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		}
 		
 		//Bon speichern
-		Speichern();
+		// A failed save keeps the items and the form open. When the register is closed, nothing
+		// is saved, and the items are cleared and the form closes all the same.
+		if (!Speichern())
+		{
+			return;
+		}
 		
-		// Speichern catches and logs its own errors and returns early when the register is closed,
-		// so the items are cleared and the form closes in those cases too.
 		RecordEditor.GetInstance().ClearItemTable();
 		
 		//Form schließen
@@ -476,8 +479,8 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			//Anzeige Aktualisieren
 			lblGesamtsteuer.Text = ValueParser.FormatAmount(Gesamtsteuer);
-			lblGesamtbrutto.Text = ValueParser.FormatAmount(Gesamtnetto);
-			lblGesamtnetto.Text = ValueParser.FormatAmount(Gesamtbrutto);
+			lblGesamtbrutto.Text = ValueParser.FormatAmount(Gesamtbrutto);
+			lblGesamtnetto.Text = ValueParser.FormatAmount(Gesamtnetto);
 			
 		}
 		catch(Exception Ex)
@@ -533,7 +536,11 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		}
 	}
 	
-	private void Speichern()
+	/// <summary>
+	/// False when saving the receipt failed (the error is logged), so that the sale is kept; true
+	/// once it is saved, or when the closed register refuses it.
+	/// </summary>
+	private bool Speichern()
 	{
 		try
 		{
@@ -542,7 +549,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			if (new ClosingCheck().IsClosed())
 			{
 				MessageBox.Show(StringResolver.Lookup(-1358740019),StringResolver.Lookup(-1358739987),MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
-				return;
+				return true;
 			}
 			
 			
@@ -568,6 +575,10 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			// The number returned by Save keys the adjustments and entry loading, and printing
 			// follows so the receipt uses the saved record.
 			int Nr =Rec.Save();
+			if (Nr == 0)
+			{
+				return false;
+			}
 			
 			RecordEditor.GetInstance().ApplyAdjustments(Nr, false );
 			RecordEditor.GetInstance().LoadEntries(Nr, false, false);
@@ -575,10 +586,12 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			//Bon drucken
 			Drucken(Rec);
+			return true;
 		}
 		catch(Exception Ex)
 		{
 			ErrorLogger.Log(Ex);
+			return false;
 		}
 	}
 	

@@ -39,11 +39,13 @@ CREATE TABLE tbl_warengrp (
     Bezeichnung TEXT
 );
 
+-- Prices and stock are REAL: the updates bind them as numbers. An amount that the insert writes
+-- in the current culture ("2,50") stays text; the readers take either.
 CREATE TABLE tbl_artikel (
     ArtikelID INTEGER PRIMARY KEY AUTOINCREMENT,
     ArtCode TEXT, Bezeichnung TEXT, WarengrpID INTEGER, BestBelegPreis INTEGER, BPVoll INTEGER,
-    VKPreis1 INTEGER, VKPreis2 TEXT, VKPreis3 TEXT, VKPreis4 TEXT, Rabatt TEXT, Rabatt2 TEXT,
-    Rabatt3 TEXT, Rabatt4 TEXT, MwSt TEXT, Bestellmenge TEXT DEFAULT '0', Bestand TEXT DEFAULT '0'
+    VKPreis1 INTEGER, VKPreis2 REAL, VKPreis3 REAL, VKPreis4 REAL, Rabatt REAL, Rabatt2 REAL,
+    Rabatt3 REAL, Rabatt4 REAL, MwSt REAL, Bestellmenge REAL DEFAULT 0, Bestand REAL DEFAULT 0
 );
 
 -- A cash-book entry's line (Sale): its header in tbl_buchung (ArtikelID), date, type

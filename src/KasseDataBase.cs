@@ -88,8 +88,9 @@ internal sealed class SequenceCounter : RecordBase
         }
         catch (Exception ex)
         {
+            // No number is handed out on an error, so none is given twice.
             ErrorLogger.Log(ex);
-            return 1;
+            throw;
         }
     }
 
@@ -110,8 +111,9 @@ internal sealed class SequenceCounter : RecordBase
         }
         catch (Exception ex)
         {
+            // No number is handed out on an error, so none is given twice.
             ErrorLogger.Log(ex);
-            return 1;
+            throw;
         }
     }
 }

@@ -195,10 +195,18 @@ public sealed class Product
 		{
 			string SQL;
 			OleDbCommand OleDbCommand;
-			SQL = "UPDATE tbl_artikel SET " + "Bezeichnung = ?, " + "WarengrpID = " + stock + ", " + "BestBelegPreis = " + minStock + ", " + "BPVoll = " + unit + ", " + "VKPreis1 = " + location + ", " + "VKPreis2 = " + costPrice + ", " + "VKPreis3 = " + salePrice + ", " + "VKPreis4 = " + discount + ", " + "Rabatt = " + taxRate + ", " + "Rabatt2 = " + weight + ", " + "Rabatt3 = " + margin + ", " + "Rabatt4 = " + total + ", " + "MwSt = " + balance + " WHERE ArtikelID = " + ArtikelID + "";
+			SQL = "UPDATE tbl_artikel SET " + "Bezeichnung = ?, " + "WarengrpID = " + stock + ", " + "BestBelegPreis = " + minStock + ", " + "BPVoll = " + unit + ", " + "VKPreis1 = " + location + ", " + "VKPreis2 = ?, " + "VKPreis3 = ?, " + "VKPreis4 = ?, " + "Rabatt = ?, " + "Rabatt2 = ?, " + "Rabatt3 = ?, " + "Rabatt4 = ?, " + "MwSt = ?" + " WHERE ArtikelID = " + ArtikelID + "";
 
 			OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
 			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", name ?? string.Empty);
+			OleDbCommand.Parameters.AddWithValue("@VKPreis2", costPrice);
+			OleDbCommand.Parameters.AddWithValue("@VKPreis3", salePrice);
+			OleDbCommand.Parameters.AddWithValue("@VKPreis4", discount);
+			OleDbCommand.Parameters.AddWithValue("@Rabatt", taxRate);
+			OleDbCommand.Parameters.AddWithValue("@Rabatt2", weight);
+			OleDbCommand.Parameters.AddWithValue("@Rabatt3", margin);
+			OleDbCommand.Parameters.AddWithValue("@Rabatt4", total);
+			OleDbCommand.Parameters.AddWithValue("@MwSt", balance);
 			OleDbCommand.ExecuteNonQuery();
 		}
 		catch (Exception ex)
@@ -329,8 +337,9 @@ public sealed class Product
 					Alt = 0;
 				}
 
-				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = ?" + " WHERE ArtikelID = " + ArtikelID + "";
 				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+				OleDbCommand.Parameters.AddWithValue("@Bestellmenge", Alt);
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
@@ -356,8 +365,9 @@ public sealed class Product
 					Alt = 0;
 				}
 
-				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				SQL = "UPDATE tbl_Artikel SET " + "Bestellmenge = ?" + " WHERE ArtikelID = " + ArtikelID + "";
 				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+				OleDbCommand.Parameters.AddWithValue("@Bestellmenge", Alt);
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
@@ -383,8 +393,9 @@ public sealed class Product
 					Alt = 0;
 				}
 
-				SQL = "UPDATE tbl_Artikel SET " + "Bestand = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				SQL = "UPDATE tbl_Artikel SET " + "Bestand = ?" + " WHERE ArtikelID = " + ArtikelID + "";
 				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+				OleDbCommand.Parameters.AddWithValue("@Bestand", Alt);
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}
@@ -410,8 +421,9 @@ public sealed class Product
 					Alt = 0;
 				}
 
-				SQL = "UPDATE tbl_Artikel SET " + "Bestand = " + Alt + " WHERE ArtikelID = " + ArtikelID + "";
+				SQL = "UPDATE tbl_Artikel SET " + "Bestand = ?" + " WHERE ArtikelID = " + ArtikelID + "";
 				OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+				OleDbCommand.Parameters.AddWithValue("@Bestand", Alt);
 				OleDbCommand.ExecuteNonQuery();
 			}
 		}

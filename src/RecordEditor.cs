@@ -504,6 +504,8 @@ public sealed class RecordEditor
                 RecordModel record;
                 foreach (DataRow dr in this.GetItemTable().Rows)
                 {
+                    // A line removed by DeleteItem can no longer be read.
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     record = new RecordModel();
                     record.SetNumber(ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString()));
                     record.SetName(dr[StringResolver.Lookup(-1358740652)].ToString());
@@ -585,6 +587,7 @@ public sealed class RecordEditor
                 float current, previous;
                 foreach (DataRow dr in this.itemTable.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     articleNumber = ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString());
                     if (articleNumber != -1)
                     {
@@ -648,6 +651,7 @@ public sealed class RecordEditor
                 float quantity;
                 foreach (DataRow dr in this.itemTable.Rows)
                 {
+                    if (dr.RowState == DataRowState.Deleted) continue;
                     articleNumber = ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString());
                     if (articleNumber != -1 && product.Exists(articleNumber))
                     {

@@ -99,6 +99,28 @@ public class DataTests : TestSupport
     }
 
     [Fact]
+    public void AnItemsPricesAndStockTakeDecimalAmounts()
+    {
+        Product item = new Product();
+        item.Code("7");
+        item.SalePrice(2.5f);
+        item.SaveAll();
+        int id = (int)(long)Scalar("SELECT max(ArtikelID) FROM tbl_artikel");
+        item.SalePrice(3.75f);
+        item.InsertRecord(id);
+        Product saved = new Product();
+        saved.LoadRecord(id);
+        Assert.Equal(3.75f, saved.SalePrice());
+
+        item.AddStockQuantity(id, 2.5f);
+        item.AddStockQuantity(id, 1.25f);
+        item.RemoveStockValue(id, 0.5f);
+        item.AddStockValue(id, 1.5f);
+        Assert.Equal(3.75f, Scalar("SELECT Bestellmenge FROM tbl_artikel WHERE ArtikelID = " + id));
+        Assert.Equal(1.5f, Scalar("SELECT Bestand FROM tbl_artikel WHERE ArtikelID = " + id));
+    }
+
+    [Fact]
     public void PagesAreInsertedRenamedAndDeleted()
     {
         PageRepository pages = new PageRepository();
@@ -130,11 +152,11 @@ public class DataTests : TestSupport
     }
 
     [Fact]
-    public void HiddenSqlFailsQuietlyWithItsFallback()
+    public void HiddenSqlFailsWithItsFallbackButGivesNoNumber()
     {
         Assert.Equal(0, new DataAccess().LookupId("x"));
         Assert.Equal(string.Empty, new DataAccess().LookupName(1));
-        Assert.Equal(1, SequenceCounter.NextReceiptNumber());
+        Assert.ThrowsAny<Exception>(() => SequenceCounter.NextReceiptNumber());
         Assert.Contains("SqliteException", System.IO.File.ReadAllText(AppResources.LogPath));
     }
 }

@@ -110,6 +110,22 @@ public class WindowTests : TestSupport
     }
 
     [Fact]
+    public void TheItemEditorRecomputesThePurchasePricesWhenARateIsTyped()
+    {
+        Ui(() =>
+        {
+            EntryEditorForm editor = new EntryEditorForm(EntryEditorForm.FormMode.Cj_Verkauf, EntryDialog.UserRole.Artikel);
+            editor.Show();
+            Control<TextBox>(editor, StringResolver.Lookup(-1358703464)).Text = "11,90";
+            Control<TextBox>(editor, StringResolver.Lookup(-1358737122)).Text = "2";
+            Control<ComboBox>(editor, StringResolver.Lookup(-1358702584)).Text = "7";
+            Assert.Equal("11,12", Control<TextBox>(editor, StringResolver.Lookup(-1358703446)).Text);
+            Assert.Equal("23,80", Control<TextBox>(editor, StringResolver.Lookup(-1358702124)).Text);
+            editor.Close();
+        });
+    }
+
+    [Fact]
     public void TheCustomerWindowRefusesAnEmptySurnameAndShowsForenamesForPersons()
     {
         Ui(() =>
