@@ -1123,12 +1123,12 @@ public sealed partial class CashBookForm : Form
 
 		case CategoryKind.kontrolleachtung2:
 			currentKind = CategoryKind.informationstand;
-			ShowKontrolleachtung(null, null);
+			ShowKontrolleachtung2(null, null);
 			break;
 
 		case CategoryKind.kontrolleachtung1:
 			currentKind = CategoryKind.informationstand;
-			ShowKontrolleachtung(null, null);
+			ShowKontrolleachtung1(null, null);
 			break;
 
 		case CategoryKind.kontrolleachtung:

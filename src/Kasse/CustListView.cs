@@ -682,9 +682,10 @@ namespace Kasse
         /// </summary>
 		private void RefreshGrid()
 		{
-            // The data source is replaced with a fresh load. The search fields keep their text,
-            // but the count label is not recomputed here.
+            // The data source is replaced with a fresh load, and the search fields' filter and
+            // the count are applied to it again.
             DataGridView.DataSource = new CustomerRecord().LoadTable();
+            Name_Enter(null, null);
 		}
 
 
