@@ -910,9 +910,8 @@ public sealed partial class CashBookForm : Form
 		}
 		if (categoryComboBox.Text != "")
 		{
-			// The category clause holds the number QueryInt returns for the selected name, not the
-			// name itself.
-			filterText = filterText + StringResolver.Lookup(-1358706016) + (new DataAccess2()).QueryInt(categoryComboBox.Text) + StringResolver.Lookup(-1358736439);
+			// The category clause holds the number of the selected user, not the name shown.
+			filterText = filterText + StringResolver.Lookup(-1358706016) + ValueParser.ToInt(Convert.ToString(categoryComboBox.SelectedValue)) + StringResolver.Lookup(-1358736439);
 		}
 		// The amount clause is added only when the text is numeric, so any other text leaves
 		// amounts unfiltered.

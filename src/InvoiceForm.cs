@@ -422,8 +422,8 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			return;
 		}
 		
-		//Wenn kein Artikel
-		if (RecordEditor.GetInstance().GetItemTable().Rows.Count < 1)
+		//Wenn kein Artikel (Select leaves out the deleted lines)
+		if (RecordEditor.GetInstance().GetItemTable().Select().Length < 1)
 		{
 			MessageBox.Show(StringResolver.Lookup(-1358740484));
 			return;
@@ -753,6 +753,8 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		
 		foreach (DataRow dr in RecordEditor.GetInstance().GetItemTable().Rows)
 		{
+			// A line removed by DeleteItem can no longer be read.
+			if (dr.RowState == DataRowState.Deleted) continue;
 			string aMwSt = dr["MwSt"].ToString();
 			float aWert = ValueParser.ToFloat(dr[StringResolver.Lookup(-1358740951)].ToString()) * ValueParser.ToFloat(dr[StringResolver.Lookup(-1358736764)].ToString());
 			

@@ -978,8 +978,8 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 				if(dialog.GetName() != "") {
 					DataAccess2 data = new DataAccess2();
 					// The id comes from the grid as text and is converted with ValueParser.ToInt
-					// before the update.
-					data.UpdateRecord(ValueParser.ToInt(id) , dialog.GetName() , dialog.GetDetail() , dialog.GetExtra());
+					// before the update, which takes password, access level and name in that order.
+					data.UpdateRecord(ValueParser.ToInt(id) , dialog.GetDetail() , dialog.GetExtra() , dialog.GetName());
 					this.recordsGrid.DataSource = new DataAccess2().LoadTable();
 					// If the edited row held the name stored in DataAccess2.ErrorMessage, that
 					// static value follows the rename so it keeps naming the same record.
@@ -1059,8 +1059,9 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 	}
 
 	/// <summary>
-	/// The id is looked up from the old list text before the rename. After the rename the old text
-	/// no longer exists in storage, so the lookup must come first.
+	/// A name that another entry has is refused, as when adding. The id is looked up from the old
+	/// list text before the rename. After the rename the old text no longer exists in storage, so
+	/// the lookup must come first.
 	/// </summary>
 	private void EditLookupButton_Click(object sender , System.EventArgs e) {
 		InputDialog dialog = new InputDialog();
@@ -1068,6 +1069,10 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 		dialog.ShowDialog();
 		if(dialog.GetText() != "") {
 			LookupLoader loader = new LookupLoader();
+			if(dialog.GetText() != this.lookupListBox.Text && loader.Exists(dialog.GetText())) {
+				MessageBox.Show(StringResolver.Lookup(-1358707027),StringResolver.Lookup(-1358753982));
+				return ;
+			}
 			int id = loader.LookupIdByCode(this.lookupListBox.Text);
 			loader.UpdateNameById(id , dialog.GetText());
 			loader.FillLookup(this.lookupListBox,false);
@@ -1084,6 +1089,10 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 		dialog.ShowDialog();
 		if(dialog.GetText() != "") {
 			LookupData lookup = new LookupData();
+			if(dialog.GetText() != this.lookupDataListBox.Text && lookup.Exists(dialog.GetText())) {
+				MessageBox.Show(StringResolver.Lookup(-1358706376),StringResolver.Lookup(-1358753982));
+				return ;
+			}
 			int id = lookup.FindIdByName(this.lookupDataListBox.Text);
 			lookup.UpdateNameById(id , dialog.GetText());
 			lookup.FillControl(this.lookupDataListBox,false);

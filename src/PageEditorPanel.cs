@@ -297,6 +297,11 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         if (dialog.GetText() != string.Empty)
         {
             DataAccess dataAccess = new DataAccess();
+            if (dialog.GetText() != itemListBox.Text && dataAccess.Exists(dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString())))
+            {
+                MessageBox.Show(StringResolver.Lookup(-1358705068), StringResolver.Lookup(-1358753982));
+                return;
+            }
             // The entry keeps its id and stays in the current group; only its text changes.
             dataAccess.SaveRecord(ValueParser.ToInt(itemListBox.SelectedValue.ToString()), dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
             dataAccess.BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
