@@ -751,10 +751,9 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	{
 		Hashtable aA = new Hashtable();
 		
-		foreach (DataRow dr in RecordEditor.GetInstance().GetItemTable().Rows)
+		// Select leaves out the deleted lines, which can no longer be read.
+		foreach (DataRow dr in RecordEditor.GetInstance().GetItemTable().Select())
 		{
-			// A line removed by DeleteItem can no longer be read.
-			if (dr.RowState == DataRowState.Deleted) continue;
 			string aMwSt = dr["MwSt"].ToString();
 			float aWert = ValueParser.ToFloat(dr[StringResolver.Lookup(-1358740951)].ToString()) * ValueParser.ToFloat(dr[StringResolver.Lookup(-1358736764)].ToString());
 			

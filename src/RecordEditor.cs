@@ -502,10 +502,10 @@ public sealed class RecordEditor
             if (this.GetItemTable().Rows.Count > 0)
             {
                 RecordModel record;
-                foreach (DataRow dr in this.GetItemTable().Rows)
+                // Select leaves out the lines that DeleteItem marked deleted, which can no longer
+                // be read.
+                foreach (DataRow dr in this.GetItemTable().Select())
                 {
-                    // A line removed by DeleteItem can no longer be read.
-                    if (dr.RowState == DataRowState.Deleted) continue;
                     record = new RecordModel();
                     record.SetNumber(ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString()));
                     record.SetName(dr[StringResolver.Lookup(-1358740652)].ToString());
@@ -585,9 +585,8 @@ public sealed class RecordEditor
                 RecordModel record = new RecordModel();
                 int articleNumber;
                 float current, previous;
-                foreach (DataRow dr in this.itemTable.Rows)
+                foreach (DataRow dr in this.itemTable.Select())
                 {
-                    if (dr.RowState == DataRowState.Deleted) continue;
                     articleNumber = ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString());
                     if (articleNumber != -1)
                     {
@@ -649,9 +648,8 @@ public sealed class RecordEditor
                 Product product = new Product();
                 int articleNumber;
                 float quantity;
-                foreach (DataRow dr in this.itemTable.Rows)
+                foreach (DataRow dr in this.itemTable.Select())
                 {
-                    if (dr.RowState == DataRowState.Deleted) continue;
                     articleNumber = ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString());
                     if (articleNumber != -1 && product.Exists(articleNumber))
                     {
