@@ -52,7 +52,7 @@ public static class AppResources
     }
 
     /// <summary>
-    /// Starts at the path saved in the settings file (MainForm2 writes it there), else at the
+    /// Starts at the path saved in the settings file (SettingsForm writes it there), else at the
     /// database in the data folder.
     /// </summary>
     public static string DatabasePath

@@ -734,9 +734,9 @@ public sealed partial class CashBookForm : Form
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734403), StringResolver.Lookup(-1358736701), 65);
 			dataGrid.AddAmountColumn(StringResolver.Lookup(-1358734391), StringResolver.Lookup(-1358736677), 65);
 			dataGrid.ApplyTableStyle();
-			// Edit and delete stay available only when DataAccess2.SuccessMessage equals this
+			// Edit and delete stay available only when UserRepository.CurrentAccessLevel equals this
 			// value. Otherwise both buttons are hidden.
-			if (DataAccess2.SuccessMessage != StringResolver.Lookup(-1358736431))
+			if (UserRepository.CurrentAccessLevel != StringResolver.Lookup(-1358736431))
 			{
 				deleteButton.Visible = false;
 				editButton.Visible = false;
@@ -744,7 +744,7 @@ public sealed partial class CashBookForm : Form
 			// This empty entry comes first so the category can be set back to none, which
 			// Filter_Changed treats as no category filter.
 			categoryComboBox.Items.Add("");
-			(new DataAccess2()).BindList(categoryComboBox, true);
+			(new UserRepository()).BindList(categoryComboBox, true);
 		}
 		catch (Exception ex)
 		{
@@ -873,7 +873,7 @@ public sealed partial class CashBookForm : Form
 		{
 			// The same id is removed from three stores one after another. If one call throws, the
 			// calls after it do not run.
-			CustomerChecker checker = new CustomerChecker();
+			Booking checker = new Booking();
 			checker.DeleteEntry(id);
 			RecordModel record = new RecordModel();
 			record.DeleteRecord(id);
@@ -1146,7 +1146,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.informationstand)
 		{
 			currentKind = CategoryKind.informationstand;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.informationstand);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.informationstand);
 			Filter_Changed(null, null);
 			Text = informationstandButton.Text;
 			UpdateButtonColors();
@@ -1158,7 +1158,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.EinnahmenLang)
 		{
 			currentKind = CategoryKind.EinnahmenLang;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.EinnahmenLang);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.EinnahmenLang);
 			Filter_Changed(null, null);
 			Text = einnahmenLangButton.Text;
 			UpdateButtonColors();
@@ -1170,7 +1170,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.EinnahmenKurz)
 		{
 			currentKind = CategoryKind.EinnahmenKurz;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.EinnahmenKurz);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.EinnahmenKurz);
 			Filter_Changed(null, null);
 			Text = einnahmenKurzButton.Text;
 			UpdateButtonColors();
@@ -1182,7 +1182,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kontrolleingabe)
 		{
 			currentKind = CategoryKind.kontrolleingabe;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kontrolleingabe);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kontrolleingabe);
 			Filter_Changed(null, null);
 			Text = kontrolleingabeButton2.Text;
 			UpdateButtonColors();
@@ -1194,7 +1194,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.abschlussliste)
 		{
 			currentKind = CategoryKind.abschlussliste;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.abschlussliste);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.abschlussliste);
 			Filter_Changed(null, null);
 			Text = abschlusslisteButton2.Text;
 			UpdateButtonColors();
@@ -1206,7 +1206,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kontrolleachtung)
 		{
 			currentKind = CategoryKind.kontrolleachtung;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kontrolleachtung);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kontrolleachtung);
 			Filter_Changed(null, null);
 			Text = kontrolleachtungButton2.Text;
 			UpdateButtonColors();
@@ -1218,7 +1218,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.betragsleiste)
 		{
 			currentKind = CategoryKind.betragsleiste;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.betragsleiste);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.betragsleiste);
 			Filter_Changed(null, null);
 			Text = betragsleisteButton.Text;
 			UpdateButtonColors();
@@ -1230,7 +1230,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.eingabenpruefung)
 		{
 			currentKind = CategoryKind.eingabenpruefung;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.eingabenpruefung);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.eingabenpruefung);
 			Filter_Changed(null, null);
 			Text = eingabenpruefungButton.Text;
 			UpdateButtonColors();
@@ -1242,7 +1242,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kostenuebersicht)
 		{
 			currentKind = CategoryKind.kostenuebersicht;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kostenuebersicht);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kostenuebersicht);
 			Filter_Changed(null, null);
 			Text = kostenuebersichtButton.Text;
 			UpdateButtonColors();
@@ -1254,7 +1254,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kostenuebersicht_vk)
 		{
 			currentKind = CategoryKind.kostenuebersicht_vk;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kostenuebersicht_vk);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kostenuebersicht_vk);
 			Filter_Changed(null, null);
 			Text = kostenuebersichtVkButton.Text;
 			UpdateButtonColors();
@@ -1266,7 +1266,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kostenuebersicht_kv)
 		{
 			currentKind = CategoryKind.kostenuebersicht_kv;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kostenuebersicht_kv);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kostenuebersicht_kv);
 			Filter_Changed(null, null);
 			Text = kostenuebersichtKvButton.Text;
 			UpdateButtonColors();
@@ -1278,7 +1278,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kontrolleachtung2)
 		{
 			currentKind = CategoryKind.kontrolleachtung2;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kontrolleachtung2);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kontrolleachtung2);
 			Filter_Changed(null, null);
 			Text = kontrolleachtung2Button.Text;
 			UpdateButtonColors();
@@ -1290,7 +1290,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.kontrolleachtung1)
 		{
 			currentKind = CategoryKind.kontrolleachtung1;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.kontrolleachtung1);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.kontrolleachtung1);
 			Filter_Changed(null, null);
 			Text = kontrolleachtung1Button.Text;
 			UpdateButtonColors();
@@ -1302,7 +1302,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.ansichtLang)
 		{
 			currentKind = CategoryKind.ansichtLang;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.ansichtLang);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.ansichtLang);
 			Filter_Changed(null, null);
 			Text = ansichtLangButton.Text;
 			UpdateButtonColors();
@@ -1314,7 +1314,7 @@ public sealed partial class CashBookForm : Form
 		if (currentKind != CategoryKind.ansichtKurz)
 		{
 			currentKind = CategoryKind.ansichtKurz;
-			dataGrid.DataSource = (new CustomerChecker()).GetList(CategoryKind.ansichtKurz);
+			dataGrid.DataSource = (new Booking()).GetList(CategoryKind.ansichtKurz);
 			Filter_Changed(null, null);
 			Text = ansichtKurzButton.Text;
 			UpdateButtonColors();
@@ -1352,12 +1352,12 @@ public sealed partial class CashBookForm : Form
 			// every filter change.
 			if (currentKind == CategoryKind.kostenuebersicht)
 			{
-				openingBalance = ValueParser.ParseAmount((new CustomerChecker()).GetOpeningBalance());
+				openingBalance = ValueParser.ParseAmount((new Booking()).GetOpeningBalance());
 				result = total3 + openingBalance - incomeTotal;
 			}
 			else if (currentKind == CategoryKind.EinnahmenKurz)
 			{
-				openingBalance = ValueParser.ParseAmount((new CustomerChecker()).GetOpeningBalance());
+				openingBalance = ValueParser.ParseAmount((new Booking()).GetOpeningBalance());
 				// With the same numbers EinnahmenKurz gives 120.00 - 50.00 = 70.00. Income is not
 				// part of this result.
 				result = total3 - openingBalance;
@@ -1381,7 +1381,7 @@ public sealed partial class CashBookForm : Form
 		}
 		// The print table takes the column layout of the informationstand list whatever view is
 		// shown. Only the columns copied below are filled, and the rest stay empty.
-		Kasse.KDataTable table = (new CustomerChecker()).GetList(CategoryKind.informationstand).CreateEmptyCopy();
+		Kasse.KDataTable table = (new Booking()).GetList(CategoryKind.informationstand).CreateEmptyCopy();
 		DataRow newRow;
 		foreach (DataRow row in dataGrid.GetFilteredRows())
 		{

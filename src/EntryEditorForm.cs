@@ -266,7 +266,7 @@ public sealed partial class EntryEditorForm : Form
             // can be shown beside it.
             this.locationComboBox.Width = 130;
             new LookupLoader().FillLookup(this.unitComboBox, false);
-            new ComboToggler().BindListControl(this.groupComboBox, false);
+            new GroupRepository().BindListControl(this.groupComboBox, false);
             new LookupData().FillControl(this.locationComboBox, false);
             // In the new-entry modes every field starts at a default: the default tax rate for
             // both rates, and the first item of each list when the list has items.

@@ -393,7 +393,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			//Text-Felder
 			txtDatum.Text = DateTime.Now.ToShortDateString();
 			txtZeit.Text = DateTime.Now.ToShortTimeString();
-			txtKassNr.Text = DataAccess2.ErrorMessage;
+			txtKassNr.Text = UserRepository.CurrentShortName;
 			
 			//Gesamtsummen
 			DGLager_RowChanged(null,null);
@@ -491,7 +491,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	
 	private void button3Click(object sender, EventArgs e)
 	{
-		MainForm2 aEinstellungen = new MainForm2();
+		SettingsForm aEinstellungen = new SettingsForm();
 		aEinstellungen.ShowDialog();
 	}
 	
@@ -554,14 +554,14 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			
 			//Neuen Datensatz anlegen
-			CustomerChecker Rec = new CustomerChecker();
+			Booking Rec = new Booking();
 			Rec.SetDate(txtDatum.Text);
 			Rec.SetTime(DateTime.Now.ToShortTimeString());
 			Rec.SetComment("");
 			Rec.SetCustomerNumber(0);
 			Rec.SetPaymentMethod(0);
 			// The register id is looked up from the text shown in the register field.
-			Rec.SetRegisterId( new DataAccess2().QueryInt(txtKassNr.Text));
+			Rec.SetRegisterId( new UserRepository().LookupId(txtKassNr.Text));
 			Rec.SetDiscount(0);
 			Rec.SetPaidAmount(0);
 			
@@ -626,7 +626,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		}
 	}
 	
-	private void Drucken(CustomerChecker pRec)
+	private void Drucken(Booking pRec)
 	{
 		try
 		{
@@ -674,7 +674,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			//Datum und Zeit
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740346),pRec.GetDate());
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740311),StringResolver.Lookup(-1358740296));
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740275), new DataAccess2().QueryString(pRec.GetRegisterId()));
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740275), new UserRepository().LookupName(pRec.GetRegisterId()));
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739625),StringResolver.Lookup(-1358739597));
 			
 			//Überschrift

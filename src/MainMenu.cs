@@ -446,7 +446,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
 
         // "" hides nine buttons and shrinks the form. "Groups" hides two. "TheCashUp", or any
         // other value, leaves the designer layout unchanged.
-        switch (DataAccess2.SuccessMessage)
+        switch (UserRepository.CurrentAccessLevel)
         {
             case "":
                 {
@@ -565,7 +565,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void AllOrders_Click(object sender, EventArgs e)
     {
         this.Hide();
-        MainForm2 completeListOrders = new MainForm2();
+        SettingsForm completeListOrders = new SettingsForm();
         completeListOrders.ShowDialog();
     }
 

@@ -190,7 +190,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
     {
         // Binding the groups can fire SelectedIndexChanged, which in turn fills the entry list for
         // the new selection.
-        new ComboToggler().BindListControl(groupListBox, false);
+        new GroupRepository().BindListControl(groupListBox, false);
         // Nothing is selected on an empty list, so the entry list stays unfilled.
         if (groupListBox.Items.Count > 0)
         {
@@ -214,7 +214,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         // saved.
         if (dialog.GetText() != string.Empty)
         {
-            ComboToggler toggler = new ComboToggler();
+            GroupRepository toggler = new GroupRepository();
             // Group names stay unique: a duplicate shows a message and nothing is added.
             if (toggler.Exists(dialog.GetText()))
             {
@@ -231,7 +231,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         // The check uses the displayed text, so it only runs when a group is selected.
         if (groupListBox.Text != string.Empty)
         {
-            ComboToggler toggler = new ComboToggler();
+            GroupRepository toggler = new GroupRepository();
             // A group still in use cannot be deleted; this check comes before the confirmation
             // prompt.
             if (toggler.ReferenceExists(groupListBox.Text))
@@ -254,7 +254,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         dialog.ShowDialog();
         if (dialog.GetText() != string.Empty)
         {
-            ComboToggler toggler = new ComboToggler();
+            GroupRepository toggler = new GroupRepository();
             // Group names stay unique: a rename to another group's name is refused like a new one.
             if (dialog.GetText() != groupListBox.Text && toggler.Exists(dialog.GetText()))
             {

@@ -1,5 +1,5 @@
 /// <summary>
-/// A receipt in tbl_buchung, known by the number that CustomerChecker.Save gave it.
+/// A receipt in tbl_buchung, known by the number that Booking.Save gave it.
 /// </summary>
 public sealed class Receipt
 {

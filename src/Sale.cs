@@ -354,7 +354,7 @@ public sealed class Sale
 		try
 		{
 			//Daten für die Artikelbewegung bereitstellen
-			CustomerChecker artikelbewegung_drink = new CustomerChecker();
+			Booking artikelbewegung_drink = new Booking();
 			artikelbewegung_drink.SetCustomerNumber(0);
 			artikelbewegung_drink.SetDate(date);
 			artikelbewegung_drink.SetTime(System.DateTime.Now.ToShortTimeString());

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// The login: a user of tbl_user and the password, checked through DataAccess2. A login sets
-/// DataAccess2.SuccessMessage to the user's access level and DataAccess2.ErrorMessage to the
-/// short name; closing the dialog without a login ends the program.
+/// The login: a user of tbl_user and the password, checked through UserRepository. A login sets
+/// UserRepository.CurrentAccessLevel to the user's access level and UserRepository.CurrentShortName
+/// to the short name; closing the dialog without a login ends the program.
 /// </summary>
 public sealed class StartupDialog : DialogForm
 {
@@ -27,20 +27,20 @@ public sealed class StartupDialog : DialogForm
         AddButtons(loginButton, "Anmelden", "Beenden");
         StartPosition = FormStartPosition.CenterScreen;
         userComboBox.DisplayMember = "Kurzbezeich";
-        userComboBox.DataSource = new DataAccess2().LoadTable();
+        userComboBox.DataSource = new UserRepository().LoadTable();
     }
 
     private void LoginButton_Click(object sender, EventArgs e)
     {
-        DataAccess2 users = new DataAccess2();
-        if (!users.MatchesValue(userComboBox.Text, passwordTextBox.Text))
+        UserRepository users = new UserRepository();
+        if (!users.PasswordMatches(userComboBox.Text, passwordTextBox.Text))
         {
             MessageBox.Show("Benutzer oder Passwort falsch.", Text);
             passwordTextBox.Clear();
             return;
         }
-        DataAccess2.ErrorMessage = userComboBox.Text;
-        DataAccess2.SuccessMessage = users.GetValue(userComboBox.Text);
+        UserRepository.CurrentShortName = userComboBox.Text;
+        UserRepository.CurrentAccessLevel = users.GetAccessLevel(userComboBox.Text);
         loggedIn = true;
         Close();
     }

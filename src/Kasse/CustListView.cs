@@ -575,7 +575,7 @@ namespace Kasse
                 // matters: Delete must take NewCust's old position before NewCust is moved onto
                 // EditCust's position. Swapping these lines would put both buttons in the same
                 // place.
-                if (DataAccess2.SuccessMessage != StringResolver.Lookup(-1358736431))
+                if (UserRepository.CurrentAccessLevel != StringResolver.Lookup(-1358736431))
                 {
                     EditCust.Visible = false;						// Löschen-Button
                     Delete.Left = NewCust.Left;						// Neu an Stelle von Bearbeiten
@@ -649,7 +649,7 @@ namespace Kasse
                 int IWert = int.Parse(DataGridView[DataGridView.CurrentCell.RowNumber, 
                     DataGridView.GetColumnIndex(StringResolver.Lookup(-1358736538))].ToString());
                 // Testen, ob Faktura vorhanden
-                CustomerChecker _Checker = new CustomerChecker();
+                Booking _Checker = new Booking();
                 // The invoice check runs before the confirmation question. A customer with
                 // invoices is never offered for deletion.
                 if (_Checker.HasInvoices(IWert))

@@ -5,13 +5,13 @@ using System.Linq;
 using Xunit;
 
 /// <summary>
-/// The cash book's headers and lists (CustomerChecker), groups, pages and the database layer.
+/// The cash book's headers and lists (Booking), groups, pages and the database layer.
 /// </summary>
 public class DataTests : TestSupport
 {
     private static int Header(string date, int customer = 0, string comment = "")
     {
-        CustomerChecker header = new CustomerChecker();
+        Booking header = new Booking();
         header.SetDate(date);
         header.SetCustomerNumber(customer);
         header.SetComment(comment);
@@ -25,10 +25,10 @@ public class DataTests : TestSupport
         int first = Header("01.12.2026", customer: 7);
         int second = Header("02.12.2026");
         Assert.Equal(first + 1, second);
-        Assert.True(new CustomerChecker().HasInvoices(7));
-        Assert.False(new CustomerChecker().HasInvoices(8));
-        new CustomerChecker().DeleteEntry(first);
-        Assert.False(new CustomerChecker().HasInvoices(7));
+        Assert.True(new Booking().HasInvoices(7));
+        Assert.False(new Booking().HasInvoices(8));
+        new Booking().DeleteEntry(first);
+        Assert.False(new Booking().HasInvoices(7));
     }
 
     [Fact]
@@ -38,12 +38,12 @@ public class DataTests : TestSupport
         Entry("20.12.2026", EntryDialog.UserRole.Kv, 2f, "früher");
         Entry("21.12.2026", EntryDialog.UserRole.Privat, 5f, "privat");
 
-        DataTable costs = new CustomerChecker().GetList(CategoryKind.kostenuebersicht);
+        DataTable costs = new Booking().GetList(CategoryKind.kostenuebersicht);
         Assert.Equal(new[] { "früher", "später" }, costs.Rows.Cast<DataRow>().Select(r => r["Text"].ToString()));
         Assert.Equal(new[] { 2.0, 12.5 }, costs.Rows.Cast<DataRow>().Select(r => (double)r["Betrag"]));
-        Assert.Equal("5", new CustomerChecker().GetList(CategoryKind.kostenuebersicht_vk).Rows[0]["Art"]);
-        Assert.Equal(3, new CustomerChecker().GetList(CategoryKind.informationstand).Rows.Count);
-        Assert.Equal(0, new CustomerChecker().GetList(CategoryKind.kontrolleachtung).Rows.Count);
+        Assert.Equal("5", new Booking().GetList(CategoryKind.kostenuebersicht_vk).Rows[0]["Art"]);
+        Assert.Equal(3, new Booking().GetList(CategoryKind.informationstand).Rows.Count);
+        Assert.Equal(0, new Booking().GetList(CategoryKind.kontrolleachtung).Rows.Count);
     }
 
     [Fact]
@@ -52,7 +52,7 @@ public class DataTests : TestSupport
         Entry(DateTime.Today.AddDays(-40).ToShortDateString(), EntryDialog.UserRole.Rezept, 10.25f, "");
         Entry(DateTime.Today.AddDays(-1).ToShortDateString(), EntryDialog.UserRole.Bg, 1.5f, "");
         Entry(DateTime.Today.ToShortDateString(), EntryDialog.UserRole.Bg, 100f, "");
-        Assert.Equal("11,75", new CustomerChecker().GetOpeningBalance());
+        Assert.Equal("11,75", new Booking().GetOpeningBalance());
     }
 
     [Fact]
@@ -72,7 +72,7 @@ public class DataTests : TestSupport
     [Fact]
     public void GroupsAreAddedRenamedAndDeletedAndKnowTheirItems()
     {
-        ComboToggler groups = new ComboToggler();
+        GroupRepository groups = new GroupRepository();
         groups.AddRecord("Bandagen");
         groups.AddRecord("Schuhe");
         int id = groups.LookupId("Bandagen");
@@ -137,16 +137,16 @@ public class DataTests : TestSupport
     [Fact]
     public void UsersAreFoundByShortNameWithTheirPasswordAndLevel()
     {
-        DataAccess2 users = new DataAccess2();
+        UserRepository users = new UserRepository();
         users.InsertRecord("kasse1", "geheim", "Groups");
         Assert.True(users.Exists("kasse1"));
         Assert.False(users.Exists("kasse2"));
-        Assert.True(users.MatchesValue("kasse1", "geheim"));
-        Assert.False(users.MatchesValue("kasse1", "Geheim"));
-        Assert.False(users.MatchesValue("niemand", ""));
-        Assert.Equal("Groups", users.GetValue("kasse1"));
-        Assert.Equal("0", users.GetValue("niemand"));
-        Assert.Equal(users.QueryInt("kasse1"), (int)(long)Scalar("SELECT UserID FROM tbl_user WHERE Kurzbezeich = 'kasse1'"));
+        Assert.True(users.PasswordMatches("kasse1", "geheim"));
+        Assert.False(users.PasswordMatches("kasse1", "Geheim"));
+        Assert.False(users.PasswordMatches("niemand", ""));
+        Assert.Equal("Groups", users.GetAccessLevel("kasse1"));
+        Assert.Equal("0", users.GetAccessLevel("niemand"));
+        Assert.Equal(users.LookupId("kasse1"), (int)(long)Scalar("SELECT UserID FROM tbl_user WHERE Kurzbezeich = 'kasse1'"));
         // Listed under the short name, since it was added without a name.
         Assert.Contains("kasse1", users.LoadTable().Rows.Cast<DataRow>().Select(r => r["Bezeichnung"].ToString()));
     }

@@ -17,7 +17,7 @@ public class EntryTests : TestSupport
 
     private static DataRow[] Listed(CategoryKind kind)
     {
-        return new CustomerChecker().GetList(kind).Rows.Cast<DataRow>().ToArray();
+        return new Booking().GetList(kind).Rows.Cast<DataRow>().ToArray();
     }
 
     [Fact]

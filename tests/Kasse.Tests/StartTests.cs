@@ -51,8 +51,8 @@ public class StartTests : TestSupport
         Assert.True(File.Exists(AppResources.ConfigPath));
         Assert.Contains("LogText=" + AppResources.LogPath, File.ReadAllText(AppResources.SettingsPath));
         Assert.True(File.Exists(Path.Combine(AppResources.DataFolder, "Kasse.db")));
-        Assert.Equal("TheCashUp", DataAccess2.SuccessMessage);
-        Assert.Equal("admin", DataAccess2.ErrorMessage);
+        Assert.Equal("TheCashUp", UserRepository.CurrentAccessLevel);
+        Assert.Equal("admin", UserRepository.CurrentShortName);
         Assert.Empty(Hidden(menu));
     }
 
@@ -78,7 +78,7 @@ public class StartTests : TestSupport
     {
         Directory.CreateDirectory(AppResources.DataFolder);
         File.Copy(AppResources.TemplatePath, AppResources.DatabasePath);
-        new DataAccess2().InsertRecord("kasse", "1", level);
+        new UserRepository().InsertRecord("kasse", "1", level);
 
         MainMenu menu = Start("kasse", "1");
 

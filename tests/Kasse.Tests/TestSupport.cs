@@ -44,8 +44,8 @@ public abstract class TestSupport
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
         AppResources.DatabasePath = null;
         AppContext.GetInstance().Reload();
-        DataAccess2.SuccessMessage = null;
-        DataAccess2.ErrorMessage = null;
+        UserRepository.CurrentAccessLevel = null;
+        UserRepository.CurrentShortName = null;
         if (database)
         {
             Directory.CreateDirectory(AppResources.DataFolder);

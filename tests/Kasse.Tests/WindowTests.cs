@@ -14,7 +14,7 @@ public class WindowTests : TestSupport
         Dictionary<string, string> windows = new Dictionary<string, string>
         {
             { "TheCashUp", "InvoiceForm" }, { "listAllCust", "CustListView" }, { "list_sales_rep", "MainForm" },
-            { "All_Records_order", "MainForm2" }, { "bu_Damagereport", "EntryForm" },
+            { "All_Records_order", "SettingsForm" }, { "bu_Damagereport", "EntryForm" },
             { "CustGrp1Button", "CashBookForm" }, { "CustGrp2Button", "CashBookForm" }, { "CustGrp3Button", "CashBookForm" },
             { "CustGrp4Button", "CashBookForm" }, { "CustGrp5Button", "CashBookForm" }, { "eingänge", "CashBookForm" },
             { "ausg√§nge", "CashBookForm" },
@@ -76,7 +76,7 @@ public class WindowTests : TestSupport
     [Fact]
     public void TheGroupPanelKeepsGroupNamesUniqueAndNeedsASelectionForEntries()
     {
-        ComboToggler groups = new ComboToggler();
+        GroupRepository groups = new GroupRepository();
         groups.AddRecord("Bandagen");
         groups.AddRecord("Schuhe");
         Ui(() =>

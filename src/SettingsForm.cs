@@ -6,7 +6,7 @@ using System.Drawing;
 /// Settings window with one tab per area: company profile, extras, database, records, page editor,
 /// lookups, lookup data, pages and queries. Closing it makes the main menu visible again.
 /// </summary>
-public sealed class MainForm2 : System.Windows.Forms.Form {
+public sealed class SettingsForm : System.Windows.Forms.Form {
 	private System.Windows.Forms.Label label1;
 	private System.Windows.Forms.Label label2;
 	private System.Windows.Forms.Label label3;
@@ -109,7 +109,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 	/// If building the controls or loading the icon fails, the error is only logged. The form is
 	/// still created and may have no icon.
 	/// </summary>
-	public MainForm2() {
+	public SettingsForm() {
 		try {
 			this.InitializeComponent();
 			this.Icon = new Icon(AppResources.IconPath);
@@ -119,7 +119,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 	}
 
 	private void InitializeComponent() {
-		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm2));
+		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SettingsForm));
 		this.cityTextBox = new System.Windows.Forms.TextBox();
 		this.addressTextBox = new System.Windows.Forms.TextBox();
 		this.companyNameTextBox = new System.Windows.Forms.TextBox();
@@ -609,8 +609,8 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;
 		this.Name = StringResolver.Lookup(-1358706859);
-		this.Load += new System.EventHandler(this.MainForm2_Load);
-		this.Closed += new System.EventHandler(this.MainForm2_Closed);
+		this.Load += new System.EventHandler(this.SettingsForm_Load);
+		this.Closed += new System.EventHandler(this.SettingsForm_Closed);
 		((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).EndInit();
 		this.tabControl.ResumeLayout(false);
 		this.companyTabPage.ResumeLayout(false);
@@ -646,7 +646,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 	/// is 0. Any failure here is logged, and the fields after the failing step stay at their
 	/// designer values.
 	/// </summary>
-	private void MainForm2_Load(object sender,System.EventArgs e) {
+	private void SettingsForm_Load(object sender,System.EventArgs e) {
 		try {
 			// Record columns are, in order: id, detail, name (250 wide) and extra (90 wide).
 			// EditRecordButton_Click reads all four by name.
@@ -656,7 +656,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358732673),StringResolver.Lookup(-1358754313),250);
 			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358706829),StringResolver.Lookup(-1358706817),90);
 			this.recordsGrid.ApplyTableStyle();
-			this.recordsGrid.DataSource = new DataAccess2().LoadTable();
+			this.recordsGrid.DataSource = new UserRepository().LoadTable();
 			this.pagesGrid.AddGridTableStyle("");
 			this.pagesGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736538),"",0);
 			this.pagesGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736800),StringResolver.Lookup(-1358736782),300);
@@ -900,7 +900,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 		return 0;
 	}
 
-	private void MainForm2_Closed(object sender , System.EventArgs e) {
+	private void SettingsForm_Closed(object sender , System.EventArgs e) {
 		MainMenu.GetInstance().Visible = true;
 	}
 
@@ -948,13 +948,13 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 		EntryEditDialog dialog = new EntryEditDialog();
 		dialog.ShowDialog();
 		if(dialog.GetName() != "") {
-			DataAccess2 data = new DataAccess2();
+			UserRepository data = new UserRepository();
 			if(data.Exists(dialog.GetName())) {
 				MessageBox.Show(StringResolver.Lookup(-1358706962),StringResolver.Lookup(-1358753982));
 				return;
 			}
 			data.InsertRecord(dialog.GetName() , dialog.GetDetail() , dialog.GetExtra());
-			this.recordsGrid.DataSource = new DataAccess2().LoadTable();
+			this.recordsGrid.DataSource = new UserRepository().LoadTable();
 		}
 	}
 
@@ -976,15 +976,15 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 				}
 				dialog.ShowDialog();
 				if(dialog.GetName() != "") {
-					DataAccess2 data = new DataAccess2();
+					UserRepository data = new UserRepository();
 					// The id comes from the grid as text and is converted with ValueParser.ToInt
 					// before the update, which takes password, access level and name in that order.
 					data.UpdateRecord(ValueParser.ToInt(id) , dialog.GetDetail() , dialog.GetExtra() , dialog.GetName());
-					this.recordsGrid.DataSource = new DataAccess2().LoadTable();
-					// If the edited row held the name stored in DataAccess2.ErrorMessage, that
+					this.recordsGrid.DataSource = new UserRepository().LoadTable();
+					// If the edited row held the name stored in UserRepository.CurrentShortName, that
 					// static value follows the rename so it keeps naming the same record.
-					if(name == DataAccess2.ErrorMessage)
-						DataAccess2.ErrorMessage = dialog.GetName();
+					if(name == UserRepository.CurrentShortName)
+						UserRepository.CurrentShortName = dialog.GetName();
 				}
 			}
 
@@ -1014,9 +1014,9 @@ public sealed class MainForm2 : System.Windows.Forms.Form {
 					return ;
 				}
 				if(MessageBox.Show(name + StringResolver.Lookup(-1358736419),StringResolver.Lookup(-1358736935) , MessageBoxButtons.YesNo) == DialogResult.Yes) {
-					DataAccess2 data = new DataAccess2();
+					UserRepository data = new UserRepository();
 					data.DeleteRecord(ValueParser.ToInt(id));
-					this.recordsGrid.DataSource = new DataAccess2().LoadTable();
+					this.recordsGrid.DataSource = new UserRepository().LoadTable();
 				}
 			}
 

@@ -2,7 +2,7 @@ using System;
 using System.Data.OleDb;
 
 /// <summary>
-/// The cash book's views. Each one lists the entries of some entry types (see CustomerChecker).
+/// The cash book's views. Each one lists the entries of some entry types (see Booking).
 /// </summary>
 public enum CategoryKind
 {
@@ -28,7 +28,7 @@ public enum CategoryKind
 /// entry (Sale.Register, whose tbl_depart row carries the entry's type, text and amount). Also
 /// reads the cash book's lists from both tables.
 /// </summary>
-public sealed class CustomerChecker
+public sealed class Booking
 {
     // Dates are stored as the current culture shows them (de-DE, dd.MM.yyyy); this turns them
     // into yyyyMMdd, so that they sort and compare as dates.

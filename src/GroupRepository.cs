@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Reads and changes the item groups in tbl_warengrp. Each method logs its errors and returns a
 /// fallback value instead of throwing.
 /// </summary>
-public sealed class ComboToggler
+public sealed class GroupRepository
 {
     /// <summary>
     /// Binds a ListBox or ComboBox to the groups (value WarengrpID, text Bezeichnung); with

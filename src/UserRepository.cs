@@ -4,13 +4,13 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Kasse;
 
-public sealed class DataAccess2
+public sealed class UserRepository
 {
-	public static string SuccessMessage;
+	public static string CurrentAccessLevel;
 
-	public static string ErrorMessage;
+	public static string CurrentShortName;
 
-	public DataAccess2()
+	public UserRepository()
 	{
 
 	}
@@ -78,7 +78,7 @@ public sealed class DataAccess2
 		}
 	}
 
-	public int QueryInt(string Kurzbezeich)
+	public int LookupId(string Kurzbezeich)
 	{
 		try
 		{
@@ -94,7 +94,7 @@ public sealed class DataAccess2
 		}
 	}
 
-	public string QueryString(int UserID)
+	public string LookupName(int UserID)
 	{
 		try
 		{
@@ -180,7 +180,7 @@ public sealed class DataAccess2
 		}
 	}
 
-	public bool MatchesValue(string Kurzbezeich, string Passwort)
+	public bool PasswordMatches(string Kurzbezeich, string Passwort)
 	{
 		try
 		{
@@ -211,7 +211,7 @@ public sealed class DataAccess2
 		}
 	}
 
-	public string GetValue(string Kurzbezeich)
+	public string GetAccessLevel(string Kurzbezeich)
 	{
 		try
 		{
