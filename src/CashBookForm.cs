@@ -48,8 +48,8 @@ public sealed partial class CashBookForm : Form
 	private TextBox filterTextBox3;
 	private Label filterLabel3;
 	private Panel contentPanel;
-	private ComboBox categoryComboBox;
-	private Label categoryLabel;
+	private ComboBox userComboBox;
+	private Label userLabel;
 	private Button kontrolleingabeButton2;
 	private Panel kontrolleingabePanel;
 	private Button kontrolleingabeButton;
@@ -209,8 +209,8 @@ public sealed partial class CashBookForm : Form
 		this.incomeTotalCaption = new System.Windows.Forms.Label();
 		this.openingBalanceLabel = new System.Windows.Forms.Label();
 		this.openingBalanceCaption = new System.Windows.Forms.Label();
-		this.categoryComboBox = new System.Windows.Forms.ComboBox();
-		this.categoryLabel = new System.Windows.Forms.Label();
+		this.userComboBox = new System.Windows.Forms.ComboBox();
+		this.userLabel = new System.Windows.Forms.Label();
 		this.filterTextBox3 = new System.Windows.Forms.TextBox();
 		this.filterLabel3 = new System.Windows.Forms.Label();
 		this.dataGrid = new CustomDataGrid();
@@ -530,8 +530,8 @@ public sealed partial class CashBookForm : Form
 		this.contentPanel.Controls.Add(this.incomeTotalCaption);
 		this.contentPanel.Controls.Add(this.openingBalanceLabel);
 		this.contentPanel.Controls.Add(this.openingBalanceCaption);
-		this.contentPanel.Controls.Add(this.categoryComboBox);
-		this.contentPanel.Controls.Add(this.categoryLabel);
+		this.contentPanel.Controls.Add(this.userComboBox);
+		this.contentPanel.Controls.Add(this.userLabel);
 		this.contentPanel.Controls.Add(this.filterTextBox3);
 		this.contentPanel.Controls.Add(this.filterLabel3);
 		this.contentPanel.Controls.Add(this.searchLabel);
@@ -625,17 +625,17 @@ public sealed partial class CashBookForm : Form
 		this.openingBalanceCaption.ForeColor = System.Drawing.Color.White;
 		this.openingBalanceCaption.Name = StringResolver.Lookup(-1358741441);
 		// 
-		// categoryComboBox
+		// userComboBox
 		// 
-		this.categoryComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-		resources.ApplyResources(this.categoryComboBox, StringResolver.Lookup(-1358741270));
-		this.categoryComboBox.Name = StringResolver.Lookup(-1358741270);
-		this.categoryComboBox.SelectedIndexChanged += new System.EventHandler(this.Filter_Changed);
+		this.userComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+		resources.ApplyResources(this.userComboBox, StringResolver.Lookup(-1358741270));
+		this.userComboBox.Name = StringResolver.Lookup(-1358741270);
+		this.userComboBox.SelectedIndexChanged += new System.EventHandler(this.Filter_Changed);
 		// 
-		// categoryLabel
+		// userLabel
 		// 
-		resources.ApplyResources(this.categoryLabel, StringResolver.Lookup(-1358741254));
-		this.categoryLabel.Name = StringResolver.Lookup(-1358741254);
+		resources.ApplyResources(this.userLabel, StringResolver.Lookup(-1358741254));
+		this.userLabel.Name = StringResolver.Lookup(-1358741254);
 		// 
 		// filterTextBox3
 		// 
@@ -741,10 +741,10 @@ public sealed partial class CashBookForm : Form
 				deleteButton.Visible = false;
 				editButton.Visible = false;
 			}
-			// This empty entry comes first so the category can be set back to none, which
-			// Filter_Changed treats as no category filter.
-			categoryComboBox.Items.Add("");
-			(new UserRepository()).BindList(categoryComboBox, true);
+			// This empty entry comes first so the user can be set back to none, which
+			// Filter_Changed treats as no user filter.
+			userComboBox.Items.Add("");
+			(new UserRepository()).BindList(userComboBox, true);
 		}
 		catch (Exception ex)
 		{
@@ -908,10 +908,10 @@ public sealed partial class CashBookForm : Form
 		{
 			filterText = filterText + StringResolver.Lookup(-1358706040) + filterTextBox3.Text + StringResolver.Lookup(-1358706075);
 		}
-		if (categoryComboBox.Text != "")
+		if (userComboBox.Text != "")
 		{
-			// The category clause holds the number of the selected user, not the name shown.
-			filterText = filterText + StringResolver.Lookup(-1358706016) + ValueParser.ToInt(Convert.ToString(categoryComboBox.SelectedValue)) + StringResolver.Lookup(-1358736439);
+			// The user clause holds the number of the selected user, not the name shown.
+			filterText = filterText + StringResolver.Lookup(-1358706016) + ValueParser.ToInt(Convert.ToString(userComboBox.SelectedValue)) + StringResolver.Lookup(-1358736439);
 		}
 		// The amount clause is added only when the text is numeric, so any other text leaves
 		// amounts unfiltered.
@@ -939,7 +939,7 @@ public sealed partial class CashBookForm : Form
 		filterTextBox3.Text = "";
 		searchTextBox.Text = "";
 		amountTextBox.Text = "";
-		categoryComboBox.Text = "";
+		userComboBox.Text = "";
 	}
 	/// <summary>
 	/// Every view button is first reset to the normal colour, then the active view is highlighted.
