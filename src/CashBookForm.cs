@@ -869,12 +869,12 @@ public sealed partial class CashBookForm : Form
 		string line = dataGrid[dataGrid.CurrentCell.RowNumber, dataGrid.GetColumnIndex(StringResolver.Lookup(-1358736527))].ToString();
 		string receiptValue = dataGrid[dataGrid.CurrentCell.RowNumber, dataGrid.GetColumnIndex(StringResolver.Lookup(-1358734460))].ToString();
 		// Button2 makes No the default, so pressing Enter does not delete.
-		if (MessageBox.Show(line.ToString() + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+		if (MessageBox.Show(line + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 		{
 			// The same id is removed from three stores one after another. If one call throws, the
 			// calls after it do not run.
-			Booking checker = new Booking();
-			checker.DeleteEntry(id);
+			Booking booking = new Booking();
+			booking.DeleteEntry(id);
 			RecordModel record = new RecordModel();
 			record.DeleteRecord(id);
 			Sale sale = new Sale();
