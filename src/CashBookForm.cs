@@ -803,42 +803,42 @@ public sealed partial class CashBookForm : Form
 				EntryDialog.UserRole role = EntryDialog.UserRole.Rezept;
 				// The entry type column picks the caption and role of the dialog. A type outside 1
 				// to 8 keeps an empty caption and the Rezept role.
-				if (entryType.Equals(2.ToString()))
+				if (entryType.Equals(((int)EntryDialog.UserRole.Rezept).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358705706);
 					role = EntryDialog.UserRole.Rezept;
 				}
-				else if (entryType.Equals(1.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.Privat).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358705681);
 					role = EntryDialog.UserRole.Privat;
 				}
-				else if (entryType.Equals(4.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.EigenAnteil).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358706172);
 					role = EntryDialog.UserRole.EigenAnteil;
 				}
-				else if (entryType.Equals(3.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.Zuzahlung).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358706145);
 					role = EntryDialog.UserRole.Zuzahlung;
 				}
-				else if (entryType.Equals(5.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.Vk).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358739476);
 					role = EntryDialog.UserRole.Vk;
 				}
-				else if (entryType.Equals(6.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.Kv).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358739886);
 					role = EntryDialog.UserRole.Kv;
 				}
-				else if (entryType.Equals(8.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.Sozialamt).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358739818);
 					role = EntryDialog.UserRole.Sozialamt;
 				}
-				else if (entryType.Equals(7.ToString()))
+				else if (entryType.Equals(((int)EntryDialog.UserRole.Bg).ToString()))
 				{
 					caption = StringResolver.Lookup(-1358739835);
 					role = EntryDialog.UserRole.Bg;
