@@ -1438,44 +1438,44 @@ public sealed partial class CashBookForm : Form
 		profile.LoadProfile();
 		// Each non-empty profile field adds one part followed by the same separator, so missing
 		// fields leave no blank parts.
-		string address = "";
+		string letterhead = "";
 		if (profile.GetCompanyName() != "")
 		{
-			address = address + profile.GetCompanyName() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + profile.GetCompanyName() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetFax() != "")
 		{
-			address = address + profile.GetFax() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + profile.GetFax() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetAddress() != "")
 		{
-			address = address + profile.GetAddress() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + profile.GetAddress() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetState() != "")
 		{
-			address = address + profile.GetCity() + StringResolver.Lookup(-1358736439) + profile.GetState() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + profile.GetCity() + StringResolver.Lookup(-1358736439) + profile.GetState() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetZipCode() != "")
 		{
-			address = address + StringResolver.Lookup(-1358740406) + profile.GetZipCode() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + StringResolver.Lookup(-1358740406) + profile.GetZipCode() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetPhone() != "")
 		{
-			address = address + StringResolver.Lookup(-1358740394) + profile.GetPhone() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + StringResolver.Lookup(-1358740394) + profile.GetPhone() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetEmail() != "")
 		{
-			address = address + profile.GetEmail() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + profile.GetEmail() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetWebsite() != "")
 		{
-			address = address + profile.GetWebsite() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + profile.GetWebsite() + StringResolver.Lookup(-1358740414);
 		}
 		if (profile.GetTaxNumber() != "")
 		{
-			address = address + StringResolver.Lookup(-1358740382) + profile.GetTaxNumber() + StringResolver.Lookup(-1358740414);
+			letterhead = letterhead + StringResolver.Lookup(-1358740382) + profile.GetTaxNumber() + StringResolver.Lookup(-1358740414);
 		}
-		ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740370), address);
+		ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740370), letterhead);
 		ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358736851), StringResolver.Lookup(-1358705352));
 		ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358702942), StringResolver.Lookup(-1358705334) + fromDate + StringResolver.Lookup(-1358705315) + toDate);
 		ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358705305), StringResolver.Lookup(-1358702821));
