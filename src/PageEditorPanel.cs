@@ -214,16 +214,16 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         // saved.
         if (dialog.GetText() != string.Empty)
         {
-            GroupRepository toggler = new GroupRepository();
+            GroupRepository groups = new GroupRepository();
             // Group names stay unique: a duplicate shows a message and nothing is added.
-            if (toggler.Exists(dialog.GetText()))
+            if (groups.Exists(dialog.GetText()))
             {
                 MessageBox.Show(StringResolver.Lookup(-1358705127), StringResolver.Lookup(-1358753982));
                 return;
             }
-            toggler.AddRecord(dialog.GetText());
+            groups.AddRecord(dialog.GetText());
             // Rebinding reloads the list from the store so the new group appears.
-            toggler.BindListControl(groupListBox, false);
+            groups.BindListControl(groupListBox, false);
         }
     }
     private void deleteGroupButton_Click(object sender, System.EventArgs e)
@@ -231,10 +231,10 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         // The check uses the displayed text, so it only runs when a group is selected.
         if (groupListBox.Text != string.Empty)
         {
-            GroupRepository toggler = new GroupRepository();
+            GroupRepository groups = new GroupRepository();
             // A group still in use cannot be deleted; this check comes before the confirmation
             // prompt.
-            if (toggler.ReferenceExists(groupListBox.Text))
+            if (groups.ReferenceExists(groupListBox.Text))
             {
                 MessageBox.Show(StringResolver.Lookup(-1358705095), StringResolver.Lookup(-1358736935));
                 return;
@@ -242,8 +242,8 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
             if (MessageBox.Show(groupListBox.Text + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // The delete goes by id, while the usage check above went by name.
-                toggler.DeleteById(ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
-                toggler.BindListControl(groupListBox, false);
+                groups.DeleteById(ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
+                groups.BindListControl(groupListBox, false);
             }
         }
     }
@@ -254,17 +254,17 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
         dialog.ShowDialog();
         if (dialog.GetText() != string.Empty)
         {
-            GroupRepository toggler = new GroupRepository();
+            GroupRepository groups = new GroupRepository();
             // Group names stay unique: a rename to another group's name is refused like a new one.
-            if (dialog.GetText() != groupListBox.Text && toggler.Exists(dialog.GetText()))
+            if (dialog.GetText() != groupListBox.Text && groups.Exists(dialog.GetText()))
             {
                 MessageBox.Show(StringResolver.Lookup(-1358705127), StringResolver.Lookup(-1358753982));
                 return;
             }
             // The id is looked up by the old name, before the rename is saved.
-            int groupId = toggler.LookupId(groupListBox.Text);
-            toggler.SaveRecord(groupId, dialog.GetText());
-            toggler.BindListControl(groupListBox, false);
+            int groupId = groups.LookupId(groupListBox.Text);
+            groups.SaveRecord(groupId, dialog.GetText());
+            groups.BindListControl(groupListBox, false);
         }
     }
     private void newItemButton_Click(object sender, System.EventArgs e)
