@@ -648,7 +648,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 	/// </summary>
 	private void SettingsForm_Load(object sender,System.EventArgs e) {
 		try {
-			// Record columns are, in order: id, detail, name (250 wide) and extra (90 wide).
+			// User columns are, in order: id, password, name (250 wide) and access level (90 wide).
 			// EditRecordButton_Click reads all four by name.
 			this.recordsGrid.AddGridTableStyle("");
 			this.recordsGrid.AddTextBoxColumnStyle(StringResolver.Lookup(-1358736538),"",0);
@@ -948,12 +948,12 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		EntryEditDialog dialog = new EntryEditDialog();
 		dialog.ShowDialog();
 		if(dialog.GetName() != "") {
-			UserRepository data = new UserRepository();
-			if(data.Exists(dialog.GetName())) {
+			UserRepository users = new UserRepository();
+			if(users.Exists(dialog.GetName())) {
 				MessageBox.Show(StringResolver.Lookup(-1358706962),StringResolver.Lookup(-1358753982));
 				return;
 			}
-			data.InsertRecord(dialog.GetName() , dialog.GetDetail() , dialog.GetExtra());
+			users.InsertRecord(dialog.GetName() , dialog.GetDetail() , dialog.GetExtra());
 			this.recordsGrid.DataSource = new UserRepository().LoadTable();
 		}
 	}
@@ -964,11 +964,11 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 			// reading, such as a grid with no rows, is caught below and only logged.
 			string id = this.recordsGrid[this.recordsGrid.CurrentCell.RowNumber , this.recordsGrid.GetColumnIndex(StringResolver.Lookup(-1358736538))].ToString();
 			string name = this.recordsGrid[this.recordsGrid.CurrentCell.RowNumber , this.recordsGrid.GetColumnIndex(StringResolver.Lookup(-1358732673))].ToString();
-			string detail = this.recordsGrid[this.recordsGrid.CurrentCell.RowNumber , this.recordsGrid.GetColumnIndex(StringResolver.Lookup(-1358706841))].ToString();
-			string extra = this.recordsGrid[this.recordsGrid.CurrentCell.RowNumber , this.recordsGrid.GetColumnIndex(StringResolver.Lookup(-1358706829))].ToString();
+			string password = this.recordsGrid[this.recordsGrid.CurrentCell.RowNumber , this.recordsGrid.GetColumnIndex(StringResolver.Lookup(-1358706841))].ToString();
+			string accessLevel = this.recordsGrid[this.recordsGrid.CurrentCell.RowNumber , this.recordsGrid.GetColumnIndex(StringResolver.Lookup(-1358706829))].ToString();
 			if(id != "") {
 				EntryEditDialog dialog = new EntryEditDialog();
-				dialog.SetValues(name , detail , extra);
+				dialog.SetValues(name , password , accessLevel);
 				// The row whose id equals this reserved value opens the dialog in default mode.
 				// DeleteRecordButton_Click refuses to delete that same row.
 				if(id == StringResolver.Lookup(-1358731013)) {
@@ -976,10 +976,10 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 				}
 				dialog.ShowDialog();
 				if(dialog.GetName() != "") {
-					UserRepository data = new UserRepository();
+					UserRepository users = new UserRepository();
 					// The id comes from the grid as text and is converted with ValueParser.ToInt
 					// before the update, which takes password, access level and name in that order.
-					data.UpdateRecord(ValueParser.ToInt(id) , dialog.GetDetail() , dialog.GetExtra() , dialog.GetName());
+					users.UpdateRecord(ValueParser.ToInt(id) , dialog.GetDetail() , dialog.GetExtra() , dialog.GetName());
 					this.recordsGrid.DataSource = new UserRepository().LoadTable();
 					// If the edited row held the name stored in UserRepository.CurrentShortName, that
 					// static value follows the rename so it keeps naming the same record.
@@ -1014,8 +1014,8 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 					return ;
 				}
 				if(MessageBox.Show(name + StringResolver.Lookup(-1358736419),StringResolver.Lookup(-1358736935) , MessageBoxButtons.YesNo) == DialogResult.Yes) {
-					UserRepository data = new UserRepository();
-					data.DeleteRecord(ValueParser.ToInt(id));
+					UserRepository users = new UserRepository();
+					users.DeleteRecord(ValueParser.ToInt(id));
 					this.recordsGrid.DataSource = new UserRepository().LoadTable();
 				}
 			}
