@@ -91,7 +91,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 	private System.Windows.Forms.ComboBox contactTitleComboBox;
 	private System.Windows.Forms.Label label22;
 	private System.Windows.Forms.Label label23;
-	private System.Windows.Forms.ComboBox sloganComboBox;
+	private System.Windows.Forms.ComboBox modeComboBox;
 	private System.Windows.Forms.Label label24;
 	private PageEditorPanel pageEditorPanel;
 	private System.Windows.Forms.Button closeButton2;
@@ -163,7 +163,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		this.notesComboBox = new System.Windows.Forms.ComboBox();
 		this.closeButton2 = new System.Windows.Forms.Button();
 		this.saveButton2 = new System.Windows.Forms.Button();
-		this.sloganComboBox = new System.Windows.Forms.ComboBox();
+		this.modeComboBox = new System.Windows.Forms.ComboBox();
 		this.label24 = new System.Windows.Forms.Label();
 		this.label23 = new System.Windows.Forms.Label();
 		this.contactTitleComboBox = new System.Windows.Forms.ComboBox();
@@ -354,7 +354,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		this.extrasTabPage.Controls.Add(this.notesComboBox);
 		this.extrasTabPage.Controls.Add(this.closeButton2);
 		this.extrasTabPage.Controls.Add(this.saveButton2);
-		this.extrasTabPage.Controls.Add(this.sloganComboBox);
+		this.extrasTabPage.Controls.Add(this.modeComboBox);
 		this.extrasTabPage.Controls.Add(this.label24);
 		this.extrasTabPage.Controls.Add(this.label23);
 		this.extrasTabPage.Controls.Add(this.contactTitleComboBox);
@@ -386,13 +386,13 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		resources.ApplyResources(this.saveButton2, StringResolver.Lookup(-1358708614));
 		this.saveButton2.Name = StringResolver.Lookup(-1358708614);
 		this.saveButton2.Click += new System.EventHandler(this.SaveButton_Click);
-		this.sloganComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-		resources.ApplyResources(this.sloganComboBox, StringResolver.Lookup(-1358708600));
-		this.sloganComboBox.Items.AddRange(new object[] {
+		this.modeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+		resources.ApplyResources(this.modeComboBox, StringResolver.Lookup(-1358708600));
+		this.modeComboBox.Items.AddRange(new object[] {
 		     resources.GetString(StringResolver.Lookup(-1358708575)),
 		     resources.GetString(StringResolver.Lookup(-1358708548)),
 		     resources.GetString(StringResolver.Lookup(-1358708518))});
-		this.sloganComboBox.Name = StringResolver.Lookup(-1358708600);
+		this.modeComboBox.Name = StringResolver.Lookup(-1358708600);
 		resources.ApplyResources(this.label24, StringResolver.Lookup(-1358708488));
 		this.label24.Name = StringResolver.Lookup(-1358708488);
 		resources.ApplyResources(this.label23, StringResolver.Lookup(-1358707962));
@@ -692,11 +692,11 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 			// ModeStandard and 2 is ModeExtended. Any other stored value leaves the combo with no
 			// selection.
 			if(profile.GetSlogan() == AppResources.ModeCustom) {
-				this.sloganComboBox.SelectedIndex = 0;
+				this.modeComboBox.SelectedIndex = 0;
 			} else if(profile.GetSlogan() == AppResources.ModeStandard) {
-				this.sloganComboBox.SelectedIndex = 1;
+				this.modeComboBox.SelectedIndex = 1;
 			} else if(profile.GetSlogan() == AppResources.ModeExtended) {
-				this.sloganComboBox.SelectedIndex = 2;
+				this.modeComboBox.SelectedIndex = 2;
 			}
 			// An unknown or empty stored currency falls back to index 0.
 			this.currencyComboBox.SelectedIndex = this.GetCurrencyIndex(profile.GetCurrency());
@@ -746,13 +746,13 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		profile.SetAccountNumber(this.accountNumberComboBox.Text);
 		profile.SetContactName(this.contactNameComboBox.Text);
 		profile.SetContactTitle(this.contactTitleComboBox.Text);
-		// If no slogan entry is selected, SetSlogan is never called and the profile keeps whatever
+		// If no mode is selected, SetSlogan is never called and the profile keeps whatever
 		// slogan it held when it was created.
-		if(this.sloganComboBox.SelectedIndex == 0) {
+		if(this.modeComboBox.SelectedIndex == 0) {
 			profile.SetSlogan(AppResources.ModeCustom);
-		} else if(this.sloganComboBox.SelectedIndex == 1) {
+		} else if(this.modeComboBox.SelectedIndex == 1) {
 			profile.SetSlogan(AppResources.ModeStandard);
-		} else if(this.sloganComboBox.SelectedIndex == 2) {
+		} else if(this.modeComboBox.SelectedIndex == 2) {
 			profile.SetSlogan(AppResources.ModeExtended);
 		}
 		// GetSelectedCurrency returns "" when nothing is selected.
