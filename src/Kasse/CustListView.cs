@@ -620,7 +620,7 @@ namespace Kasse
                 if (IWert != 0)
                 {
                     _CustView = new CustView();
-                    _CustView.ActOto = IWert;
+                    _CustView.CustomerNumber = IWert;
                     _CustView.ActState = CustView.State.Edit;
                     // This blocks the same way as when adding a customer. The grid is reloaded
                     // only after the dialog closes.

@@ -8,8 +8,8 @@ using System.Data;
 namespace Kasse
 {
 	/// <summary>
-	/// Dialog for creating or editing a customer. Set ActState, and for Edit also ActOto, before
-	/// the form loads, because Form1_Load reads both.
+	/// Dialog for creating or editing a customer. Set ActState, and for Edit also CustomerNumber,
+	/// before the form loads, because CustView_Load reads both.
 	/// </summary>
 	public class CustView: System.Windows.Forms.Form
 	{
@@ -45,8 +45,8 @@ namespace Kasse
 		/// Required designer variable.
 		/// </summary>
     private System.ComponentModel.Container components = null;
-		private State _STATE;
-		private int _ACT_OTO;
+		private State state;
+		private int customerNumber;
 		/// <summary>
 		/// Create Status
 		/// </summary>
@@ -83,14 +83,14 @@ namespace Kasse
 			}
 		}
 
-		public int ActOto
+		public int CustomerNumber
 		{
 			
 			get{
-				return _ACT_OTO;
+				return customerNumber;
 			}
 			set{
-				_ACT_OTO=value;
+				customerNumber=value;
 			}
 		}
 
@@ -98,11 +98,11 @@ namespace Kasse
 		{
 			
 			get{
-				return _STATE;
+				return state;
 			}
 			set
 			{
-				_STATE=value;
+				state=value;
 			}
 		}
 		/// <summary>
@@ -362,7 +362,7 @@ namespace Kasse
       this.ShowInTaskbar = false;
       this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
       this.Text = resources.GetString("$this.Text");
-      this.Load += new System.EventHandler(this.Form1_Load);
+      this.Load += new System.EventHandler(this.CustView_Load);
       this.pnlControlButtons.ResumeLayout(false);
       this.pnlCustomerData.ResumeLayout(false);
       this.ResumeLayout(false);
@@ -383,7 +383,7 @@ namespace Kasse
 				if(checkSave()==false)
 					return;
 				
-				switch(_STATE)
+				switch(state)
 				{	
 					case State.New:
 						saveNewEntry();
@@ -450,22 +450,22 @@ namespace Kasse
 			cust.SetRemarks(this.txtInvoiceStreet.Text);
 			cust.SetNotes(this.txtNotice.Text);
 			cust.SetLastName(this.txtStreet.Text);
-			// The update goes to the record loaded in LoadData, keyed by _ACT_OTO.
-			cust.UpdateRecord(_ACT_OTO);	
+			// The update goes to the record loaded in LoadData, keyed by customerNumber.
+			cust.UpdateRecord(customerNumber);	
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void CustView_Load(object sender, System.EventArgs e)
 		{
 			
-			if(_STATE==State.New)
+			if(state==State.New)
 			{
 				// Selecting index 0 raises SelectedIndexChanged, which hides the forename and
 				// txtStreet fields for a new entry.
 				this.cboTitle.SelectedIndex=0;	
 				return;
 			}
-			// Edit loads the record with the key set through ActOto before the form was shown.
-			LoadData(_ACT_OTO);
+			// Edit loads the record with the key set through CustomerNumber before the form was shown.
+			LoadData(customerNumber);
 		}
 		
 		private void LoadData(int key)
@@ -474,9 +474,9 @@ namespace Kasse
 			try
 			{
 				// saveUpdateEntry later writes back to this same key.
-				_ACT_OTO=key;
+				customerNumber=key;
 				CustomerRecord cust =new CustomerRecord();
-				cust.LoadRecord(_ACT_OTO);
+				cust.LoadRecord(customerNumber);
 				// With the DropDownList style, this selects an item only when the stored title
 				// matches one exactly. Only then does SelectedIndexChanged update which name
 				// fields are visible.
