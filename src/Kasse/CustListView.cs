@@ -29,7 +29,7 @@ namespace Kasse
 		private System.ComponentModel.Container components = null;
         private System.Windows.Forms.Label Text5;
         private System.Windows.Forms.TextBox Name3;
-		private string IActWhere = string.Empty;					// Filterausdruck
+		private string filter = string.Empty;					// Filterausdruck
 
 		public CustListView()
 		{
@@ -132,7 +132,7 @@ namespace Kasse
 			this.Name1.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("Name1.TextAlign")));
 			this.Name1.Visible = ((bool)(resources.GetObject("Name1.Visible")));
 			this.Name1.WordWrap = ((bool)(resources.GetObject("Name1.WordWrap")));
-			this.Name1.TextChanged += new System.EventHandler(this.Name_Enter);
+			this.Name1.TextChanged += new System.EventHandler(this.SearchField_TextChanged);
 			// 
 			// Name2
 			// 
@@ -158,7 +158,7 @@ namespace Kasse
 			this.Name2.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("Name2.TextAlign")));
 			this.Name2.Visible = ((bool)(resources.GetObject("Name2.Visible")));
 			this.Name2.WordWrap = ((bool)(resources.GetObject("Name2.WordWrap")));
-			this.Name2.TextChanged += new System.EventHandler(this.Name_Enter);
+			this.Name2.TextChanged += new System.EventHandler(this.SearchField_TextChanged);
 			// 
 			// Text1
 			// 
@@ -498,7 +498,7 @@ namespace Kasse
 			this.Name3.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("Name3.TextAlign")));
 			this.Name3.Visible = ((bool)(resources.GetObject("Name3.Visible")));
 			this.Name3.WordWrap = ((bool)(resources.GetObject("Name3.WordWrap")));
-			this.Name3.TextChanged += new System.EventHandler(this.Name_Enter);
+			this.Name3.TextChanged += new System.EventHandler(this.SearchField_TextChanged);
 			// 
 			// CustListView
 			// 
@@ -569,7 +569,7 @@ namespace Kasse
                 // DataSet
                 DataGridView.DataSource = new CustomerRecord().LoadTable();
                 // Filter anwenden und Treffer zählen
-                Name_Enter(null, null);
+                SearchField_TextChanged(null, null);
                 
                 // When this check fails, one button is hidden and two are moved. The order
                 // matters: Delete must take NewCust's old position before NewCust is moved onto
@@ -614,13 +614,13 @@ namespace Kasse
                 // The id is read from the current row as text and parsed. A non-numeric or empty
                 // cell makes int.Parse throw, and the catch below only logs it. An id of 0 opens
                 // nothing.
-                int IWert = int.Parse(DataGridView[DataGridView.CurrentCell.RowNumber, 
+                int customerNumber = int.Parse(DataGridView[DataGridView.CurrentCell.RowNumber, 
                     DataGridView.GetColumnIndex(StringResolver.Lookup(-1358736538))].ToString());
                 CustView _CustView;
-                if (IWert != 0)
+                if (customerNumber != 0)
                 {
                     _CustView = new CustView();
-                    _CustView.CustomerNumber = IWert;
+                    _CustView.CustomerNumber = customerNumber;
                     _CustView.ActState = CustView.State.Edit;
                     // This blocks the same way as when adding a customer. The grid is reloaded
                     // only after the dialog closes.
@@ -646,27 +646,27 @@ namespace Kasse
                 if (DataGridView.GetRowCount() < 1) return;
                 // This is the same id lookup as in editing. A parse failure ends the method
                 // through the catch, before any invoice check or deletion.
-                int IWert = int.Parse(DataGridView[DataGridView.CurrentCell.RowNumber, 
+                int customerNumber = int.Parse(DataGridView[DataGridView.CurrentCell.RowNumber, 
                     DataGridView.GetColumnIndex(StringResolver.Lookup(-1358736538))].ToString());
                 // Testen, ob Faktura vorhanden
-                Booking _Checker = new Booking();
+                Booking booking = new Booking();
                 // The invoice check runs before the confirmation question. A customer with
                 // invoices is never offered for deletion.
-                if (_Checker.HasInvoices(IWert))
+                if (booking.HasInvoices(customerNumber))
                 {
                     MessageBox.Show(StringResolver.Lookup(-1358754779), StringResolver.Lookup(-1358736935));
                     return;
                 }
                 // Löschen der Kunde, nachfragen 
-                CustomerRecord _SQLite;
+                CustomerRecord record;
                 // The prompt starts with the numeric id so the user can see which record will go.
                 // Only an explicit Yes deletes.
-                if (MessageBox.Show(IWert.ToString() + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935),
+                if (MessageBox.Show(customerNumber.ToString() + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935),
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Kunden löschen
-                    _SQLite = new CustomerRecord();
-                    _SQLite.DeleteRecord(IWert);
+                    record = new CustomerRecord();
+                    record.DeleteRecord(customerNumber);
                     // Clear und Updaten
                     RefreshGrid();
                 }
@@ -685,7 +685,7 @@ namespace Kasse
             // The data source is replaced with a fresh load, and the search fields' filter and
             // the count are applied to it again.
             DataGridView.DataSource = new CustomerRecord().LoadTable();
-            Name_Enter(null, null);
+            SearchField_TextChanged(null, null);
 		}
 
 
@@ -696,14 +696,14 @@ namespace Kasse
 		{
 			// The empty copy keeps the loaded table's columns but no rows. Only the rows that pass
 			// the current grid filter are copied in, so the report matches the on-screen search.
-			KDataTable _KDataTable = new CustomerRecord().LoadTable().CreateEmptyCopy();
+			KDataTable printTable = new CustomerRecord().LoadTable().CreateEmptyCopy();
             // Datarow
             DataRow _Row;
 			// Ten fields are copied per row, more than the six grid columns. Every name used here
 			// must exist in both the source and the copied table, or the indexer throws.
 			foreach(DataRow _DataRow in DataGridView.GetFilteredRows()) 
 			{
-                _Row = _KDataTable.NewRow();
+                _Row = printTable.NewRow();
                 _Row[StringResolver.Lookup(-1358736538)] = _DataRow[StringResolver.Lookup(-1358736538)];
                 _Row[StringResolver.Lookup(-1358737791)] = _DataRow[StringResolver.Lookup(-1358737791)];
                 _Row[StringResolver.Lookup(-1358737780)] = _DataRow[StringResolver.Lookup(-1358737780)];
@@ -714,7 +714,7 @@ namespace Kasse
                 _Row[StringResolver.Lookup(-1358737677)] = _DataRow[StringResolver.Lookup(-1358737677)];
                 _Row[StringResolver.Lookup(-1358737729)] = _DataRow[StringResolver.Lookup(-1358737729)];
                 _Row[StringResolver.Lookup(-1358737699)] = _DataRow[StringResolver.Lookup(-1358737699)];
-                _KDataTable.Rows.Add(_Row);
+                printTable.Rows.Add(_Row);
             }
             // Report-Parameter
             ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358736851), StringResolver.Lookup(-1358754751));
@@ -732,7 +732,7 @@ namespace Kasse
             // The report receives the count label's current text. If the filter failed, that is
             // the fallback text rather than a number.
             ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358754609), Text2.Text);
-            ReportBuilder.GetInstance().SetDataSource(StringResolver.Lookup(-1358754595), StringResolver.Lookup(-1358754584), _KDataTable);
+            ReportBuilder.GetInstance().SetDataSource(StringResolver.Lookup(-1358754595), StringResolver.Lookup(-1358754584), printTable);
             // The report builder is a shared instance. The parameters set above are applied to it
             // just before the dialog opens.
             ReportBuilder.GetInstance().ShowDialog();
@@ -750,20 +750,20 @@ namespace Kasse
 		/// </summary>
 		/// Ändern der Suchfelder
 		/// </summary>
-		private void Name_Enter(object sender, System.EventArgs e)
+		private void SearchField_TextChanged(object sender, System.EventArgs e)
 		{
 			// Filterausdruck generieren
-            IActWhere = StringResolver.Lookup(-1358754568) + Name2.Text
+            filter = StringResolver.Lookup(-1358754568) + Name2.Text
                 + StringResolver.Lookup(-1358754035) + Name3.Text
                 + StringResolver.Lookup(-1358754009) + Name1.Text
                 + StringResolver.Lookup(-1358736053);
 			// GetFilteredView may return null, for example when the filter cannot be built. The
 			// count label then shows a fixed text instead of a number.
-			DataView _DataView = DataGridView.GetFilteredView(IActWhere);
-			if (_DataView != null)
+			DataView filteredView = DataGridView.GetFilteredView(filter);
+			if (filteredView != null)
 			{
 				// Datensätze lt. Filter zählen
-				Text2.Text = _DataView.Count.ToString();
+				Text2.Text = filteredView.Count.ToString();
 			}
 			else
 			{
