@@ -143,8 +143,6 @@ public sealed class CustomerRecord
     // -------------------------------------------
     // Abrufen der Kundendatenbank in der die neuen Kunden gespeichert weden
     // -------------------------------------------
-    #region
-
     public Kasse.KDataTable LoadTable()
     {
         try
@@ -172,14 +170,10 @@ public sealed class CustomerRecord
         }
     }
 
-    #endregion
-
     // -------------------------------------------
     // Speichern der eingegebenen Daten in die Kundendatenbank
     // und Rückgabe der höchsten Kundennummer
     // -------------------------------------------
-    #region
-
     public int SaveNewRecord()
     {
         try
@@ -221,13 +215,10 @@ public sealed class CustomerRecord
             return 0;
         }
     }
-    #endregion
 
     // -------------------------------------------
     // Kunde in der Datenbank aktualisieren
     // -------------------------------------------
-    #region
-
     public void UpdateRecord(int KundenNummer)
     {
         try
@@ -258,13 +249,10 @@ public sealed class CustomerRecord
             ErrorLogger.Log(ex);
         }
     }
-    #endregion
 
     // -------------------------------------------
     // Löschen eines Kunden
     // -------------------------------------------
-    #region
-
     public void DeleteRecord(int KundenNummer)
     {
         try
@@ -283,13 +271,10 @@ public sealed class CustomerRecord
             ErrorLogger.Log(ex);
         }
     }
-    #endregion
 
     // -------------------------------------------
     // Abrufen der Daten bereits eingegebener Kunden
     // -------------------------------------------
-    #region
-
     public void LoadRecord(int KundenNummer)
     {
         OleDbDataReader adoReader = null;
@@ -339,5 +324,4 @@ public sealed class CustomerRecord
             }
         }
     }
-    #endregion
 }
