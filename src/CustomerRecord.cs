@@ -201,10 +201,10 @@ public sealed class CustomerRecord
 
             // The new number is read back as the highest Kundennummer. This runs as a separate
             // query, so a row added at the same moment by someone else could be returned instead.
-            OleDbCommand adoBefehl2 = new OleDbCommand("SELECT max(Kundennummer) AS max FROM T_Kunden;", AppContext.GetInstance().GetConnection());
+            OleDbCommand maxQuery = new OleDbCommand("SELECT max(Kundennummer) AS max FROM T_Kunden;", AppContext.GetInstance().GetConnection());
             // ExecuteScalar returns DBNull on an empty table, and its ToString gives an empty
             // string, which ValueParser then converts.
-            return ValueParser.ToInt(adoBefehl2.ExecuteScalar().ToString());
+            return ValueParser.ToInt(maxQuery.ExecuteScalar().ToString());
         }
 
         catch (Exception ex)
