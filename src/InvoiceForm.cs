@@ -491,8 +491,8 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	
 	private void button3Click(object sender, EventArgs e)
 	{
-		SettingsForm aEinstellungen = new SettingsForm();
-		aEinstellungen.ShowDialog();
+		SettingsForm settings = new SettingsForm();
+		settings.ShowDialog();
 	}
 	
 	private void button1Click(object sender, EventArgs e)
@@ -554,27 +554,27 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			
 			//Neuen Datensatz anlegen
-			Booking Rec = new Booking();
-			Rec.SetDate(txtDatum.Text);
-			Rec.SetTime(DateTime.Now.ToShortTimeString());
-			Rec.SetComment("");
-			Rec.SetCustomerNumber(0);
-			Rec.SetPaymentMethod(0);
+			Booking booking = new Booking();
+			booking.SetDate(txtDatum.Text);
+			booking.SetTime(DateTime.Now.ToShortTimeString());
+			booking.SetComment("");
+			booking.SetCustomerNumber(0);
+			booking.SetPaymentMethod(0);
 			// The register id is looked up from the text shown in the register field.
-			Rec.SetRegisterId( new UserRepository().LookupId(txtKassNr.Text));
-			Rec.SetDiscount(0);
-			Rec.SetPaidAmount(0);
+			booking.SetRegisterId( new UserRepository().LookupId(txtKassNr.Text));
+			booking.SetDiscount(0);
+			booking.SetPaidAmount(0);
 			
-			Rec.SetNetTotal(Gesamtnetto);
-			Rec.SetTaxTotal(Gesamtsteuer);
-			Rec.SetGrossTotal(Gesamtbrutto);
-			Rec.SetStatus(1);
-			Rec.SetType(1);	
+			booking.SetNetTotal(Gesamtnetto);
+			booking.SetTaxTotal(Gesamtsteuer);
+			booking.SetGrossTotal(Gesamtbrutto);
+			booking.SetStatus(1);
+			booking.SetType(1);	
 			
 			
 			// The number returned by Save keys the adjustments and entry loading, and printing
 			// follows so the receipt uses the saved record.
-			int Nr =Rec.Save();
+			int Nr =booking.Save();
 			if (Nr == 0)
 			{
 				return false;
@@ -585,7 +585,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			
 			//Bon drucken
-			Drucken(Rec);
+			Drucken(booking);
 			return true;
 		}
 		catch(Exception Ex)
@@ -626,55 +626,55 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		}
 	}
 	
-	private void Drucken(Booking pRec)
+	private void Drucken(Booking booking)
 	{
 		try
 		{
-			CompanyProfile aFPD = new CompanyProfile();
-			aFPD.LoadProfile();
+			CompanyProfile profile = new CompanyProfile();
+			profile.LoadProfile();
 			
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740370),aFPD.GetCompanyName());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358725586),aFPD.GetAddress());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737677),aFPD.GetCity() + StringResolver.Lookup(-1358736439) + aFPD.GetState());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737699),aFPD.GetEmail());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737709),aFPD.GetWebsite());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737754),StringResolver.Lookup(-1358740382) + aFPD.GetTaxNumber());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739978),StringResolver.Lookup(-1358740473)+aFPD.GetLegalName() + StringResolver.Lookup(-1358740452) + aFPD.GetTradeName()+ StringResolver.Lookup(-1358740436) + aFPD.GetRegistration() );
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740370),profile.GetCompanyName());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358725586),profile.GetAddress());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737677),profile.GetCity() + StringResolver.Lookup(-1358736439) + profile.GetState());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737699),profile.GetEmail());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737709),profile.GetWebsite());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737754),StringResolver.Lookup(-1358740382) + profile.GetTaxNumber());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739978),StringResolver.Lookup(-1358740473)+profile.GetLegalName() + StringResolver.Lookup(-1358740452) + profile.GetTradeName()+ StringResolver.Lookup(-1358740436) + profile.GetRegistration() );
 			
 			// The "| " separator is added only when a fax number exists, so an empty fax leaves no
 			// stray separator.
-			if (aFPD.GetFax() == "")
+			if (profile.GetFax() == "")
 			{
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358725572), aFPD.GetFax());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358725572), profile.GetFax());
 			}
 			else
 			{
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358725572), "| " + aFPD.GetFax());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358725572), "| " + profile.GetFax());
 			}
 			
 			// As with fax, the prefix is added only for a non-empty value.
-			if (aFPD.GetZipCode() == "")
+			if (profile.GetZipCode() == "")
 			{
 				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737729), "");
 			}
 			else
 			{
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737729), StringResolver.Lookup(-1358740406) + aFPD.GetZipCode());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737729), StringResolver.Lookup(-1358740406) + profile.GetZipCode());
 			}
 			
-			if (aFPD.GetPhone() == "")
+			if (profile.GetPhone() == "")
 			{
 				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737719), "");
 			}
 			else
 			{
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737719), StringResolver.Lookup(-1358740394) + aFPD.GetPhone());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358737719), StringResolver.Lookup(-1358740394) + profile.GetPhone());
 			}
 			
 			//Datum und Zeit
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740346),pRec.GetDate());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740346),booking.GetDate());
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740311),StringResolver.Lookup(-1358740296));
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740275), new UserRepository().LookupName(pRec.GetRegisterId()));
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358740275), new UserRepository().LookupName(booking.GetRegisterId()));
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739625),StringResolver.Lookup(-1358739597));
 			
 			//Überschrift
@@ -704,15 +704,15 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 				
 				// The slot number 1 to 3 is appended to the key, so the key text must match the
 				// slot names in the report.
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739797) + aI.ToString(), ValueParser.FormatAmount( ValueParser.ToFloat(aMwSt.Value.ToString())) + StringResolver.Lookup(-1358736439) +  aFPD.GetAccountNumber());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739797) + aI.ToString(), ValueParser.FormatAmount( ValueParser.ToFloat(aMwSt.Value.ToString())) + StringResolver.Lookup(-1358736439) +  profile.GetAccountNumber());
 				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739786) + aI.ToString(), StringResolver.Lookup(-1358739774) + aMwSt.Key + StringResolver.Lookup(-1358739750));
 				
 				aI = aI + 1;
 			}
 			
 			//Summe
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739742), ValueParser.FormatDecimal( lblGesamtbrutto.Text )  +  StringResolver.Lookup(-1358736439) +  aFPD.GetAccountNumber());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739728), ValueParser.FormatDecimal( lblGesamtnetto.Text )  + StringResolver.Lookup(-1358736439) +  aFPD.GetAccountNumber());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739742), ValueParser.FormatDecimal( lblGesamtbrutto.Text )  +  StringResolver.Lookup(-1358736439) +  profile.GetAccountNumber());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739728), ValueParser.FormatDecimal( lblGesamtnetto.Text )  + StringResolver.Lookup(-1358736439) +  profile.GetAccountNumber());
 			
 			//Sonstiges
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739199),StringResolver.Lookup(-1358739188));
@@ -723,11 +723,11 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358736692),StringResolver.Lookup(-1358737070));
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358736714),StringResolver.Lookup(-1358736701));
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739111),StringResolver.Lookup(-1358737044));
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739094),pRec.GetTime());
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739074),pRec.GetReceiptNumber());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739094),booking.GetTime());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739074),booking.GetReceiptNumber());
 			
 			//Setzt Inhalt
-			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358734476),aFPD.GetBankName());
+			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358734476),profile.GetBankName());
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358700820),"");
 			
 			//Setzt DataTable
