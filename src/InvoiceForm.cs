@@ -185,7 +185,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		this.button1.Size = new System.Drawing.Size(48, 24);
 		this.button1.TabIndex = 3;
 		this.button1.Text = "Neu";
-		this.button1.Click += new System.EventHandler(button1Click);
+		this.button1.Click += new System.EventHandler(NewArticleClick);
 		// 
 		// button2
 		// 
@@ -196,7 +196,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		this.button2.Size = new System.Drawing.Size(56, 24);
 		this.button2.TabIndex = 4;
 		this.button2.Text = "Löschen";
-		this.button2.Click += new System.EventHandler(button2Click);
+		this.button2.Click += new System.EventHandler(DeleteArticleClick);
 		// 
 		// DGLager
 		// 
@@ -290,7 +290,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		this.button3.Size = new System.Drawing.Size(64, 24);
 		this.button3.TabIndex = 1;
 		this.button3.Text = "Drucken";
-		this.button3.Click += new System.EventHandler(button3Click);
+		this.button3.Click += new System.EventHandler(SettingsClick);
 		// 
 		// panel2
 		// 
@@ -312,7 +312,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		this.button6.Size = new System.Drawing.Size(80, 27);
 		this.button6.TabIndex = 5;
 		this.button6.Text = "> Speichern";
-		this.button6.Click += new System.EventHandler(button6Click);
+		this.button6.Click += new System.EventHandler(SaveClick);
 		// 
 		// button7
 		// 
@@ -324,7 +324,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		this.button7.Size = new System.Drawing.Size(80, 27);
 		this.button7.TabIndex = 6;
 		this.button7.Text = "Abbrechen";
-		this.button7.Click += new System.EventHandler(button7Click);
+		this.button7.Click += new System.EventHandler(CancelClick);
 		// 
 		// InvoiceForm
 		// 
@@ -410,10 +410,10 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	{
 		// Closing by any path runs the cancel logic, so the item table is cleared and the main
 		// menu shown again even after saving.
-		button7Click(null,null);
+		CancelClick(null,null);
 	}
 	
-	private void button6Click(object sender, EventArgs e)
+	private void SaveClick(object sender, EventArgs e)
 	{
 		// The date is checked before the item count, so an invalid date is reported even for an
 		// empty sale.
@@ -443,7 +443,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		Close();
 	}
 	
-	private void button7Click(object sender, EventArgs e)
+	private void CancelClick(object sender, EventArgs e)
 	{
 		RecordEditor.GetInstance().ClearItemTable();
 		Close();
@@ -489,13 +489,13 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		}
 	}
 	
-	private void button3Click(object sender, EventArgs e)
+	private void SettingsClick(object sender, EventArgs e)
 	{
 		SettingsForm settings = new SettingsForm();
 		settings.ShowDialog();
 	}
 	
-	private void button1Click(object sender, EventArgs e)
+	private void NewArticleClick(object sender, EventArgs e)
 	{
 		//Artikel neu
 		
@@ -503,7 +503,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 		aArtikelNeu.ShowDialog();
 	}
 	
-	private void button2Click(object sender, EventArgs e)
+	private void DeleteArticleClick(object sender, EventArgs e)
 	{
 		//Artikel löschen
 		
