@@ -462,14 +462,14 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			
 			if (RecordEditor.GetInstance().GetItemTable().Rows.Count > 0)
 			{
-				DataRow[] aDRow = DGLager.GetFilteredRows();
-				foreach(DataRow aDRArtikel_ in aDRow)
+				DataRow[] rows = DGLager.GetFilteredRows();
+				foreach(DataRow row in rows)
 				{
 					//Netto Summieren
-					Gesamtnetto = Gesamtnetto + ValueParser.ToFloat( aDRArtikel_["Summe"].ToString() );
+					Gesamtnetto = Gesamtnetto + ValueParser.ToFloat( row["Summe"].ToString() );
 					
 					//Steuern Summieren
-					Gesamtsteuer = Gesamtsteuer + ( ValueParser.ToFloat(aDRArtikel_["MwSt"].ToString()) / 100 * ValueParser.ToFloat(aDRArtikel_["Summe"].ToString()) );
+					Gesamtsteuer = Gesamtsteuer + ( ValueParser.ToFloat(row["MwSt"].ToString()) / 100 * ValueParser.ToFloat(row["Summe"].ToString()) );
 					
 				}
 				// Gross is net plus the summed tax, e.g. Summe 10.00 at MwSt 19 gives tax 1.90 and
@@ -691,23 +691,23 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358700831),"");
 			
 			Hashtable aMwStAuflistung = getSteuerAuflistung();
-			int aI = 1;
+			int slot = 1;
 			
 			foreach(DictionaryEntry aMwSt in aMwStAuflistung)
 			{
 				// Only three tax slots exist on the receipt. Hashtable order is not defined, so
 				// with more than three rates it is not fixed which three print.
-				if (aI > 3 )
+				if (slot > 3 )
 				{
 					break;
 				}
 				
 				// The slot number 1 to 3 is appended to the key, so the key text must match the
 				// slot names in the report.
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739797) + aI.ToString(), ValueParser.FormatAmount( ValueParser.ToFloat(aMwSt.Value.ToString())) + StringResolver.Lookup(-1358736439) +  profile.GetAccountNumber());
-				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739786) + aI.ToString(), StringResolver.Lookup(-1358739774) + aMwSt.Key + StringResolver.Lookup(-1358739750));
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739797) + slot.ToString(), ValueParser.FormatAmount( ValueParser.ToFloat(aMwSt.Value.ToString())) + StringResolver.Lookup(-1358736439) +  profile.GetAccountNumber());
+				ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358739786) + slot.ToString(), StringResolver.Lookup(-1358739774) + aMwSt.Key + StringResolver.Lookup(-1358739750));
 				
-				aI = aI + 1;
+				slot = slot + 1;
 			}
 			
 			//Summe
@@ -749,7 +749,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 	/// </summary>
 	private Hashtable getSteuerAuflistung()
 	{
-		Hashtable aA = new Hashtable();
+		Hashtable taxByRate = new Hashtable();
 		
 		// Select leaves out the deleted lines, which can no longer be read.
 		foreach (DataRow dr in RecordEditor.GetInstance().GetItemTable().Select())
@@ -757,17 +757,17 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			string aMwSt = dr["MwSt"].ToString();
 			float aWert = ValueParser.ToFloat(dr[StringResolver.Lookup(-1358740951)].ToString()) * ValueParser.ToFloat(dr[StringResolver.Lookup(-1358736764)].ToString());
 			
-			if (aA.ContainsKey(aMwSt) )
+			if (taxByRate.ContainsKey(aMwSt) )
 			{
 				// The running value is stored as an object, so it is read back through its string
 				// form before adding.
-				aA[aMwSt]= ValueParser.ToFloat(aA[aMwSt].ToString()) + (ValueParser.ToFloat(aMwSt) / 100 * aWert);
+				taxByRate[aMwSt]= ValueParser.ToFloat(taxByRate[aMwSt].ToString()) + (ValueParser.ToFloat(aMwSt) / 100 * aWert);
 			}
 			else
 			{
-				aA.Add(aMwSt, (ValueParser.ToFloat(aMwSt) / 100 * aWert));
+				taxByRate.Add(aMwSt, (ValueParser.ToFloat(aMwSt) / 100 * aWert));
 			}
 		}
-		return aA;
+		return taxByRate;
 	}
 }
