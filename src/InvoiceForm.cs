@@ -522,7 +522,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			aNr = DGLager[DGLager.CurrentCell.RowNumber,DGLager.GetColumnIndex(StringResolver.Lookup(-1358736538))].ToString();
 			string aName = DGLager[DGLager.CurrentCell.RowNumber,DGLager.GetColumnIndex(StringResolver.Lookup(-1358736800))].ToString();
 			
-			if ( MessageBox.Show(aName.ToString() + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo) == DialogResult.Yes)
+			if ( MessageBox.Show(aName + StringResolver.Lookup(-1358736419), StringResolver.Lookup(-1358736935), MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
 				RecordEditor.GetInstance().DeleteItem(ValueParser.ToInt(aNr));
 				// Totals are recomputed directly after the delete.
@@ -731,7 +731,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			ReportBuilder.GetInstance().SetParameter(StringResolver.Lookup(-1358700820),"");
 			
 			//Setzt DataTable
-			ReportBuilder.GetInstance().SetDataSource(StringResolver.Lookup(-1358738948),StringResolver.Lookup(-1358739408),(DataTable)RecordEditor.GetInstance().GetItemTable());
+			ReportBuilder.GetInstance().SetDataSource(StringResolver.Lookup(-1358738948),StringResolver.Lookup(-1358739408),RecordEditor.GetInstance().GetItemTable());
 
 			//Startet Bon drucken
 			ReportBuilder.GetInstance().ShowDialog();
