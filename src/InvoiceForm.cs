@@ -581,7 +581,7 @@ public sealed class InvoiceForm : System.Windows.Forms.Form
 			}
 			
 			RecordEditor.GetInstance().ApplyAdjustments(Nr, false );
-			RecordEditor.GetInstance().LoadEntries(Nr, false, false);
+			RecordEditor.GetInstance().SaveEntries(Nr, false, false);
 			
 			
 			//Bon drucken

@@ -273,7 +273,7 @@ public sealed class RecordEditor
 
     /// <summary>
     /// Adds a row built from the current field values to the in-memory table only; nothing reaches
-    /// the database until LoadEntries runs. The id is not checked, so calling this twice with the
+    /// the database until SaveEntries runs. The id is not checked, so calling this twice with the
     /// same id adds two rows.
     /// </summary>
     public void InsertItem(int id)
@@ -489,13 +489,13 @@ public sealed class RecordEditor
     }
 
     /// <summary>
-    /// Writes each in-memory item to the stored records of document number. Rows with item number
-    /// -1 are matched by their row id, and all other rows by document and item number, so an
+    /// Writes each in-memory item to the booking's stored records. Rows with item number
+    /// -1 are matched by their row id, and all other rows by booking and item number, so an
     /// existing record is updated and a new one is saved. When negate is set, the price, tax,
     /// discount, surcharge and total fields are stored negated, while cost and margin keep their
     /// sign.
     /// </summary>
-    public void LoadEntries(int number, bool append, bool negate)
+    public void SaveEntries(int bookingNumber, bool append, bool negate)
     {
         try
         {
@@ -537,13 +537,13 @@ public sealed class RecordEditor
                     }
 
                     record.SetWeight(ValueParser.ToFloat(dr[StringResolver.Lookup(-1358736764)].ToString()));
-                    record.SetQuantity(number);
+                    record.SetQuantity(bookingNumber);
 
                     // Item number -1 marks a line with no catalog article, so it cannot be matched
                     // by article number.
                     if (ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString()) == -1)
                     {
-                        if (record.HasLink(number, ValueParser.ToInt(dr[StringResolver.Lookup(-1358736538)].ToString())))
+                        if (record.HasLink(bookingNumber, ValueParser.ToInt(dr[StringResolver.Lookup(-1358736538)].ToString())))
                         {
                             record.UpdateRecord(ValueParser.ToInt(dr[StringResolver.Lookup(-1358736538)].ToString()));
                         }
@@ -552,9 +552,9 @@ public sealed class RecordEditor
                             record.SaveRecord();
                         }
                     }
-                    else if (record.HasDuplicate(number, ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString())))
+                    else if (record.HasDuplicate(bookingNumber, ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString())))
                     {
-                        record.UpdateRecord(record.GetCount(number, ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString())));
+                        record.UpdateRecord(record.GetCount(bookingNumber, ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString())));
                     }
                     else
                     {
@@ -573,9 +573,9 @@ public sealed class RecordEditor
     /// Changes stock by the difference between each line's amount and the amount already stored for
     /// it. For example, stored 3 and now 5 takes 2 more out of quantity stock, or adds 2 by value
     /// when byValue is set. Lines not yet stored apply their full amount. Call this before
-    /// LoadEntries overwrites the stored amounts, or no difference is found.
+    /// SaveEntries overwrites the stored amounts, or no difference is found.
     /// </summary>
-    public void ApplyAdjustments(int number, bool byValue)
+    public void ApplyAdjustments(int bookingNumber, bool byValue)
     {
         try
         {
@@ -590,10 +590,10 @@ public sealed class RecordEditor
                     articleNumber = ValueParser.ToInt(dr[StringResolver.Lookup(-1358740682)].ToString());
                     if (articleNumber != -1)
                     {
-                        if (record.HasDuplicate(number, articleNumber))
+                        if (record.HasDuplicate(bookingNumber, articleNumber))
                         {
                             current = ValueParser.ToFloat(dr[StringResolver.Lookup(-1358736764)].ToString());
-                            previous = record.GetAmount(number, articleNumber);
+                            previous = record.GetAmount(bookingNumber, articleNumber);
                             if (current > previous)
                             {
                                 if (!byValue)
@@ -639,7 +639,7 @@ public sealed class RecordEditor
     /// Takes each line's full amount out of both quantity and value stock. Lines with item number
     /// -1 are skipped, as are articles that no longer exist.
     /// </summary>
-    public void RebuildTotals()
+    public void RemoveItemsFromStock()
     {
         try
         {
