@@ -357,14 +357,14 @@ public sealed class MainMenu : System.Windows.Forms.Form
             // process with exit code 0, so the menu never opens.
             if (AppContext.GetInstance().DatabaseExists())
             {
-                CompanyProfile loginDialog = new CompanyProfile();
-                loginDialog.LoadProfile();
+                CompanyProfile profile = new CompanyProfile();
+                profile.LoadProfile();
                 // The stored value is used as a culture name. An empty value falls back to de-DE.
                 // A name CultureInfo does not recognise throws, which reaches the catch below and
                 // exits.
-                if (loginDialog.GetCurrency() != string.Empty)
+                if (profile.GetCurrency() != string.Empty)
                 {
-                    CultureInfo CI = new CultureInfo(loginDialog.GetCurrency());
+                    CultureInfo CI = new CultureInfo(profile.GetCurrency());
                     // This runs after InitializeComponent, so this form keeps the texts of the UI
                     // culture that was active then. Only forms created from here on, such as the
                     // start dialog and the lists, use the new culture.
@@ -377,23 +377,23 @@ public sealed class MainMenu : System.Windows.Forms.Form
                     System.Threading.Thread.CurrentThread.CurrentCulture = CI;
                     System.Threading.Thread.CurrentThread.CurrentUICulture = CI;
                 }
-                AppResources.ContactName = loginDialog.GetContactName();
-                AppResources.Footer = loginDialog.GetFooter();
-                AppResources.Notes = loginDialog.GetNotes();
+                AppResources.ContactName = profile.GetContactName();
+                AppResources.Footer = profile.GetFooter();
+                AppResources.Notes = profile.GetNotes();
 
                 // The stored slogan is kept only when it equals ModeCustom; any other value is replaced
                 // by ModeStandard.
-                if (loginDialog.GetSlogan() == AppResources.ModeCustom)
-                    AppResources.CurrentMode = loginDialog.GetSlogan();
+                if (profile.GetSlogan() == AppResources.ModeCustom)
+                    AppResources.CurrentMode = profile.GetSlogan();
                 else
                     AppResources.CurrentMode = AppResources.ModeStandard;
 
                 this.Text = "Kasse";
                 userLabel.Text = "Kasse";
-                StartupDialog runTheCashUp = new StartupDialog(loginDialog);
+                StartupDialog login = new StartupDialog(profile);
                 // The start dialog is modal and runs inside the constructor, so it closes before
                 // Application.Run shows the menu. The icon is set only after it closes.
-                runTheCashUp.ShowDialog();
+                login.ShowDialog();
                 this.Icon = new System.Drawing.Icon(AppResources.IconPath);
 
                 if (ClosingCheck.DebugMode)
@@ -495,88 +495,88 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.Hide();
         // The button's current, culture-dependent text is passed to the opened form, as in the
         // handlers below.
-        InvoiceForm runTheCashUp = new InvoiceForm(cashUpButton.Text);
-        runTheCashUp.ShowDialog();
+        InvoiceForm cashSale = new InvoiceForm(cashUpButton.Text);
+        cashSale.ShowDialog();
     }
 
     private void Categories_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listCategories = new EntryDialog(categoriesButton.Text);
-        listCategories.SetRole(EntryDialog.UserRole.Privat);
-        listCategories.ShowDialog();
+        EntryDialog dialog = new EntryDialog(categoriesButton.Text);
+        dialog.SetRole(EntryDialog.UserRole.Privat);
+        dialog.ShowDialog();
     }
 
     private void Ean_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listCustGroups = new EntryDialog(eanButton.Text);
-        listCustGroups.SetRole(EntryDialog.UserRole.Rezept);
-        listCustGroups.ShowDialog();
+        EntryDialog dialog = new EntryDialog(eanButton.Text);
+        dialog.SetRole(EntryDialog.UserRole.Rezept);
+        dialog.ShowDialog();
     }
 
     private void Colors_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listColors = new EntryDialog(listColorsButton.Text);
-        listColors.SetRole(EntryDialog.UserRole.Zuzahlung);
-        listColors.ShowDialog();
+        EntryDialog dialog = new EntryDialog(listColorsButton.Text);
+        dialog.SetRole(EntryDialog.UserRole.Zuzahlung);
+        dialog.ShowDialog();
     }
 
     private void Departments_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listDepartments = new EntryDialog(listDepartmentsButton.Text);
-        listDepartments.SetRole(EntryDialog.UserRole.EigenAnteil);
-        listDepartments.ShowDialog();
+        EntryDialog dialog = new EntryDialog(listDepartmentsButton.Text);
+        dialog.SetRole(EntryDialog.UserRole.EigenAnteil);
+        dialog.ShowDialog();
     }
 
     private void DepGroup1_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listDepGroup1 = new EntryDialog(depGroup1Button.Text);
-        listDepGroup1.SetRole(EntryDialog.UserRole.Vk);
-        listDepGroup1.ShowDialog();
+        EntryDialog dialog = new EntryDialog(depGroup1Button.Text);
+        dialog.SetRole(EntryDialog.UserRole.Vk);
+        dialog.ShowDialog();
     }
 
     private void DepGroup2_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listDepGroup2 = new EntryDialog(depGroup2Button.Text);
-        listDepGroup2.SetRole(EntryDialog.UserRole.Kv);
-        listDepGroup2.ShowDialog();
+        EntryDialog dialog = new EntryDialog(depGroup2Button.Text);
+        dialog.SetRole(EntryDialog.UserRole.Kv);
+        dialog.ShowDialog();
     }
 
     private void SalesRep_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listSalesRep = new EntryDialog(salesRepButton.Text);
-        listSalesRep.SetRole(EntryDialog.UserRole.Bg);
-        listSalesRep.ShowDialog();
+        EntryDialog dialog = new EntryDialog(salesRepButton.Text);
+        dialog.SetRole(EntryDialog.UserRole.Bg);
+        dialog.ShowDialog();
     }
 
     private void Sizes_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog listSizes = new EntryDialog(sizesButton.Text);
-        listSizes.SetRole(EntryDialog.UserRole.Sozialamt);
-        listSizes.ShowDialog();
+        EntryDialog dialog = new EntryDialog(sizesButton.Text);
+        dialog.SetRole(EntryDialog.UserRole.Sozialamt);
+        dialog.ShowDialog();
     }
     private void AllOrders_Click(object sender, EventArgs e)
     {
         this.Hide();
-        SettingsForm completeListOrders = new SettingsForm();
-        completeListOrders.ShowDialog();
+        SettingsForm settings = new SettingsForm();
+        settings.ShowDialog();
     }
 
     private void AllCustomers_Click(object sender, EventArgs e)
     {
         this.Hide();
-        Kasse.CustListView CustListView = new Kasse.CustListView();
+        Kasse.CustListView customerList = new Kasse.CustListView();
         // All list windows open at a fixed 950 x 600.
-        CustListView.Width = 950;
-        CustListView.Height = 600;
-        CustListView.ShowDialog();
+        customerList.Width = 950;
+        customerList.Height = 600;
+        customerList.ShowDialog();
     }
 
     private void ListSalesRep_Click(object sender, EventArgs e)
@@ -591,10 +591,10 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void CustGroup1_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm groupListCus = new CashBookForm(CashBookForm.StartView.informationen, custGroup1Button.Text);
-        groupListCus.Width = 950;
-        groupListCus.Height = 600;
-        groupListCus.ShowDialog();
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.informationen, custGroup1Button.Text);
+        cashBook.Width = 950;
+        cashBook.Height = 600;
+        cashBook.ShowDialog();
     }
 
     private void CustGroup2_Click(object sender, EventArgs e)
@@ -654,10 +654,10 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void DamageReport_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryForm damagelist = new EntryForm();
-        damagelist.Width = 950;
-        damagelist.Height = 600;
-        damagelist.ShowDialog();
+        EntryForm bookingReport = new EntryForm();
+        bookingReport.Width = 950;
+        bookingReport.Height = 600;
+        bookingReport.ShowDialog();
     }
 
     private void MainMenu_Closed(object sender, EventArgs e)
