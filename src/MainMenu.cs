@@ -123,7 +123,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.listDepartmentsButton, "listAllDepartments");
         this.listDepartmentsButton.Name = "listAllDepartments";
         this.listDepartmentsButton.UseVisualStyleBackColor = false;
-        this.listDepartmentsButton.Click += new System.EventHandler(this.Departments_Click);
+        this.listDepartmentsButton.Click += new System.EventHandler(this.EigenAnteil_Click);
         // 
         // listColorsButton
         // 
@@ -131,7 +131,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.listColorsButton, "listAllColors");
         this.listColorsButton.Name = "listAllColors";
         this.listColorsButton.UseVisualStyleBackColor = false;
-        this.listColorsButton.Click += new System.EventHandler(this.Colors_Click);
+        this.listColorsButton.Click += new System.EventHandler(this.Zuzahlung_Click);
         // 
         // damageReportButton
         // 
@@ -147,7 +147,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.allOrdersButton, "All_Records_order");
         this.allOrdersButton.Name = "All_Records_order";
         this.allOrdersButton.UseVisualStyleBackColor = false;
-        this.allOrdersButton.Click += new System.EventHandler(this.AllOrders_Click);
+        this.allOrdersButton.Click += new System.EventHandler(this.Settings_Click);
         // 
         // custGroup1Button
         // 
@@ -163,7 +163,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.eanButton, "button_EAN");
         this.eanButton.Name = "button_EAN";
         this.eanButton.UseVisualStyleBackColor = false;
-        this.eanButton.Click += new System.EventHandler(this.Ean_Click);
+        this.eanButton.Click += new System.EventHandler(this.Rezept_Click);
         // 
         // categoriesButton
         // 
@@ -171,7 +171,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.categoriesButton, "menu_gassi");
         this.categoriesButton.Name = "menu_gassi";
         this.categoriesButton.UseVisualStyleBackColor = false;
-        this.categoriesButton.Click += new System.EventHandler(this.Categories_Click);
+        this.categoriesButton.Click += new System.EventHandler(this.Privat_Click);
         // 
         // custGroup4Button
         // 
@@ -261,7 +261,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.depGroup1Button, "bu_Dep_Grp_1");
         this.depGroup1Button.Name = "bu_Dep_Grp_1";
         this.depGroup1Button.UseVisualStyleBackColor = false;
-        this.depGroup1Button.Click += new System.EventHandler(this.DepGroup1_Click);
+        this.depGroup1Button.Click += new System.EventHandler(this.Vk_Click);
         // 
         // depGroup2Button
         // 
@@ -269,7 +269,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.depGroup2Button, "bu_Dep_Grp_2");
         this.depGroup2Button.Name = "bu_Dep_Grp_2";
         this.depGroup2Button.UseVisualStyleBackColor = false;
-        this.depGroup2Button.Click += new System.EventHandler(this.DepGroup2_Click);
+        this.depGroup2Button.Click += new System.EventHandler(this.Kv_Click);
         // 
         // outputsButton
         // 
@@ -285,7 +285,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.sizesButton, "bc_5");
         this.sizesButton.Name = "bc_5";
         this.sizesButton.UseVisualStyleBackColor = false;
-        this.sizesButton.Click += new System.EventHandler(this.Sizes_Click);
+        this.sizesButton.Click += new System.EventHandler(this.Sozialamt_Click);
         // 
         // inputsButton
         // 
@@ -301,7 +301,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.salesRepButton, "bc_1");
         this.salesRepButton.Name = "bc_1";
         this.salesRepButton.UseVisualStyleBackColor = false;
-        this.salesRepButton.Click += new System.EventHandler(this.SalesRep_Click);
+        this.salesRepButton.Click += new System.EventHandler(this.Bg_Click);
         // 
         // cashUpButton
         // 
@@ -499,7 +499,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         cashSale.ShowDialog();
     }
 
-    private void Categories_Click(object sender, EventArgs e)
+    private void Privat_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(categoriesButton.Text);
@@ -507,7 +507,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void Ean_Click(object sender, EventArgs e)
+    private void Rezept_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(eanButton.Text);
@@ -515,7 +515,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void Colors_Click(object sender, EventArgs e)
+    private void Zuzahlung_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(listColorsButton.Text);
@@ -523,7 +523,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void Departments_Click(object sender, EventArgs e)
+    private void EigenAnteil_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(listDepartmentsButton.Text);
@@ -531,7 +531,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void DepGroup1_Click(object sender, EventArgs e)
+    private void Vk_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(depGroup1Button.Text);
@@ -539,7 +539,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void DepGroup2_Click(object sender, EventArgs e)
+    private void Kv_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(depGroup2Button.Text);
@@ -547,7 +547,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void SalesRep_Click(object sender, EventArgs e)
+    private void Bg_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(salesRepButton.Text);
@@ -555,14 +555,14 @@ public sealed class MainMenu : System.Windows.Forms.Form
         dialog.ShowDialog();
     }
 
-    private void Sizes_Click(object sender, EventArgs e)
+    private void Sozialamt_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryDialog dialog = new EntryDialog(sizesButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Sozialamt);
         dialog.ShowDialog();
     }
-    private void AllOrders_Click(object sender, EventArgs e)
+    private void Settings_Click(object sender, EventArgs e)
     {
         this.Hide();
         SettingsForm settings = new SettingsForm();
