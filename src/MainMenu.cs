@@ -20,12 +20,12 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private System.Windows.Forms.Panel mainPanel;
     private System.Windows.Forms.Label userLabel;
     private System.Windows.Forms.Button eanButton;
-    private System.Windows.Forms.Button categoriesButton;
+    private System.Windows.Forms.Button privatButton;
     private System.Windows.Forms.Button cashUpButton;
     private System.Windows.Forms.Button outputsButton;
     private System.Windows.Forms.Button sizesButton;
     private System.Windows.Forms.Button inputsButton;
-    private System.Windows.Forms.Button salesRepButton;
+    private System.Windows.Forms.Button bgButton;
     /// <summary>
     /// Required designer variable.
     /// </summary>
@@ -82,7 +82,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.allOrdersButton = new System.Windows.Forms.Button();
         this.custGroup1Button = new System.Windows.Forms.Button();
         this.eanButton = new System.Windows.Forms.Button();
-        this.categoriesButton = new System.Windows.Forms.Button();
+        this.privatButton = new System.Windows.Forms.Button();
         this.custGroup4Button = new System.Windows.Forms.Button();
         this.custGroup3Button = new System.Windows.Forms.Button();
         this.custGroup2Button = new System.Windows.Forms.Button();
@@ -96,7 +96,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.outputsButton = new System.Windows.Forms.Button();
         this.sizesButton = new System.Windows.Forms.Button();
         this.inputsButton = new System.Windows.Forms.Button();
-        this.salesRepButton = new System.Windows.Forms.Button();
+        this.bgButton = new System.Windows.Forms.Button();
         this.cashUpButton = new System.Windows.Forms.Button();
         this.mainPanel.SuspendLayout();
         this.SuspendLayout();
@@ -165,13 +165,13 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.eanButton.UseVisualStyleBackColor = false;
         this.eanButton.Click += new System.EventHandler(this.Rezept_Click);
         // 
-        // categoriesButton
+        // privatButton
         // 
-        this.categoriesButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.categoriesButton, "menu_gassi");
-        this.categoriesButton.Name = "menu_gassi";
-        this.categoriesButton.UseVisualStyleBackColor = false;
-        this.categoriesButton.Click += new System.EventHandler(this.Privat_Click);
+        this.privatButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.privatButton, "menu_gassi");
+        this.privatButton.Name = "menu_gassi";
+        this.privatButton.UseVisualStyleBackColor = false;
+        this.privatButton.Click += new System.EventHandler(this.Privat_Click);
         // 
         // custGroup4Button
         // 
@@ -228,7 +228,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.mainPanel.Controls.Add(this.outputsButton);
         this.mainPanel.Controls.Add(this.sizesButton);
         this.mainPanel.Controls.Add(this.inputsButton);
-        this.mainPanel.Controls.Add(this.salesRepButton);
+        this.mainPanel.Controls.Add(this.bgButton);
         this.mainPanel.Controls.Add(this.cashUpButton);
         this.mainPanel.Controls.Add(this.custGroup3Button);
         this.mainPanel.Controls.Add(this.allOrdersButton);
@@ -237,7 +237,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.mainPanel.Controls.Add(this.listColorsButton);
         this.mainPanel.Controls.Add(this.damageReportButton);
         this.mainPanel.Controls.Add(this.eanButton);
-        this.mainPanel.Controls.Add(this.categoriesButton);
+        this.mainPanel.Controls.Add(this.privatButton);
         this.mainPanel.Controls.Add(this.linkLabel);
         this.mainPanel.Controls.Add(this.custGroup1Button);
         this.mainPanel.Controls.Add(this.custGroup4Button);
@@ -295,13 +295,13 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.inputsButton.UseVisualStyleBackColor = false;
         this.inputsButton.Click += new System.EventHandler(this.Inputs_Click);
         // 
-        // salesRepButton
+        // bgButton
         // 
-        this.salesRepButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.salesRepButton, "bc_1");
-        this.salesRepButton.Name = "bc_1";
-        this.salesRepButton.UseVisualStyleBackColor = false;
-        this.salesRepButton.Click += new System.EventHandler(this.Bg_Click);
+        this.bgButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.bgButton, "bc_1");
+        this.bgButton.Name = "bc_1";
+        this.bgButton.UseVisualStyleBackColor = false;
+        this.bgButton.Click += new System.EventHandler(this.Bg_Click);
         // 
         // cashUpButton
         // 
@@ -474,9 +474,9 @@ public sealed class MainMenu : System.Windows.Forms.Form
                     listSalesRepButton.Visible = false;
                     allOrdersButton.Visible = false;
 
-                    // Both buttons move into the outputs row, taking the sales rep and sizes
+                    // Both buttons move into the outputs row, taking the Bg and sizes
                     // columns.
-                    listAllCustomersButton.SetBounds(salesRepButton.Location.X, outputsButton.Location.Y, salesRepButton.Width, salesRepButton.Height);
+                    listAllCustomersButton.SetBounds(bgButton.Location.X, outputsButton.Location.Y, bgButton.Width, bgButton.Height);
                     damageReportButton.SetBounds(sizesButton.Location.X, outputsButton.Location.Y, sizesButton.Width, sizesButton.Height);
                 }
                 break;
@@ -502,7 +502,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Privat_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(categoriesButton.Text);
+        EntryDialog dialog = new EntryDialog(privatButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Privat);
         dialog.ShowDialog();
     }
@@ -550,7 +550,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Bg_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(salesRepButton.Text);
+        EntryDialog dialog = new EntryDialog(bgButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Bg);
         dialog.ShowDialog();
     }
