@@ -354,31 +354,31 @@ public sealed class Sale
 		try
 		{
 			//Daten für die Artikelbewegung bereitstellen
-			Booking artikelbewegung_drink = new Booking();
-			artikelbewegung_drink.SetCustomerNumber(0);
-			artikelbewegung_drink.SetDate(date);
-			artikelbewegung_drink.SetTime(System.DateTime.Now.ToShortTimeString());
-			artikelbewegung_drink.SetDiscount(0f);
-			artikelbewegung_drink.SetStatus(1);
+			Booking booking = new Booking();
+			booking.SetCustomerNumber(0);
+			booking.SetDate(date);
+			booking.SetTime(System.DateTime.Now.ToShortTimeString());
+			booking.SetDiscount(0f);
+			booking.SetStatus(1);
 
 			// Unterscheidung zwischen Preis in Mengeneinheit (+) / Betrag (-)
 			if ((bNeg == true))
 			{
-				artikelbewegung_drink.SetNetTotal(amount);
-				artikelbewegung_drink.SetGrossTotal(amount);
-				artikelbewegung_drink.SetType(1);
-				artikelbewegung_drink.SetComment("Direktbetrag");
+				booking.SetNetTotal(amount);
+				booking.SetGrossTotal(amount);
+				booking.SetType(1);
+				booking.SetComment("Direktbetrag");
 			}
 			else
 			{
-				artikelbewegung_drink.SetNetTotal(ValueParser.ToRoundedFloat(amount.ToString()));
-				artikelbewegung_drink.SetGrossTotal(ValueParser.ToRoundedFloat(amount.ToString()));
-				artikelbewegung_drink.SetType(2);
-				artikelbewegung_drink.SetComment("Direktbetrag");
+				booking.SetNetTotal(ValueParser.ToRoundedFloat(amount.ToString()));
+				booking.SetGrossTotal(ValueParser.ToRoundedFloat(amount.ToString()));
+				booking.SetType(2);
+				booking.SetComment("Direktbetrag");
 			}
 
 			// Speichern des Departs, Rückgabe der DepartID
-			int iDepartID = artikelbewegung_drink.Save();
+			int iDepartID = booking.Save();
 
 			id = iDepartID;
 
