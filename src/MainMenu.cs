@@ -10,7 +10,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private System.Windows.Forms.Button listDepartmentsButton;
     private System.Windows.Forms.Button listColorsButton;
     private System.Windows.Forms.Button damageReportButton;
-    private System.Windows.Forms.Button allOrdersButton;
+    private System.Windows.Forms.Button settingsButton;
     private System.Windows.Forms.Button custGroup1Button;
     private System.Windows.Forms.Button custGroup4Button;
     private System.Windows.Forms.Button custGroup3Button;
@@ -79,7 +79,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.listDepartmentsButton = new System.Windows.Forms.Button();
         this.listColorsButton = new System.Windows.Forms.Button();
         this.damageReportButton = new System.Windows.Forms.Button();
-        this.allOrdersButton = new System.Windows.Forms.Button();
+        this.settingsButton = new System.Windows.Forms.Button();
         this.custGroup1Button = new System.Windows.Forms.Button();
         this.eanButton = new System.Windows.Forms.Button();
         this.privatButton = new System.Windows.Forms.Button();
@@ -141,13 +141,13 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.damageReportButton.UseVisualStyleBackColor = false;
         this.damageReportButton.Click += new System.EventHandler(this.DamageReport_Click);
         // 
-        // allOrdersButton
+        // settingsButton
         // 
-        this.allOrdersButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.allOrdersButton, "All_Records_order");
-        this.allOrdersButton.Name = "All_Records_order";
-        this.allOrdersButton.UseVisualStyleBackColor = false;
-        this.allOrdersButton.Click += new System.EventHandler(this.Settings_Click);
+        this.settingsButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.settingsButton, "All_Records_order");
+        this.settingsButton.Name = "All_Records_order";
+        this.settingsButton.UseVisualStyleBackColor = false;
+        this.settingsButton.Click += new System.EventHandler(this.Settings_Click);
         // 
         // custGroup1Button
         // 
@@ -231,7 +231,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.mainPanel.Controls.Add(this.bgButton);
         this.mainPanel.Controls.Add(this.cashUpButton);
         this.mainPanel.Controls.Add(this.custGroup3Button);
-        this.mainPanel.Controls.Add(this.allOrdersButton);
+        this.mainPanel.Controls.Add(this.settingsButton);
         this.mainPanel.Controls.Add(this.listAllCustomersButton);
         this.mainPanel.Controls.Add(this.listDepartmentsButton);
         this.mainPanel.Controls.Add(this.listColorsButton);
@@ -452,7 +452,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
                 {
                     eanButton.Visible = false;
                     listSalesRepButton.Visible = false;
-                    allOrdersButton.Visible = false;
+                    settingsButton.Visible = false;
                     listDepartmentsButton.Visible = false;
                     listColorsButton.Visible = false;
                     custGroup2Button.Visible = false;
@@ -472,7 +472,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
             case "Groups":
                 {
                     listSalesRepButton.Visible = false;
-                    allOrdersButton.Visible = false;
+                    settingsButton.Visible = false;
 
                     // Both buttons move into the outputs row, taking the Bg and sizes
                     // columns.
