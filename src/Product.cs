@@ -146,18 +146,18 @@ public sealed class Product
 	// Liest Datenbank für Dropdownliste Warengruppen aus
 	public KDataTable LoadTable()
 	{
-		KDataTable KDataTable = default(KDataTable);
-		OleDbDataAdapter OleDbDataAdapter = default(OleDbDataAdapter);
+		KDataTable table = default(KDataTable);
+		OleDbDataAdapter adapter = default(OleDbDataAdapter);
 
 		try
 		{
 			// Query formulieren
 			string SQL = "SELECT * FROM tbl_warengrp order by Bezeichnung";
-			KDataTable = new KDataTable();
-			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
-			OleDbDataAdapter.Fill(KDataTable);
+			table = new KDataTable();
+			adapter = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
+			adapter.Fill(table);
 
-			return KDataTable;
+			return table;
 		}
 		catch (Exception ex)
 		{

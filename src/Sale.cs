@@ -80,18 +80,18 @@ public sealed class Sale
 	// Liest Departtabelle in Grid ein
 	public KDataTable LoadTable()
 	{
-		KDataTable KDataTable = default(KDataTable);
-		OleDbDataAdapter OleDbDataAdapter = default(OleDbDataAdapter);
+		KDataTable table = default(KDataTable);
+		OleDbDataAdapter adapter = default(OleDbDataAdapter);
 
 		try
 		{
 			// Query formulieren
 			string SQLQry = "SELECT * FROM qry_depart";
-			KDataTable = new KDataTable();
-			OleDbDataAdapter = new OleDbDataAdapter(SQLQry, AppContext.GetInstance().GetConnection());
-			OleDbDataAdapter.Fill(KDataTable);
+			table = new KDataTable();
+			adapter = new OleDbDataAdapter(SQLQry, AppContext.GetInstance().GetConnection());
+			adapter.Fill(table);
 
-			return KDataTable;
+			return table;
 		}
 		catch (Exception ex)
 		{
