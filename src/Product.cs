@@ -472,7 +472,7 @@ public sealed class Product
 
 				if (gefundeneID < 3500)
 				{
-					gefundeneID = GetFloorPrice();
+					gefundeneID = GetHighestArtikelId();
 				}
 
 				return gefundeneID;
@@ -490,7 +490,7 @@ public sealed class Product
 	}
 
 	// Gibt die höchste Artikelnummer zurück, wenn die vorhandene Artikelnummer kleiner 3500 ist, dann fängt die Artikelnummer mit 3500 an
-	public int GetFloorPrice()
+	public int GetHighestArtikelId()
 	{
 		try
 		{
