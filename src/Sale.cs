@@ -377,10 +377,8 @@ public sealed class Sale
 				booking.SetComment("Direktbetrag");
 			}
 
-			// Speichern des Departs, Rückgabe der DepartID
-			int iDepartID = booking.Save();
-
-			id = iDepartID;
+			// Speichern der Buchung, Rückgabe der BuchungID
+			id = booking.Save();
 
 			if (bNeg == true)
 			{
