@@ -17,17 +17,17 @@ public sealed class UserRepository
 
 	public KDataTable LoadTable()
 	{
-		KDataTable KDataTable = default(KDataTable);
-		OleDbDataAdapter OleDbDataAdapter = default(OleDbDataAdapter);
+		KDataTable table = default(KDataTable);
+		OleDbDataAdapter adapter = default(OleDbDataAdapter);
 
 		try
 		{
 			string SQL = "SELECT * FROM qry_user order by Nachname";
-			KDataTable = new KDataTable();
-			OleDbDataAdapter = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
-			OleDbDataAdapter.Fill(KDataTable);
+			table = new KDataTable();
+			adapter = new OleDbDataAdapter(SQL, AppContext.GetInstance().GetConnection());
+			adapter.Fill(table);
 
-			return KDataTable;
+			return table;
 		}
 		catch (Exception ex)
 		{
@@ -83,9 +83,9 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "SELECT UserID FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
-			return ValueParser.ToInt(OleDbCommand.ExecuteScalar().ToString());
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			return ValueParser.ToInt(command.ExecuteScalar().ToString());
 		}
 		catch (Exception ex)
 		{
@@ -99,8 +99,8 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "SELECT Bezeichnung FROM tbl_user WHERE UserID = " + UserID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			return OleDbCommand.ExecuteScalar().ToString();
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			return command.ExecuteScalar().ToString();
 		}
 		catch (Exception ex)
 		{
@@ -114,11 +114,11 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "INSERT INTO tbl_user (Kurzbezeich, Passwort, AccessLevel) VALUES (?, ?, ?)";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
-			OleDbCommand.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
-			OleDbCommand.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
-			OleDbCommand.ExecuteNonQuery();
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			command.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
+			command.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
+			command.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
@@ -131,11 +131,11 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "UPDATE tbl_user SET " + "Passwort = ?, AccessLevel = ?, Bezeichnung = ?" + " WHERE UserID = " + UserID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
-			OleDbCommand.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
-			OleDbCommand.Parameters.AddWithValue("@Bezeichnung", Bezeichnung ?? string.Empty);
-			OleDbCommand.ExecuteNonQuery();
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.Parameters.AddWithValue("@Passwort", Passwort ?? string.Empty);
+			command.Parameters.AddWithValue("@AccessLevel", AccessLevel ?? string.Empty);
+			command.Parameters.AddWithValue("@Bezeichnung", Bezeichnung ?? string.Empty);
+			command.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
@@ -148,8 +148,8 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "DELETE FROM tbl_user WHERE UserID = " + UserID + "";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.ExecuteNonQuery();
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.ExecuteNonQuery();
 		}
 		catch (Exception ex)
 		{
@@ -162,9 +162,9 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "SELECT UserID FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
-			if (OleDbCommand.ExecuteScalar() != null)
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			if (command.ExecuteScalar() != null)
 			{
 				return true;
 			}
@@ -185,11 +185,11 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "SELECT Passwort FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
-			if (OleDbCommand.ExecuteScalar() != null)
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			if (command.ExecuteScalar() != null)
 			{
-				string Gespeichert = OleDbCommand.ExecuteScalar().ToString();
+				string Gespeichert = command.ExecuteScalar().ToString();
 				if (Passwort.Equals(Gespeichert))
 				{
 					return true;
@@ -216,13 +216,12 @@ public sealed class UserRepository
 		try
 		{
 			string SQL = "SELECT AccessLevel FROM tbl_user WHERE Kurzbezeich = ?";
-			OleDbCommand OleDbCommand = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
-			OleDbCommand.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
-			if (OleDbCommand.ExecuteScalar() != null)
+			OleDbCommand command = new OleDbCommand(SQL, AppContext.GetInstance().GetConnection());
+			command.Parameters.AddWithValue("@Kurzbezeich", Kurzbezeich ?? string.Empty);
+			if (command.ExecuteScalar() != null)
 			{
 
-				string AccessLevelEinzel = OleDbCommand.ExecuteScalar().ToString();
-				return AccessLevelEinzel;
+				return command.ExecuteScalar().ToString();
 			}
 			else
 			{
