@@ -3,16 +3,12 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 
-#region Database
-#region DomainRead
 public sealed class LookupLoader
 {
     public LookupLoader()
     {
     }
 
-    #region ComboboxSx
-    #region FillLookup
     public void FillLookup(Control ctrl, bool TextVisible)
     {
         try
@@ -53,11 +49,8 @@ public sealed class LookupLoader
             ErrorLogger.Log(ex);
         }
     }
-    #endregion
-    #endregion ComboboxSx
 
     #region Get
-    #region LookupIdByCode
     public int LookupIdByCode(string Artikelname)
     {
         try
@@ -78,9 +71,7 @@ public sealed class LookupLoader
             return 0;
         }
     }
-    #endregion
 
-    #region LookupNameById
     public string LookupNameById(int Artikelnr)
     {
         try
@@ -102,7 +93,6 @@ public sealed class LookupLoader
         }
     }
 
-    #endregion
     #endregion Get
 
     #region Write
@@ -213,5 +203,3 @@ public sealed class LookupLoader
     }
     #endregion Exists
 }
-#endregion
-#endregion
