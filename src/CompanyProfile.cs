@@ -397,11 +397,11 @@ public sealed class CompanyProfile
             this.footer = dr[StringResolver.Lookup(-1358725482)].ToString();
             if (dr[StringResolver.Lookup(-1358738957)] != null && dr[StringResolver.Lookup(-1358738957)] != DBNull.Value)
             {
-                byte[] MyData = (byte[])dr[StringResolver.Lookup(-1358738957)];
+                byte[] logoBytes = (byte[])dr[StringResolver.Lookup(-1358738957)];
                 // The stream is left open on purpose, because GDI+ needs the stream to stay alive
                 // for as long as the Image is in use.
                 MemoryStream ms = new MemoryStream();
-                ms.Write(MyData, 0, MyData.Length);
+                ms.Write(logoBytes, 0, logoBytes.Length);
                 this.logo = Image.FromStream(ms);
             }
         }
@@ -463,14 +463,14 @@ public sealed class CompanyProfile
         return null;
     }
 
-    private static byte[] ImageToBytes(Image MyImage, ImageFormat MyImageFormat)
+    private static byte[] ImageToBytes(Image image, ImageFormat format)
     {
         try
         {
             byte[] byteArray;
             using (MemoryStream ms = new MemoryStream())
             {
-                MyImage.Save(ms, ImageFormat.Jpeg);
+                image.Save(ms, ImageFormat.Jpeg);
                 byteArray = ms.ToArray();
                 ms.Close();
             }
