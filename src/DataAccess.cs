@@ -63,11 +63,11 @@ internal sealed class DataAccess
         }
     }
 
-    public int LookupId(string id)
+    public int LookupId(string name)
     {
         try
         {
-            string command = StringResolver.Lookup(-1358733029) + EscapeSql(id) +
+            string command = StringResolver.Lookup(-1358733029) + EscapeSql(name) +
                              StringResolver.Lookup(-1358736024);
             OleDbCommand cmd = new OleDbCommand(command, AppContext.GetInstance().GetConnection());
 

@@ -197,11 +197,11 @@ public sealed class LookupData
     // Suche, ob vorhandene ...
     // -------------------------------------------
     #region
-    public bool Exists(string ID)
+    public bool Exists(string Bezeichnung)
     {
         try
         {
-            string sSQL = StringResolver.Lookup(-1358729025) + EscapeSql(ID) + StringResolver.Lookup(-1358736024);
+            string sSQL = StringResolver.Lookup(-1358729025) + EscapeSql(Bezeichnung) + StringResolver.Lookup(-1358736024);
 
             OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
             // ExecuteScalar returns null only when there are no rows. A matching row whose value
@@ -219,12 +219,12 @@ public sealed class LookupData
     }
 
     // Suche mit zwei Abfragen; im Fehlerfall wird true geliefert
-    public bool ExistsAnywhere(string ID)
+    public bool ExistsAnywhere(string Bezeichnung)
     {
         try
         {
             bool vorhanden = false;
-            string sSQL = StringResolver.Lookup(-1358728967) + EscapeSql(ID) + StringResolver.Lookup(-1358736024);
+            string sSQL = StringResolver.Lookup(-1358728967) + EscapeSql(Bezeichnung) + StringResolver.Lookup(-1358736024);
             OleDbCommand adoBefehl = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
 
             if (adoBefehl.ExecuteScalar() != null)
@@ -234,7 +234,7 @@ public sealed class LookupData
             {
                 // The same closing text is reused, so both queries must end the quoted value the
                 // same way.
-                sSQL = StringResolver.Lookup(-1358728341) + EscapeSql(ID) + StringResolver.Lookup(-1358736024);
+                sSQL = StringResolver.Lookup(-1358728341) + EscapeSql(Bezeichnung) + StringResolver.Lookup(-1358736024);
                 OleDbCommand adoBefehl2 = new OleDbCommand(sSQL, AppContext.GetInstance().GetConnection());
 
                 if (adoBefehl2.ExecuteScalar() != null)
