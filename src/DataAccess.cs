@@ -23,10 +23,10 @@ internal sealed class DataAccess
     }
 
     /// <summary>
-    /// Binds a ListBox or ComboBox to the rows for this id. When entry is set, a blank first row is
+    /// Binds a ListBox or ComboBox to the rows for this id. When blankRow is set, a blank first row is
     /// inserted so that no choice can be shown. Controls of any other type are left unbound.
     /// </summary>
-    public void BindListControl(Control cb, int id, bool entry)
+    public void BindListControl(Control cb, int id, bool blankRow)
     {
         try
         {
@@ -34,7 +34,7 @@ internal sealed class DataAccess
             OleDbDataAdapter da = new OleDbDataAdapter(command, AppContext.GetInstance().GetConnection());
             System.Data.DataTable dt = new System.Data.DataTable();
             da.Fill(dt);
-            if (entry)
+            if (blankRow)
             {
                 DataRow newRow = dt.NewRow();
                 // The blank row has null in every column, including the value member.

@@ -9,7 +9,7 @@ public sealed class LookupLoader
     {
     }
 
-    public void FillLookup(Control ctrl, bool TextVisible)
+    public void FillLookup(Control ctrl, bool blankRow)
     {
         try
         {
@@ -21,7 +21,7 @@ public sealed class LookupLoader
             DataTable table = new DataTable();
 
             dba.Fill(table);
-            if (TextVisible)
+            if (blankRow)
             {
                 DataRow dr = table.NewRow();
                 table.Rows.InsertAt(dr, 0);

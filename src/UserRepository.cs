@@ -36,7 +36,7 @@ public sealed class UserRepository
 		}
 	}
 
-	public void BindList(System.Windows.Forms.Control Control, bool Zweitleer_einfuegen)
+	public void BindList(System.Windows.Forms.Control Control, bool Leerzeile_einfuegen)
 	{
 
 		OleDbDataAdapter SQLDA = default(OleDbDataAdapter);
@@ -48,7 +48,7 @@ public sealed class UserRepository
 			Tabelle = new DataTable();
 			SQLDA.Fill(Tabelle);
 
-			if (Zweitleer_einfuegen == true)
+			if (Leerzeile_einfuegen == true)
 			{
 				System.Data.DataRow leerzeile = Tabelle.NewRow();
 				Tabelle.Rows.InsertAt(leerzeile, 0);
