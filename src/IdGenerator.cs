@@ -15,8 +15,8 @@ internal sealed class IdGenerator : RecordBase
     {
         try
         {
-            string s = StringResolver.Lookup(-1358733509);
-            OleDbCommand cmd = new OleDbCommand(s, AppContext.GetInstance().GetConnection());
+            string sqlString = StringResolver.Lookup(-1358733509);
+            OleDbCommand cmd = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
             // The query is run up to three times. A document saved in between can change the
             // result between the checks and the parse.
             if ((cmd.ExecuteScalar().ToString() != string.Empty) &&
