@@ -7,23 +7,23 @@ public sealed class MainMenu : System.Windows.Forms.Form
 {
     private System.Windows.Forms.Button listSalesRepButton;
     private System.Windows.Forms.Button listAllCustomersButton;
-    private System.Windows.Forms.Button listDepartmentsButton;
-    private System.Windows.Forms.Button listColorsButton;
-    private System.Windows.Forms.Button damageReportButton;
+    private System.Windows.Forms.Button eigenAnteilButton;
+    private System.Windows.Forms.Button zuzahlungButton;
+    private System.Windows.Forms.Button bookingReportButton;
     private System.Windows.Forms.Button settingsButton;
-    private System.Windows.Forms.Button custGroup1Button;
-    private System.Windows.Forms.Button custGroup4Button;
-    private System.Windows.Forms.Button custGroup3Button;
-    private System.Windows.Forms.Button custGroup2Button;
+    private System.Windows.Forms.Button informationenButton;
+    private System.Windows.Forms.Button abschlusslisteButton;
+    private System.Windows.Forms.Button kontrolleingabeButton;
+    private System.Windows.Forms.Button einnahmenKurzButton;
     private System.Windows.Forms.LinkLabel linkLabel;
     private System.Windows.Forms.Label systemTextLabel;
     private System.Windows.Forms.Panel mainPanel;
     private System.Windows.Forms.Label userLabel;
-    private System.Windows.Forms.Button eanButton;
+    private System.Windows.Forms.Button rezeptButton;
     private System.Windows.Forms.Button privatButton;
     private System.Windows.Forms.Button cashUpButton;
     private System.Windows.Forms.Button outputsButton;
-    private System.Windows.Forms.Button sizesButton;
+    private System.Windows.Forms.Button sozialamtButton;
     private System.Windows.Forms.Button inputsButton;
     private System.Windows.Forms.Button bgButton;
     /// <summary>
@@ -31,9 +31,9 @@ public sealed class MainMenu : System.Windows.Forms.Form
     /// </summary>
     private System.ComponentModel.Container components;
 
-    private System.Windows.Forms.Button depGroup1Button;
-    private System.Windows.Forms.Button depGroup2Button;
-    private System.Windows.Forms.Button custGroup5Button;
+    private System.Windows.Forms.Button vkButton;
+    private System.Windows.Forms.Button kvButton;
+    private System.Windows.Forms.Button kontrolleachtungButton;
 
     public MainMenu()
     {
@@ -76,25 +76,25 @@ public sealed class MainMenu : System.Windows.Forms.Form
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainMenu));
         this.listSalesRepButton = new System.Windows.Forms.Button();
         this.listAllCustomersButton = new System.Windows.Forms.Button();
-        this.listDepartmentsButton = new System.Windows.Forms.Button();
-        this.listColorsButton = new System.Windows.Forms.Button();
-        this.damageReportButton = new System.Windows.Forms.Button();
+        this.eigenAnteilButton = new System.Windows.Forms.Button();
+        this.zuzahlungButton = new System.Windows.Forms.Button();
+        this.bookingReportButton = new System.Windows.Forms.Button();
         this.settingsButton = new System.Windows.Forms.Button();
-        this.custGroup1Button = new System.Windows.Forms.Button();
-        this.eanButton = new System.Windows.Forms.Button();
+        this.informationenButton = new System.Windows.Forms.Button();
+        this.rezeptButton = new System.Windows.Forms.Button();
         this.privatButton = new System.Windows.Forms.Button();
-        this.custGroup4Button = new System.Windows.Forms.Button();
-        this.custGroup3Button = new System.Windows.Forms.Button();
-        this.custGroup2Button = new System.Windows.Forms.Button();
+        this.abschlusslisteButton = new System.Windows.Forms.Button();
+        this.kontrolleingabeButton = new System.Windows.Forms.Button();
+        this.einnahmenKurzButton = new System.Windows.Forms.Button();
         this.linkLabel = new System.Windows.Forms.LinkLabel();
         this.userLabel = new System.Windows.Forms.Label();
         this.systemTextLabel = new System.Windows.Forms.Label();
         this.mainPanel = new System.Windows.Forms.Panel();
-        this.custGroup5Button = new System.Windows.Forms.Button();
-        this.depGroup1Button = new System.Windows.Forms.Button();
-        this.depGroup2Button = new System.Windows.Forms.Button();
+        this.kontrolleachtungButton = new System.Windows.Forms.Button();
+        this.vkButton = new System.Windows.Forms.Button();
+        this.kvButton = new System.Windows.Forms.Button();
         this.outputsButton = new System.Windows.Forms.Button();
-        this.sizesButton = new System.Windows.Forms.Button();
+        this.sozialamtButton = new System.Windows.Forms.Button();
         this.inputsButton = new System.Windows.Forms.Button();
         this.bgButton = new System.Windows.Forms.Button();
         this.cashUpButton = new System.Windows.Forms.Button();
@@ -117,29 +117,29 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.listAllCustomersButton.UseVisualStyleBackColor = false;
         this.listAllCustomersButton.Click += new System.EventHandler(this.AllCustomers_Click);
         // 
-        // listDepartmentsButton
+        // eigenAnteilButton
         // 
-        this.listDepartmentsButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.listDepartmentsButton, "listAllDepartments");
-        this.listDepartmentsButton.Name = "listAllDepartments";
-        this.listDepartmentsButton.UseVisualStyleBackColor = false;
-        this.listDepartmentsButton.Click += new System.EventHandler(this.EigenAnteil_Click);
+        this.eigenAnteilButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.eigenAnteilButton, "listAllDepartments");
+        this.eigenAnteilButton.Name = "listAllDepartments";
+        this.eigenAnteilButton.UseVisualStyleBackColor = false;
+        this.eigenAnteilButton.Click += new System.EventHandler(this.EigenAnteil_Click);
         // 
-        // listColorsButton
+        // zuzahlungButton
         // 
-        this.listColorsButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.listColorsButton, "listAllColors");
-        this.listColorsButton.Name = "listAllColors";
-        this.listColorsButton.UseVisualStyleBackColor = false;
-        this.listColorsButton.Click += new System.EventHandler(this.Zuzahlung_Click);
+        this.zuzahlungButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.zuzahlungButton, "listAllColors");
+        this.zuzahlungButton.Name = "listAllColors";
+        this.zuzahlungButton.UseVisualStyleBackColor = false;
+        this.zuzahlungButton.Click += new System.EventHandler(this.Zuzahlung_Click);
         // 
-        // damageReportButton
+        // bookingReportButton
         // 
-        this.damageReportButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.damageReportButton, "bu_Damagereport");
-        this.damageReportButton.Name = "bu_Damagereport";
-        this.damageReportButton.UseVisualStyleBackColor = false;
-        this.damageReportButton.Click += new System.EventHandler(this.DamageReport_Click);
+        this.bookingReportButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.bookingReportButton, "bu_Damagereport");
+        this.bookingReportButton.Name = "bu_Damagereport";
+        this.bookingReportButton.UseVisualStyleBackColor = false;
+        this.bookingReportButton.Click += new System.EventHandler(this.BookingReport_Click);
         // 
         // settingsButton
         // 
@@ -149,21 +149,21 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.settingsButton.UseVisualStyleBackColor = false;
         this.settingsButton.Click += new System.EventHandler(this.Settings_Click);
         // 
-        // custGroup1Button
+        // informationenButton
         // 
-        this.custGroup1Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.custGroup1Button, "CustGrp1Button");
-        this.custGroup1Button.Name = "CustGrp1Button";
-        this.custGroup1Button.UseVisualStyleBackColor = false;
-        this.custGroup1Button.Click += new System.EventHandler(this.CustGroup1_Click);
+        this.informationenButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.informationenButton, "CustGrp1Button");
+        this.informationenButton.Name = "CustGrp1Button";
+        this.informationenButton.UseVisualStyleBackColor = false;
+        this.informationenButton.Click += new System.EventHandler(this.Informationen_Click);
         // 
-        // eanButton
+        // rezeptButton
         // 
-        this.eanButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.eanButton, "button_EAN");
-        this.eanButton.Name = "button_EAN";
-        this.eanButton.UseVisualStyleBackColor = false;
-        this.eanButton.Click += new System.EventHandler(this.Rezept_Click);
+        this.rezeptButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.rezeptButton, "button_EAN");
+        this.rezeptButton.Name = "button_EAN";
+        this.rezeptButton.UseVisualStyleBackColor = false;
+        this.rezeptButton.Click += new System.EventHandler(this.Rezept_Click);
         // 
         // privatButton
         // 
@@ -173,29 +173,29 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.privatButton.UseVisualStyleBackColor = false;
         this.privatButton.Click += new System.EventHandler(this.Privat_Click);
         // 
-        // custGroup4Button
+        // abschlusslisteButton
         // 
-        this.custGroup4Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.custGroup4Button, "CustGrp4Button");
-        this.custGroup4Button.Name = "CustGrp4Button";
-        this.custGroup4Button.UseVisualStyleBackColor = false;
-        this.custGroup4Button.Click += new System.EventHandler(this.CustGroup4_Click);
+        this.abschlusslisteButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.abschlusslisteButton, "CustGrp4Button");
+        this.abschlusslisteButton.Name = "CustGrp4Button";
+        this.abschlusslisteButton.UseVisualStyleBackColor = false;
+        this.abschlusslisteButton.Click += new System.EventHandler(this.Abschlussliste_Click);
         // 
-        // custGroup3Button
+        // kontrolleingabeButton
         // 
-        this.custGroup3Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.custGroup3Button, "CustGrp3Button");
-        this.custGroup3Button.Name = "CustGrp3Button";
-        this.custGroup3Button.UseVisualStyleBackColor = false;
-        this.custGroup3Button.Click += new System.EventHandler(this.CustGroup3_Click);
+        this.kontrolleingabeButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.kontrolleingabeButton, "CustGrp3Button");
+        this.kontrolleingabeButton.Name = "CustGrp3Button";
+        this.kontrolleingabeButton.UseVisualStyleBackColor = false;
+        this.kontrolleingabeButton.Click += new System.EventHandler(this.Kontrolleingabe_Click);
         // 
-        // custGroup2Button
+        // einnahmenKurzButton
         // 
-        this.custGroup2Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.custGroup2Button, "CustGrp2Button");
-        this.custGroup2Button.Name = "CustGrp2Button";
-        this.custGroup2Button.UseVisualStyleBackColor = false;
-        this.custGroup2Button.Click += new System.EventHandler(this.CustGroup2_Click);
+        this.einnahmenKurzButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.einnahmenKurzButton, "CustGrp2Button");
+        this.einnahmenKurzButton.Name = "CustGrp2Button";
+        this.einnahmenKurzButton.UseVisualStyleBackColor = false;
+        this.einnahmenKurzButton.Click += new System.EventHandler(this.EinnahmenKurz_Click);
         // 
         // linkLabel
         // 
@@ -222,54 +222,54 @@ public sealed class MainMenu : System.Windows.Forms.Form
         resources.ApplyResources(this.mainPanel, "panel1");
         this.mainPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(190)))), ((int)(((byte)(240)))));
         this.mainPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        this.mainPanel.Controls.Add(this.custGroup5Button);
-        this.mainPanel.Controls.Add(this.depGroup1Button);
-        this.mainPanel.Controls.Add(this.depGroup2Button);
+        this.mainPanel.Controls.Add(this.kontrolleachtungButton);
+        this.mainPanel.Controls.Add(this.vkButton);
+        this.mainPanel.Controls.Add(this.kvButton);
         this.mainPanel.Controls.Add(this.outputsButton);
-        this.mainPanel.Controls.Add(this.sizesButton);
+        this.mainPanel.Controls.Add(this.sozialamtButton);
         this.mainPanel.Controls.Add(this.inputsButton);
         this.mainPanel.Controls.Add(this.bgButton);
         this.mainPanel.Controls.Add(this.cashUpButton);
-        this.mainPanel.Controls.Add(this.custGroup3Button);
+        this.mainPanel.Controls.Add(this.kontrolleingabeButton);
         this.mainPanel.Controls.Add(this.settingsButton);
         this.mainPanel.Controls.Add(this.listAllCustomersButton);
-        this.mainPanel.Controls.Add(this.listDepartmentsButton);
-        this.mainPanel.Controls.Add(this.listColorsButton);
-        this.mainPanel.Controls.Add(this.damageReportButton);
-        this.mainPanel.Controls.Add(this.eanButton);
+        this.mainPanel.Controls.Add(this.eigenAnteilButton);
+        this.mainPanel.Controls.Add(this.zuzahlungButton);
+        this.mainPanel.Controls.Add(this.bookingReportButton);
+        this.mainPanel.Controls.Add(this.rezeptButton);
         this.mainPanel.Controls.Add(this.privatButton);
         this.mainPanel.Controls.Add(this.linkLabel);
-        this.mainPanel.Controls.Add(this.custGroup1Button);
-        this.mainPanel.Controls.Add(this.custGroup4Button);
+        this.mainPanel.Controls.Add(this.informationenButton);
+        this.mainPanel.Controls.Add(this.abschlusslisteButton);
         this.mainPanel.Controls.Add(this.listSalesRepButton);
         this.mainPanel.Controls.Add(this.userLabel);
         this.mainPanel.Controls.Add(this.systemTextLabel);
-        this.mainPanel.Controls.Add(this.custGroup2Button);
+        this.mainPanel.Controls.Add(this.einnahmenKurzButton);
         this.mainPanel.Name = "panel1";
         // 
-        // custGroup5Button
+        // kontrolleachtungButton
         // 
-        this.custGroup5Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.custGroup5Button, "CustGrp5Button");
-        this.custGroup5Button.Name = "CustGrp5Button";
-        this.custGroup5Button.UseVisualStyleBackColor = false;
-        this.custGroup5Button.Click += new System.EventHandler(this.CustGroup5_Click);
+        this.kontrolleachtungButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.kontrolleachtungButton, "CustGrp5Button");
+        this.kontrolleachtungButton.Name = "CustGrp5Button";
+        this.kontrolleachtungButton.UseVisualStyleBackColor = false;
+        this.kontrolleachtungButton.Click += new System.EventHandler(this.Kontrolleachtung_Click);
         // 
-        // depGroup1Button
+        // vkButton
         // 
-        this.depGroup1Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.depGroup1Button, "bu_Dep_Grp_1");
-        this.depGroup1Button.Name = "bu_Dep_Grp_1";
-        this.depGroup1Button.UseVisualStyleBackColor = false;
-        this.depGroup1Button.Click += new System.EventHandler(this.Vk_Click);
+        this.vkButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.vkButton, "bu_Dep_Grp_1");
+        this.vkButton.Name = "bu_Dep_Grp_1";
+        this.vkButton.UseVisualStyleBackColor = false;
+        this.vkButton.Click += new System.EventHandler(this.Vk_Click);
         // 
-        // depGroup2Button
+        // kvButton
         // 
-        this.depGroup2Button.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.depGroup2Button, "bu_Dep_Grp_2");
-        this.depGroup2Button.Name = "bu_Dep_Grp_2";
-        this.depGroup2Button.UseVisualStyleBackColor = false;
-        this.depGroup2Button.Click += new System.EventHandler(this.Kv_Click);
+        this.kvButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.kvButton, "bu_Dep_Grp_2");
+        this.kvButton.Name = "bu_Dep_Grp_2";
+        this.kvButton.UseVisualStyleBackColor = false;
+        this.kvButton.Click += new System.EventHandler(this.Kv_Click);
         // 
         // outputsButton
         // 
@@ -279,13 +279,13 @@ public sealed class MainMenu : System.Windows.Forms.Form
         this.outputsButton.UseVisualStyleBackColor = false;
         this.outputsButton.Click += new System.EventHandler(this.Outputs_Click);
         // 
-        // sizesButton
+        // sozialamtButton
         // 
-        this.sizesButton.BackColor = System.Drawing.SystemColors.Control;
-        resources.ApplyResources(this.sizesButton, "bc_5");
-        this.sizesButton.Name = "bc_5";
-        this.sizesButton.UseVisualStyleBackColor = false;
-        this.sizesButton.Click += new System.EventHandler(this.Sozialamt_Click);
+        this.sozialamtButton.BackColor = System.Drawing.SystemColors.Control;
+        resources.ApplyResources(this.sozialamtButton, "bc_5");
+        this.sozialamtButton.Name = "bc_5";
+        this.sozialamtButton.UseVisualStyleBackColor = false;
+        this.sozialamtButton.Click += new System.EventHandler(this.Sozialamt_Click);
         // 
         // inputsButton
         // 
@@ -450,23 +450,23 @@ public sealed class MainMenu : System.Windows.Forms.Form
         {
             case "":
                 {
-                    eanButton.Visible = false;
+                    rezeptButton.Visible = false;
                     listSalesRepButton.Visible = false;
                     settingsButton.Visible = false;
-                    listDepartmentsButton.Visible = false;
-                    listColorsButton.Visible = false;
-                    custGroup2Button.Visible = false;
-                    custGroup4Button.Visible = false;
-                    custGroup1Button.Visible = false;
-                    custGroup3Button.Visible = false;
+                    eigenAnteilButton.Visible = false;
+                    zuzahlungButton.Visible = false;
+                    einnahmenKurzButton.Visible = false;
+                    abschlusslisteButton.Visible = false;
+                    informationenButton.Visible = false;
+                    kontrolleingabeButton.Visible = false;
 
                     this.Height = 220;
                     // Hidden buttons keep their Location and size, so their slots can still be
                     // reused. The customers button is moved first, because the next line reads its
-                    // new X. It takes the EAN slot, and damage report then goes to that X at the
-                    // departments row.
-                    listAllCustomersButton.SetBounds(eanButton.Location.X, eanButton.Location.Y, eanButton.Width, eanButton.Height);
-                    damageReportButton.SetBounds(listAllCustomersButton.Location.X, listDepartmentsButton.Location.Y, eanButton.Width, eanButton.Height);
+                    // new X. It takes the Rezept slot, and the booking report then goes to that X at
+                    // the EigenAnteil row.
+                    listAllCustomersButton.SetBounds(rezeptButton.Location.X, rezeptButton.Location.Y, rezeptButton.Width, rezeptButton.Height);
+                    bookingReportButton.SetBounds(listAllCustomersButton.Location.X, eigenAnteilButton.Location.Y, rezeptButton.Width, rezeptButton.Height);
                 }
                 break;
             case "Groups":
@@ -474,10 +474,10 @@ public sealed class MainMenu : System.Windows.Forms.Form
                     listSalesRepButton.Visible = false;
                     settingsButton.Visible = false;
 
-                    // Both buttons move into the outputs row, taking the Bg and sizes
+                    // Both buttons move into the outputs row, taking the Bg and Sozialamt
                     // columns.
                     listAllCustomersButton.SetBounds(bgButton.Location.X, outputsButton.Location.Y, bgButton.Width, bgButton.Height);
-                    damageReportButton.SetBounds(sizesButton.Location.X, outputsButton.Location.Y, sizesButton.Width, sizesButton.Height);
+                    bookingReportButton.SetBounds(sozialamtButton.Location.X, outputsButton.Location.Y, sozialamtButton.Width, sozialamtButton.Height);
                 }
                 break;
             case "TheCashUp":
@@ -510,7 +510,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Rezept_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(eanButton.Text);
+        EntryDialog dialog = new EntryDialog(rezeptButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Rezept);
         dialog.ShowDialog();
     }
@@ -518,7 +518,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Zuzahlung_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(listColorsButton.Text);
+        EntryDialog dialog = new EntryDialog(zuzahlungButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Zuzahlung);
         dialog.ShowDialog();
     }
@@ -526,7 +526,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void EigenAnteil_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(listDepartmentsButton.Text);
+        EntryDialog dialog = new EntryDialog(eigenAnteilButton.Text);
         dialog.SetRole(EntryDialog.UserRole.EigenAnteil);
         dialog.ShowDialog();
     }
@@ -534,7 +534,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Vk_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(depGroup1Button.Text);
+        EntryDialog dialog = new EntryDialog(vkButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Vk);
         dialog.ShowDialog();
     }
@@ -542,7 +542,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Kv_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(depGroup2Button.Text);
+        EntryDialog dialog = new EntryDialog(kvButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Kv);
         dialog.ShowDialog();
     }
@@ -558,7 +558,7 @@ public sealed class MainMenu : System.Windows.Forms.Form
     private void Sozialamt_Click(object sender, EventArgs e)
     {
         this.Hide();
-        EntryDialog dialog = new EntryDialog(sizesButton.Text);
+        EntryDialog dialog = new EntryDialog(sozialamtButton.Text);
         dialog.SetRole(EntryDialog.UserRole.Sozialamt);
         dialog.ShowDialog();
     }
@@ -588,37 +588,37 @@ public sealed class MainMenu : System.Windows.Forms.Form
         formListSalesRep.ShowDialog();
     }
 
-    private void CustGroup1_Click(object sender, EventArgs e)
+    private void Informationen_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.informationen, custGroup1Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.informationen, informationenButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
     }
 
-    private void CustGroup2_Click(object sender, EventArgs e)
+    private void EinnahmenKurz_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.EinnahmenKurz, custGroup2Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.EinnahmenKurz, einnahmenKurzButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
     }
 
-    private void CustGroup3_Click(object sender, EventArgs e)
+    private void Kontrolleingabe_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kontrolleingabe, custGroup3Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kontrolleingabe, kontrolleingabeButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
     }
 
-    private void CustGroup4_Click(object sender, EventArgs e)
+    private void Abschlussliste_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.abschlussliste, custGroup4Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.abschlussliste, abschlusslisteButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
@@ -642,16 +642,16 @@ public sealed class MainMenu : System.Windows.Forms.Form
         cashBook.ShowDialog();
     }
 
-    private void CustGroup5_Click(object sender, EventArgs e)
+    private void Kontrolleachtung_Click(object sender, EventArgs e)
     {
         this.Hide();
-        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kontrolleachtung, custGroup5Button.Text);
+        CashBookForm cashBook = new CashBookForm(CashBookForm.StartView.kontrolleachtung, kontrolleachtungButton.Text);
         cashBook.Width = 950;
         cashBook.Height = 600;
         cashBook.ShowDialog();
     }
 
-    private void DamageReport_Click(object sender, EventArgs e)
+    private void BookingReport_Click(object sender, EventArgs e)
     {
         this.Hide();
         EntryForm bookingReport = new EntryForm();
