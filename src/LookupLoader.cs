@@ -56,7 +56,7 @@ public sealed class LookupLoader
         try
         {
             //SQL-String zusammenbauen
-            string sqlString = StringResolver.Lookup(-1358728117) + ValueParser.CheckString(Artikelname) +
+            string sqlString = StringResolver.Lookup(-1358728117) + ValueParser.EscapeSql(Artikelname) +
                                StringResolver.Lookup(-1358736024);
 
             // Új sql command
@@ -100,7 +100,7 @@ public sealed class LookupLoader
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358728018) + ValueParser.CheckString(name) +
+            string sqlString = StringResolver.Lookup(-1358728018) + ValueParser.EscapeSql(name) +
                                StringResolver.Lookup(-1358738165);
 
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
@@ -117,7 +117,7 @@ public sealed class LookupLoader
         try
         {
             string sqlString = StringResolver.Lookup(-1358727963) +
-                               StringResolver.Lookup(-1358727423) + ValueParser.CheckString(name) +
+                               StringResolver.Lookup(-1358727423) + ValueParser.EscapeSql(name) +
                                StringResolver.Lookup(-1358738101) + id +
                                StringResolver.Lookup(-1358735820);
 
@@ -134,7 +134,7 @@ public sealed class LookupLoader
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358727403) + ValueParser.CheckString(code) +
+            string sqlString = StringResolver.Lookup(-1358727403) + ValueParser.EscapeSql(code) +
                                StringResolver.Lookup(-1358735097);
 
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
@@ -152,7 +152,7 @@ public sealed class LookupLoader
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358727355) + ValueParser.CheckString(name) +
+            string sqlString = StringResolver.Lookup(-1358727355) + ValueParser.EscapeSql(name) +
                                StringResolver.Lookup(-1358736024);
 
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
@@ -172,7 +172,7 @@ public sealed class LookupLoader
         {
             bool found = false;
 
-            string sqlString = StringResolver.Lookup(-1358727297) + ValueParser.CheckString(name) +
+            string sqlString = StringResolver.Lookup(-1358727297) + ValueParser.EscapeSql(name) +
                                StringResolver.Lookup(-1358736024);
             OleDbCommand Befehl = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 
@@ -183,7 +183,7 @@ public sealed class LookupLoader
 
             if (!found)
             {
-                sqlString = StringResolver.Lookup(-1358727181) + ValueParser.CheckString(name) +
+                sqlString = StringResolver.Lookup(-1358727181) + ValueParser.EscapeSql(name) +
                             StringResolver.Lookup(-1358736024);
                 OleDbCommand second = new OleDbCommand(sqlString, AppContext.GetInstance().GetConnection());
 

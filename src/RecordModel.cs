@@ -102,8 +102,8 @@ public sealed class RecordModel
     {
         try
         {
-            string sqlString = StringResolver.Lookup(-1358726856) + ValueParser.CheckString(search) +
-                               StringResolver.Lookup(-1358727063) + ValueParser.CheckString(filter) +
+            string sqlString = StringResolver.Lookup(-1358726856) + ValueParser.EscapeSql(search) +
+                               StringResolver.Lookup(-1358727063) + ValueParser.EscapeSql(filter) +
                                StringResolver.Lookup(-1358727028) + 1 +
                                StringResolver.Lookup(-1358726990) + 4 +
                                StringResolver.Lookup(-1358726954) + 1 +
@@ -130,8 +130,8 @@ public sealed class RecordModel
         try
         {
             string sqlString = StringResolver.Lookup(-1358726318) + _number +
-                               StringResolver.Lookup(-1358734904) + ValueParser.CheckString(_name) +
-                               StringResolver.Lookup(-1358734904) + ValueParser.CheckString(_code) +
+                               StringResolver.Lookup(-1358734904) + ValueParser.EscapeSql(_name) +
+                               StringResolver.Lookup(-1358734904) + ValueParser.EscapeSql(_code) +
                                StringResolver.Lookup(-1358734904) + _quantity +
                                StringResolver.Lookup(-1358734904) + _minimum +
                                StringResolver.Lookup(-1358734904) + _maximum +
@@ -163,8 +163,8 @@ public sealed class RecordModel
         try
         {
             string sqlString = StringResolver.Lookup(-1358726626) +
-                               StringResolver.Lookup(-1358726594) + ValueParser.CheckString(_name) +
-                               StringResolver.Lookup(-1358726576) + ValueParser.CheckString(_code) +
+                               StringResolver.Lookup(-1358726594) + ValueParser.EscapeSql(_name) +
+                               StringResolver.Lookup(-1358726576) + ValueParser.EscapeSql(_code) +
                                StringResolver.Lookup(-1358726549) + _minimum +
                                StringResolver.Lookup(-1358726527) + _maximum +
                                StringResolver.Lookup(-1358726503) + _stock +

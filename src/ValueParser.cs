@@ -93,7 +93,7 @@ public static class ValueParser
     /// <summary>
     /// Doubles single quotes, so that the text can stand inside a quoted SQL literal.
     /// </summary>
-    public static string CheckString(string value)
+    public static string EscapeSql(string value)
     {
         return value == null ? string.Empty : value.Replace("'", "''");
     }

@@ -50,6 +50,6 @@ public class ValueParserTests : TestSupport
         Assert.True(ValueParser.IsValidCode("3128"));
         Assert.False(ValueParser.IsValidCode("31-28"));
         Assert.False(ValueParser.IsValidCode(""));
-        Assert.Equal("O''Neil", ValueParser.CheckString("O'Neil"));
+        Assert.Equal("O''Neil", ValueParser.EscapeSql("O'Neil"));
     }
 }
