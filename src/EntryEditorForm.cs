@@ -428,7 +428,7 @@ public sealed partial class EntryEditorForm : Form
                     product.MinStock(ValueParser.ToInt(subgroupComboBox.SelectedValue.ToString()));
                     product.Location(ValueParser.ToInt(locationComboBox.SelectedValue.ToString()));
                     // A sale edit writes the product under the id the dialog was opened with.
-                    product.InsertRecord(this.recordId);
+                    product.UpdateRecord(this.recordId);
                     break;
             }
             RecordEditor.GetInstance().GetItemTable().Reload(sender, e);

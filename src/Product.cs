@@ -188,7 +188,7 @@ public sealed class Product
 	}
 
 	// Aktualisiert Artikel in Datenbank
-	public void InsertRecord(int ArtikelID)
+	public void UpdateRecord(int ArtikelID)
 	{
 
 		try

@@ -107,7 +107,7 @@ public class DataTests : TestSupport
         item.SaveAll();
         int id = (int)(long)Scalar("SELECT max(ArtikelID) FROM tbl_artikel");
         item.SalePrice(3.75f);
-        item.InsertRecord(id);
+        item.UpdateRecord(id);
         Product saved = new Product();
         saved.LoadRecord(id);
         Assert.Equal(3.75f, saved.SalePrice());
