@@ -99,12 +99,12 @@ internal sealed class DataAccess
         }
     }
 
-    public void SaveSetting(string name, int id)
+    public void InsertName(string name, int parentId)
     {
         try
         {
             string command = StringResolver.Lookup(-1358732928) + EscapeSql(name) + StringResolver.Lookup(-1358739230) +
-                             id + StringResolver.Lookup(-1358732863);
+                             parentId + StringResolver.Lookup(-1358732863);
             OleDbCommand cmd = new OleDbCommand(command, AppContext.GetInstance().GetConnection());
             cmd.ExecuteNonQuery();
         }

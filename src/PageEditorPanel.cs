@@ -283,7 +283,7 @@ public sealed class PageEditorPanel : System.Windows.Forms.UserControl
                 MessageBox.Show(StringResolver.Lookup(-1358705068), StringResolver.Lookup(-1358753982));
                 return;
             }
-            dataAccess.SaveSetting(dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
+            dataAccess.InsertName(dialog.GetText(), ValueParser.ToInt(groupListBox.SelectedValue.ToString()));
             // Only the entry list is rebound; the group selection stays where it was.
             dataAccess.BindListControl(itemListBox, ValueParser.ToInt(groupListBox.SelectedValue.ToString()), false);
         }
