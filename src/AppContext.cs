@@ -91,6 +91,6 @@ public sealed class AppContext
         AppResources.ContactName = profile.GetContactName();
         AppResources.Footer = profile.GetFooter();
         AppResources.Notes = profile.GetNotes();
-        AppResources.CurrentMode = profile.GetSlogan() == AppResources.ModeCustom ? AppResources.ModeCustom : AppResources.ModeStandard;
+        AppResources.CurrentMode = profile.GetMode() == AppResources.ModeCustom ? AppResources.ModeCustom : AppResources.ModeStandard;
     }
 }

@@ -51,7 +51,7 @@ public sealed class CompanyProfile
 
     private string contactTitle = string.Empty;
 
-    private string slogan = string.Empty;
+    private string mode = string.Empty;
 
     private string footer = string.Empty;
 
@@ -261,14 +261,14 @@ public sealed class CompanyProfile
         this.contactTitle = s;
     }
 
-    public string GetSlogan()
+    public string GetMode()
     {
-        return this.slogan;
+        return this.mode;
     }
 
-    public void SetSlogan(string s)
+    public void SetMode(string s)
     {
-        this.slogan = s;
+        this.mode = s;
     }
 
     public string GetFooter()
@@ -330,7 +330,7 @@ public sealed class CompanyProfile
             dr[StringResolver.Lookup(-1358725528)] = this.isDefault;
             dr[StringResolver.Lookup(-1358725512)] = this.contactName;
             dr[StringResolver.Lookup(-1358739534)] = this.contactTitle;
-            dr[StringResolver.Lookup(-1358725500)] = this.slogan;
+            dr[StringResolver.Lookup(-1358725500)] = this.mode;
             dr[StringResolver.Lookup(-1358725482)] = this.footer;
             dr[StringResolver.Lookup(-1358725461)] = this.notes;
             // The logo is always stored as JPEG, whatever format is passed. A null logo makes
@@ -392,7 +392,7 @@ public sealed class CompanyProfile
             this.currency = dr[StringResolver.Lookup(-1358725544)].ToString();
             this.contactName = dr[StringResolver.Lookup(-1358725512)].ToString();
             this.contactTitle = dr[StringResolver.Lookup(-1358739534)].ToString();
-            this.slogan = dr[StringResolver.Lookup(-1358725500)].ToString();
+            this.mode = dr[StringResolver.Lookup(-1358725500)].ToString();
             this.notes = dr[StringResolver.Lookup(-1358725461)].ToString();
             this.footer = dr[StringResolver.Lookup(-1358725482)].ToString();
             if (dr[StringResolver.Lookup(-1358738957)] != null && dr[StringResolver.Lookup(-1358738957)] != DBNull.Value)

@@ -17,7 +17,7 @@ public sealed class DatabaseQueries
         return value == null ? null : value.Replace("'", "''");
     }
 
-    public void ExecuteCommand(string value)
+    public void InsertValue(string value)
     {
         try
         {

@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 
 /// <summary>
-/// Edits one user: short name (GetName), password (GetDetail) and access level (GetExtra). GetName
-/// gives "" when the dialog was cancelled.
+/// Edits one user: short name (GetName), password (GetPassword) and access level
+/// (GetAccessLevel). GetName gives "" when the dialog was cancelled.
 /// </summary>
 public sealed class EntryEditDialog : DialogForm
 {
@@ -23,11 +23,11 @@ public sealed class EntryEditDialog : DialogForm
         accessLevelComboBox.Items.AddRange(new object[] { "TheCashUp", "Groups", "" });
     }
 
-    public void SetValues(string name, string detail, string extra)
+    public void SetValues(string name, string password, string accessLevel)
     {
         nameTextBox.Text = name;
-        passwordTextBox.Text = detail;
-        accessLevelComboBox.Text = extra;
+        passwordTextBox.Text = password;
+        accessLevelComboBox.Text = accessLevel;
     }
 
     /// <summary>
@@ -43,12 +43,12 @@ public sealed class EntryEditDialog : DialogForm
         return DialogResult == DialogResult.OK ? nameTextBox.Text : string.Empty;
     }
 
-    public string GetDetail()
+    public string GetPassword()
     {
         return passwordTextBox.Text;
     }
 
-    public string GetExtra()
+    public string GetAccessLevel()
     {
         return accessLevelComboBox.Text;
     }

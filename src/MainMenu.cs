@@ -381,10 +381,10 @@ public sealed class MainMenu : System.Windows.Forms.Form
                 AppResources.Footer = profile.GetFooter();
                 AppResources.Notes = profile.GetNotes();
 
-                // The stored slogan is kept only when it equals ModeCustom; any other value is replaced
+                // The stored mode is kept only when it equals ModeCustom; any other value is replaced
                 // by ModeStandard.
-                if (profile.GetSlogan() == AppResources.ModeCustom)
-                    AppResources.CurrentMode = profile.GetSlogan();
+                if (profile.GetMode() == AppResources.ModeCustom)
+                    AppResources.CurrentMode = profile.GetMode();
                 else
                     AppResources.CurrentMode = AppResources.ModeStandard;
 

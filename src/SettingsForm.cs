@@ -691,11 +691,11 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 			// This mapping must mirror the one in SaveButton_Click: index 0 is ModeCustom, 1 is
 			// ModeStandard and 2 is ModeExtended. Any other stored value leaves the combo with no
 			// selection.
-			if(profile.GetSlogan() == AppResources.ModeCustom) {
+			if(profile.GetMode() == AppResources.ModeCustom) {
 				this.modeComboBox.SelectedIndex = 0;
-			} else if(profile.GetSlogan() == AppResources.ModeStandard) {
+			} else if(profile.GetMode() == AppResources.ModeStandard) {
 				this.modeComboBox.SelectedIndex = 1;
-			} else if(profile.GetSlogan() == AppResources.ModeExtended) {
+			} else if(profile.GetMode() == AppResources.ModeExtended) {
 				this.modeComboBox.SelectedIndex = 2;
 			}
 			// An unknown or empty stored currency falls back to index 0.
@@ -746,14 +746,14 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		profile.SetAccountNumber(this.accountNumberComboBox.Text);
 		profile.SetContactName(this.contactNameComboBox.Text);
 		profile.SetContactTitle(this.contactTitleComboBox.Text);
-		// If no mode is selected, SetSlogan is never called and the profile keeps whatever
-		// slogan it held when it was created.
+		// If no mode is selected, SetMode is never called and the profile keeps whatever
+		// mode it held when it was created.
 		if(this.modeComboBox.SelectedIndex == 0) {
-			profile.SetSlogan(AppResources.ModeCustom);
+			profile.SetMode(AppResources.ModeCustom);
 		} else if(this.modeComboBox.SelectedIndex == 1) {
-			profile.SetSlogan(AppResources.ModeStandard);
+			profile.SetMode(AppResources.ModeStandard);
 		} else if(this.modeComboBox.SelectedIndex == 2) {
-			profile.SetSlogan(AppResources.ModeExtended);
+			profile.SetMode(AppResources.ModeExtended);
 		}
 		// GetSelectedCurrency returns "" when nothing is selected.
 		profile.SetCurrency(this.GetSelectedCurrency());
@@ -770,8 +770,8 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 		AppResources.Notes = profile.GetNotes();
 		// Only ModeCustom is carried into CurrentMode. Both ModeStandard and ModeExtended set
 		// CurrentMode to ModeStandard.
-		if(profile.GetSlogan() == AppResources.ModeCustom) {
-			AppResources.CurrentMode = profile.GetSlogan();
+		if(profile.GetMode() == AppResources.ModeCustom) {
+			AppResources.CurrentMode = profile.GetMode();
 		} else {
 			AppResources.CurrentMode = AppResources.ModeStandard;
 		}
@@ -953,7 +953,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 				MessageBox.Show(StringResolver.Lookup(-1358706962),StringResolver.Lookup(-1358753982));
 				return;
 			}
-			users.InsertRecord(dialog.GetName() , dialog.GetDetail() , dialog.GetExtra());
+			users.InsertRecord(dialog.GetName() , dialog.GetPassword() , dialog.GetAccessLevel());
 			this.recordsGrid.DataSource = new UserRepository().LoadTable();
 		}
 	}
@@ -979,7 +979,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 					UserRepository users = new UserRepository();
 					// The id comes from the grid as text and is converted with ValueParser.ToInt
 					// before the update, which takes password, access level and name in that order.
-					users.UpdateRecord(ValueParser.ToInt(id) , dialog.GetDetail() , dialog.GetExtra() , dialog.GetName());
+					users.UpdateRecord(ValueParser.ToInt(id) , dialog.GetPassword() , dialog.GetAccessLevel() , dialog.GetName());
 					this.recordsGrid.DataSource = new UserRepository().LoadTable();
 					// If the edited row held the name stored in UserRepository.CurrentShortName, that
 					// static value follows the rename so it keeps naming the same record.
@@ -1152,14 +1152,14 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 	}
 
 	/// <summary>
-	/// The entered text is handed directly to ExecuteCommand, and then the grid is reloaded.
+	/// The entered text is handed directly to InsertValue, and then the grid is reloaded.
 	/// </summary>
 	private void AddQueryButton_Click(object sender , System.EventArgs e) {
 		InputDialog dialog = new InputDialog();
 		dialog.ShowDialog();
 		if(dialog.GetText() != "") {
 			DatabaseQueries queries = new DatabaseQueries();
-			queries.ExecuteCommand(dialog.GetText());
+			queries.InsertValue(dialog.GetText());
 			this.queriesGrid.DataSource = queries.LoadTable();
 		}
 	}
